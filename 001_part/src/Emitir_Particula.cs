@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Emitir_Particula : MonoBehaviour
+{
+    public virtual void Update()
+    {
+        bool _bool = true;
+        // The Object-to-bool check also treats a destroyed menu_coisas as absent, which leaves
+        // everything unchanged.
+        if ((bool)(UnityEngine.Object)menu_coisas)
+            if (Servidor_01.options == _bool || Servidor_01.help == _bool)
+            {
+                GetComponent<ParticleEmitter>().emit = true;
+                menu_coisas.SetActiveRecursively(false);
+            }
+            else
+            {
+                GetComponent<ParticleEmitter>().emit = false;
+                menu_coisas.SetActiveRecursively(true);
+            }
+    }
+
+    public GameObject menu_coisas;
+
+    public virtual void Main()
+    {
+    }
+}

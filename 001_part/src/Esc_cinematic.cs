@@ -1,0 +1,39 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Esc_cinematic : MonoBehaviour
+{
+    public Esc_cinematic()
+    {
+        esc = true;
+    }
+
+    public virtual void Update()
+    {
+        bool _bool = true;
+        if (Input.GetButtonUp("esc") && esc == _bool)
+        {
+            Time.timeScale = 1F;
+            UnityEngine.Object.Instantiate(fade, transform.position, transform.rotation);
+            int i = 0;
+            // This only finds active objects.
+            GameObject[] _gameobj_ = (GameObject[]) UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
+            for (int count = _gameobj_.Length; i < count; i++)
+            {
+                // DontRequireReceiver lets objects without abaixar_volume_agora ignore the message
+                // without an error.
+                _gameobj_[i].SendMessage("abaixar_volume_agora", SendMessageOptions.DontRequireReceiver);
+            }
+
+            esc = false;
+        }
+    }
+
+    public bool esc;
+    public GameObject fade;
+
+    public virtual void Main()
+    {
+    }
+}

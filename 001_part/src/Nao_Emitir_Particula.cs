@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Nao_Emitir_Particula : MonoBehaviour {
+
+public void Update () {
+	
+	bool a = true;
+	
+	// Emission stops while options or help is open and resumes once both are false.
+	if( Servidor_01.options == a || Servidor_01.help == a) GetComponent<ParticleEmitter>().emit = false; else GetComponent<ParticleEmitter>().emit = true;
+		
+	
+}
+public void Main () {
+}
+}

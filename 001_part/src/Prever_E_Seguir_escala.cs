@@ -1,0 +1,39 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class Prever_E_Seguir_escala : MonoBehaviour
+{
+    public Transform target;
+    public float smoothTime;
+    private float xVelocity;
+    private float yVelocity;
+    private float zVelocity;
+    public float maxVelocity;
+    public Prever_E_Seguir_escala()
+    {
+        smoothTime = 0.3f;
+        maxVelocity = 10f;
+    }
+
+    public virtual void Update()
+    {
+        if ((bool)target)
+        {
+            // This eases the local scale toward the target's local scale, so it can grow and
+            // shrink smoothly.
+            var xPos = transform.localScale.x;
+            var yPos = transform.localScale.y;
+            var zPos = transform.localScale.z;
+            var x = Mathf.SmoothDamp(xPos, target.localScale.x, ref xVelocity, smoothTime);
+            var y = Mathf.SmoothDamp(yPos, target.localScale.y, ref yVelocity, smoothTime);
+            var z = Mathf.SmoothDamp(zPos, target.localScale.z, ref zVelocity, smoothTime);
+            transform.localScale = new Vector3(x, y, z);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

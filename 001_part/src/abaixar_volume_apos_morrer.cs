@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class abaixar_volume_apos_morrer : MonoBehaviour
+{
+	public abaixar_volume_apos_morrer()
+	{
+	}
+
+	public override void diminuir_volume_cobra()
+	{
+		// Requires a clip named "abaixar_volume_musica_1" on this object's Animation.
+		this.GetComponent<Animation>().Play("abaixar_volume_musica_1");
+		Debug.Log("abaixar vol ");
+	}
+
+	public override void Main()
+	{
+	}
+}

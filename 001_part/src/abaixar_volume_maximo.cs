@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class abaixar_volume_maximo : MonoBehaviour
+{
+	public abaixar_volume_maximo()
+	{
+	}
+
+	public override void abaixar_volume_maximo_function()
+	{
+		// Plays the default clip of the Animation component.
+		this.GetComponent<Animation>().Play();
+	}
+
+	public override void Main()
+	{
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class adicionar_network_view : MonoBehaviour
+{
+	public adicionar_network_view()
+	{
+	}
+
+	public override void Main()
+	{
+	}
+
+	public override void Start()
+	{
+		bool isServer = Network.isServer;
+		bool isClient = Network.isClient;
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class animacoes_network : MonoBehaviour
+{
+	public animacoes_network()
+	{
+	}
+
+	public override void Main()
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Mesh stays hidden until something calls ativar_mesh_laser_limite.
+/// </summary>
+[System.Serializable]
+public class ativar_mesh_laser : MonoBehaviour
+{
+	public void Start(){
+		((MeshRenderer)GetComponent(typeof(MeshRenderer))).enabled = false;
+	}
+    public void ativar_mesh_laser_limite(){
+
+		((MeshRenderer)GetComponent(typeof(MeshRenderer))).enabled = true;
+
+	}
+}

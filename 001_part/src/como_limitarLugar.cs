@@ -1,0 +1,60 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+[System.Serializable]
+public class como_limitarLugar : UnityEngine.MonoBehaviour{
+	public GameObject target;
+	public float speed = 50;public bool ponto00 = true;public bool ponto01 = true;	
+	public virtual	void	Update (){
+		var aaa = true;
+	    // Looked up every frame, so a GameObject named Disco must exist.
+	    target = GameObject.Find("Disco");
+	    // Clamping to 0..0 always gives 0. Zeroing the quaternion's x and z keeps turning about
+	    // the vertical axis only.
+	    var fff = Mathf.Clamp(transform.rotation.x, 0, 0); var qqq = transform.rotation; qqq.x=fff; transform.rotation=qqq; var www = Mathf.Clamp(transform.rotation.z, 0, 0); var wwwedfg = transform.rotation; wwwedfg.z=www; transform.rotation=wwwedfg;
+	    if (ponto00==aaa){
+	    transform.LookAt(target.transform.position, transform.up);
+	    transform.position += speed * Time.deltaTime * transform.forward; 
+	    var ddd = Mathf.Clamp(transform.rotation.x, 0, 0); var edr = transform.rotation; edr.x=ddd; transform.rotation=edr; var fr = Mathf.Clamp(transform.rotation.z, 0, 0); var dff = transform.rotation; dff.z=fr; transform.rotation=dff;
+	    }if (ponto01==aaa){
+	    transform.LookAt(target.transform.position, transform.up);
+	    transform.position += speed * Time.deltaTime * transform.forward; 
+	    var ggg = Mathf.Clamp(transform.rotation.x, 0, 0); var grt = transform.rotation; grt.x=ggg; transform.rotation=grt; var hh = Mathf.Clamp(transform.rotation.z, 0, 0); var ddd = transform.rotation; ddd.z=hh; transform.rotation=ddd;
+	    }
+	    
+	}
+
+	public virtual	void	bateu00 (){
+			transform.position = new Vector3(0,15,-10);
+	}
+	/// <summary>
+	/// Coroutine that places the object at (3,15,-10) and halts chasing for 3 seconds.
+	/// </summary>
+	public virtual	IEnumerator	AI01Voltar (){
+			ponto00 = false;
+			ponto01 = false;
+			transform.position = new Vector3(3,15,-10);
+			yield return new WaitForSeconds(3);
+			ponto00 = true;
+			ponto01 = true;
+	}
+
+	/// <summary>
+	/// Difficulty presets are speeds 5, 7 and 14 per enabled step.
+	/// </summary>
+	public virtual	void	easy00 (){
+		
+		speed = 5;
+	}
+	public virtual	void	normal00 (){
+		
+		speed = 7;
+	}
+	public virtual	void	hard00 (){
+		
+		speed = 14;
+	}
+
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+
+[Serializable]
+public class flecha_player_tamanho : MonoBehaviour
+{
+	
+    public virtual void Update ()
+    {
+		// The level is compared as the string "3". The scale is set every frame.
+		if(Vencer_Partida.estou_levelSTATIC == "3")
+		{
+			transform.localScale = new Vector3(5,5,5);
+		}	
+	}
+	
+    public virtual void Main ()
+    {
+    }
+}

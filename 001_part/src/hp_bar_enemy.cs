@@ -1,0 +1,19 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+
+[Serializable]
+public class hp_bar_enemy : MonoBehaviour
+{
+	
+    public virtual void Update ()
+    {
+
+
+	}
+
+	
+    public virtual void Main ()
+    {
+    }
+}

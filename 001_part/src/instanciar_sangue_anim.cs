@@ -1,0 +1,27 @@
+using UnityEngine;
+using System.Collections;
+using System;
+using Boo.Lang;
+
+[Serializable]
+public class instanciar_sangue_anim : MonoBehaviour
+{
+
+	public GameObject sangue;
+	
+	public float esperar = 3;
+	
+	/// <summary>
+	/// Must be run with StartCoroutine. Spawns one copy after esperar seconds.
+	/// </summary>
+	public virtual IEnumerator instanciar_sangue_function ()
+	{
+		yield return new WaitForSeconds(esperar);
+		
+		Instantiate(sangue, transform.position, transform.rotation);
+	}
+	
+    public virtual void Main ()
+    {
+    }
+}

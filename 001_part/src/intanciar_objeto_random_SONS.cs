@@ -1,0 +1,22 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+
+[Serializable]
+public class intanciar_objeto_random_SONS : MonoBehaviour
+{
+
+	public GameObject[] passos_default;
+	
+	public virtual void INSTANCIAR_SOM_RANDOM ()
+	{
+		//Choose random one
+		var random = UnityEngine.Random.Range(0, passos_default.Length);
+		
+		Instantiate(passos_default[random], transform.position, transform.rotation);
+	}
+	
+    public virtual void Main ()
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class lock_cursor_start : MonoBehaviour
+{
+	/// <summary>
+	/// Locks the cursor once, when the scene starts.
+	/// </summary>
+	public void Start ()
+	{
+	
+	bool trava  = true;
+	Screen.lockCursor = trava;
+	
+	}
+    
+    public void Main ()
+    {
+    }
+}

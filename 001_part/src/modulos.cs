@@ -1,0 +1,55 @@
+using UnityEngine;
+
+public class modulos : MonoBehaviour
+{
+    public static bool pode_animar_wave_1  = true;
+    public bool DBpode_animar_wave_1  = true;
+
+	public void Start ()
+	{
+	pode_animar_wave_1 = true;
+	}
+	
+	public void Update ()
+	{
+			// Outside a networked session the Animation component is always switched off, so
+			// WAVE_01 plays nothing offline.
+			if (!Network.isClient && !Network.isServer)
+			{
+        ((Animation) this.GetComponent(typeof(Animation))).enabled = false;
+			}	
+
+	
+	// Mirrors the static flag into an instance field.
+	DBpode_animar_wave_1 = pode_animar_wave_1;
+	}
+	
+	public void WAVE_01 ()
+	{
+	{
+	bool ok4  = true;
+	if (pode_animar_wave_1 == ok4)
+	{
+	((Animation) GetComponent(typeof(Animation))).Play("WAVE_1_ANIM");
+	Debug.Log("WAVE 1 RPC");
+	}	
+	// When waves are blocked, the platform is snapped to world height 0 instead of animating.
+	if (!pode_animar_wave_1)
+	{
+	int plat_1_height = 0;
+  Vector3 localpos = this.transform.position;
+  localpos.y = plat_1_height;
+  this.transform.position = localpos;
+  Debug.Log("NAO PODE MOVER PLATAFORMA");
+  }
+  	
+	}
+
+	
+		
+	}
+    
+    public void Main ()
+    {
+    }
+}

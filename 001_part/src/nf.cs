@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class nf : MonoBehaviour
+{
+
+	public void  Start (){
+
+	}
+
+	public void  Update (){
+
+
+	}
+
+	public void  OnGUI (){
+
+		// Test button that sends the level 1 achievement message to every GameObject. Objects
+		// without a handler ignore it.
+		if (GUI.Button (new Rect (1, 1, 200, 50), "ATIVAR ACHIEV"))
+		{
+
+          Debug.Log("MANDAR ATIVAR O ACHIEVEMENT");
+
+          var ZombiesArray = GameObject.FindObjectsOfType(typeof(GameObject)) as GameObject[];
+          foreach (var Zombies in ZombiesArray)
+          Zombies.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1", SendMessageOptions.DontRequireReceiver);
+
+
+
+					}
+
+
+
+
+			}
+
+
+
+
+}

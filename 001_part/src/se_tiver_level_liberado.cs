@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class SE_TIVER_LEVEL_LIBERADO : MonoBehaviour
+{
+    /// <summary>
+    /// This component has no behaviour.
+    /// </summary>
+    public SE_TIVER_LEVEL_LIBERADO()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}
