@@ -10,7 +10,7 @@ public class Emitir_Particula : MonoBehaviour
         // The Object-to-bool check also treats a destroyed menu_coisas as absent, which leaves
         // everything unchanged.
         if ((bool)(UnityEngine.Object)menu_coisas)
-            if (Servidor_01.options == _bool || Servidor_01.help == _bool)
+            if (Cenario_01.options == _bool || Cenario_01.help == _bool)
             {
                 GetComponent<ParticleEmitter>().emit = true;
                 menu_coisas.SetActiveRecursively(false);

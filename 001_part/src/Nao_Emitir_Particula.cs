@@ -7,7 +7,7 @@ public void Update () {
 	bool a = true;
 	
 	// Emission stops while options or help is open and resumes once both are false.
-	if( Servidor_01.options == a || Servidor_01.help == a) GetComponent<ParticleEmitter>().emit = false; else GetComponent<ParticleEmitter>().emit = true;
+	if( Cenario_01.options == a || Cenario_01.help == a) GetComponent<ParticleEmitter>().emit = false; else GetComponent<ParticleEmitter>().emit = true;
 		
 	
 }

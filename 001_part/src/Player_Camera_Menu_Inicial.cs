@@ -28,7 +28,7 @@ public void OnGUI () {
 	
 	bool a = true;
 	
-	if( logo == a && !Servidor_01.options && !Servidor_01.help ){
+	if( logo == a && !Cenario_01.options && !Cenario_01.help ){
 		
 		// The 1024x576 logo starts at centre-515 x and centre-402 y (-480+100-22). It is hidden
 		// while options or help is open.

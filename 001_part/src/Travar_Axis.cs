@@ -14,7 +14,7 @@ public class Travar_Axis : MonoBehaviour
 	/// Zeroes only the x component of the rotation quaternion each frame, without renormalising the
 	/// other three components.
 	/// </summary>
-	public override void Update()
+	public virtual void Update()
 	{
 		int num = 0;
 		Quaternion rotation = this.transform.rotation;
@@ -23,7 +23,7 @@ public class Travar_Axis : MonoBehaviour
 		this.transform.rotation = rotation;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

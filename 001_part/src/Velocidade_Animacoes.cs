@@ -12,14 +12,14 @@ public class Velocidade_Animacoes : MonoBehaviour
 		this.velocidade_animacao = 1;
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		// The clip name is fixed here; the Animation component must hold a clip with this exact
 		// name.
 		this.GetComponent<Animation>()["zombie_01_parado_final"].speed = this.velocidade_animacao;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -15,14 +15,14 @@ public class Velocidade_Animacoes1_FINAL : MonoBehaviour
 		this.anim = string.Empty;
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		// Reapplied every frame, so changes to velocidade_animacao take effect while playing; anim
 		// must name a clip on this object's Animation.
 		this.GetComponent<Animation>()[this.anim].speed = this.velocidade_animacao;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -15,14 +15,14 @@ public class Velocidade_Animacoes_START : MonoBehaviour
 		this.anim = string.Empty;
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		// Applied once at Start, so later changes to velocidade_animacao have no effect on the
 		// clip.
 		this.GetComponent<Animation>()[this.anim].speed = this.velocidade_animacao;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

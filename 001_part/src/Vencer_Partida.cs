@@ -96,7 +96,7 @@ public class Vencer_Partida : MonoBehaviour
 		this.level_disponivel = 1;
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		if (PlayerPrefs.GetString("pontos_finais") != null)
 		{
@@ -110,7 +110,7 @@ public class Vencer_Partida : MonoBehaviour
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		bool flag = true;
 		Vencer_Partida.estou_levelSTATIC = this.estou_level;
@@ -163,12 +163,12 @@ public class Vencer_Partida : MonoBehaviour
 		}
 	}
 
-	public override void noAr()
+	public virtual void noAr()
 	{
 		this.mostrar_placar = true;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

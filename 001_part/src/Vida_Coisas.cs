@@ -16,62 +16,62 @@ public class Vida_Coisas : MonoBehaviour
 		this.vidaPlayer = 100;
 	}
 
-	public override void Dano_Arma_12_01()
+	public virtual void Dano_Arma_12_01()
 	{
 		this.Levei_Dano_Arma_12_01();
 	}
 
-	public override void Dano_Arma_2()
+	public virtual void Dano_Arma_2()
 	{
 		this.Levei_Dano_Arma_2();
 	}
 
-	public override void Dano_Besta_01()
+	public virtual void Dano_Besta_01()
 	{
 		this.Levei_Dano_Besta_01();
 	}
 
-	public override void Dano_Estilingue_01()
+	public virtual void Dano_Estilingue_01()
 	{
 		this.Levei_Dano_Estilingue_01();
 	}
 
-	public override void Dano_Marreta_01()
+	public virtual void Dano_Marreta_01()
 	{
 		this.Levei_Dano_Marreta_01();
 	}
 
-	public override void Levei_Dano_Arma_12_01()
+	public virtual void Levei_Dano_Arma_12_01()
 	{
 		this.vidaPlayer -= 40;
 	}
 
-	public override void Levei_Dano_Arma_2()
+	public virtual void Levei_Dano_Arma_2()
 	{
 		this.vidaPlayer -= 80;
 	}
 
-	public override void Levei_Dano_Besta_01()
+	public virtual void Levei_Dano_Besta_01()
 	{
 		this.vidaPlayer -= 35;
 	}
 
-	public override void Levei_Dano_Estilingue_01()
+	public virtual void Levei_Dano_Estilingue_01()
 	{
 		this.vidaPlayer -= 30;
 	}
 
-	public override void Levei_Dano_Marreta_01()
+	public virtual void Levei_Dano_Marreta_01()
 	{
 		// 300 exceeds the starting 100, so one hit always destroys the object.
 		this.vidaPlayer -= 300;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		// Spawns the replacement 3 units above, then removes this object; Destroy takes effect at
 		// end of frame, so the check runs only once.

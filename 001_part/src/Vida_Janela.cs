@@ -17,61 +17,61 @@ public class Vida_Janela : MonoBehaviour
 		this.vidaPlayer = 100;
 	}
 
-	public override void Dano_Arma_12_01()
+	public virtual void Dano_Arma_12_01()
 	{
 		this.Levei_Dano_Arma_12_01();
 	}
 
-	public override void Dano_Arma_2()
+	public virtual void Dano_Arma_2()
 	{
 		this.Levei_Dano_Arma_2();
 	}
 
-	public override void Dano_Besta_01()
+	public virtual void Dano_Besta_01()
 	{
 		this.Levei_Dano_Besta_01();
 	}
 
-	public override void Dano_Estilingue_01()
+	public virtual void Dano_Estilingue_01()
 	{
 		this.Levei_Dano_Estilingue_01();
 	}
 
-	public override void Dano_Marreta_01()
+	public virtual void Dano_Marreta_01()
 	{
 		this.Levei_Dano_Marreta_01();
 	}
 
-	public override void Levei_Dano_Arma_12_01()
+	public virtual void Levei_Dano_Arma_12_01()
 	{
 		this.vidaPlayer -= 100;
 	}
 
-	public override void Levei_Dano_Arma_2()
+	public virtual void Levei_Dano_Arma_2()
 	{
 		this.vidaPlayer -= 100;
 	}
 
-	public override void Levei_Dano_Besta_01()
+	public virtual void Levei_Dano_Besta_01()
 	{
 		this.vidaPlayer -= 100;
 	}
 
-	public override void Levei_Dano_Estilingue_01()
+	public virtual void Levei_Dano_Estilingue_01()
 	{
 		this.vidaPlayer -= 100;
 	}
 
-	public override void Levei_Dano_Marreta_01()
+	public virtual void Levei_Dano_Marreta_01()
 	{
 		this.vidaPlayer -= 300;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		if ((float)this.vidaPlayer <= 0)
 		{

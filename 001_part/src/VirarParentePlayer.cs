@@ -10,11 +10,11 @@ public class VirarParentePlayer : MonoBehaviour
 	{
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		// Looks up the player by name every frame; the object is re-parented each frame and fails
 		// if no "Player(Clone)" exists.

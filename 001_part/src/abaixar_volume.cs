@@ -8,13 +8,13 @@ public class abaixar_volume : MonoBehaviour
 	{
 	}
 
-	public override void abaixar_volume_agora()
+	public virtual void abaixar_volume_agora()
 	{
 		// Plays the default clip of the Animation component.
 		this.GetComponent<Animation>().Play();
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

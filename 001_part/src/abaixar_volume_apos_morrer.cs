@@ -8,14 +8,14 @@ public class abaixar_volume_apos_morrer : MonoBehaviour
 	{
 	}
 
-	public override void diminuir_volume_cobra()
+	public virtual void diminuir_volume_cobra()
 	{
 		// Requires a clip named "abaixar_volume_musica_1" on this object's Animation.
 		this.GetComponent<Animation>().Play("abaixar_volume_musica_1");
 		Debug.Log("abaixar vol ");
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -8,13 +8,13 @@ public class abaixar_volume_maximo : MonoBehaviour
 	{
 	}
 
-	public override void abaixar_volume_maximo_function()
+	public virtual void abaixar_volume_maximo_function()
 	{
 		// Plays the default clip of the Animation component.
 		this.GetComponent<Animation>().Play();
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

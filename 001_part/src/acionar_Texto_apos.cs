@@ -17,13 +17,13 @@ public class acionar_Texto_apos : MonoBehaviour
 	/// <summary>
 	/// Runs as a coroutine: waits segs_1 seconds after Start, then shows texto_1.
 	/// </summary>
-	public override IEnumerator Start()
+	public virtual IEnumerator Start()
 	{
 		yield return new WaitForSeconds(this.segs_1);
 		this.texto_1.SetActiveRecursively(true);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

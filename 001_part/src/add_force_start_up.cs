@@ -14,11 +14,11 @@ public class add_force_start_up : MonoBehaviour
 	{
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		this.rb = this.GetComponent<Rigidbody>();
 		// Both forces are applied once, with the default force mode, using this object's own

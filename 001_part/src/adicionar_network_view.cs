@@ -8,11 +8,11 @@ public class adicionar_network_view : MonoBehaviour
 	{
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		bool isServer = Network.isServer;
 		bool isClient = Network.isClient;

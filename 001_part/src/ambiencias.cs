@@ -10,17 +10,17 @@ public class ambiencias : MonoBehaviour
 	{
 	}
 
-	public override void abaixar_volume_agora()
+	public virtual void abaixar_volume_agora()
 	{
 		// Turns the ambience on in response to the same message name used to lower volume.
 		this.ambiencia_vento_arvores_01.active = true;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		// Starts silent until abaixar_volume_agora is received.
 		this.ambiencia_vento_arvores_01.active = false;

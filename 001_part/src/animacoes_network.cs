@@ -8,7 +8,7 @@ public class animacoes_network : MonoBehaviour
 	{
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

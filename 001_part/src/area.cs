@@ -39,13 +39,13 @@ public class area : MonoBehaviour
 		this.FrequenciaAumentarRadius = 2;
 	}
 
-	public override void aumentar_radius()
+	public virtual void aumentar_radius()
 	{
 		this.radius_atual = this.radius_maior;
 		this.GetComponent<SphereCollider>().radius = this.radius_atual;
 	}
 
-	public override void diminuir_radius()
+	public virtual void diminuir_radius()
 	{
 		// With FrequenciaAumentarRadius 2 and last shrink at 10 s, the radius can shrink again
 		// only after 12 s.
@@ -57,25 +57,25 @@ public class area : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 
-	public override void OnTriggerExit(Collider PLAYER_COLLIDER)
-	{
-		if (Network.isServer)
-		{
-		}
-	}
-
-	public override void OnTriggerStay(Collider PLAYER_COLLIDER)
+	public virtual void OnTriggerExit(Collider PLAYER_COLLIDER)
 	{
 		if (Network.isServer)
 		{
 		}
 	}
 
-	public override void Update()
+	public virtual void OnTriggerStay(Collider PLAYER_COLLIDER)
+	{
+		if (Network.isServer)
+		{
+		}
+	}
+
+	public virtual void Update()
 	{
 		// Target choice runs only on the server.
 		if (Network.isServer)

@@ -39,7 +39,7 @@ public class area_dmg_aoe : MonoBehaviour
 		this.pode_dar_dano_3 = true;
 	}
 
-	public override void dar_dano()
+	public virtual void dar_dano()
 	{
 		bool flag = true;
 		if (Network.isServer)
@@ -102,11 +102,11 @@ public class area_dmg_aoe : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 
-	public override void OnTriggerExit(Collider enemy_collider)
+	public virtual void OnTriggerExit(Collider enemy_collider)
 	{
 		// Frees a slot when its enemy leaves, letting OnTriggerStay fill it again.
 		if (Network.isServer && enemy_collider.gameObject == this.enemy_found_1)
@@ -123,7 +123,7 @@ public class area_dmg_aoe : MonoBehaviour
 		}
 	}
 
-	public override void OnTriggerStay(Collider enemy_collider)
+	public virtual void OnTriggerStay(Collider enemy_collider)
 	{
 		bool flag = true;
 		if (Network.isServer)
@@ -145,12 +145,12 @@ public class area_dmg_aoe : MonoBehaviour
 		}
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		this.lugar_inicial = this.transform.position;
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		// Moves the area onto the enemy found by the tower's seguir_atirar_animar each frame, on
 		// the server only.

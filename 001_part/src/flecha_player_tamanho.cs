@@ -8,8 +8,8 @@ public class flecha_player_tamanho : MonoBehaviour
 	
     public virtual void Update ()
     {
-		// The level is compared as the string "3". The scale is set every frame.
-		if(Vencer_Partida.estou_levelSTATIC == "3")
+		// On level 3 the scale is set every frame.
+		if(Vencer_Partida.estou_levelSTATIC == 3)
 		{
 			transform.localScale = new Vector3(5,5,5);
 		}	

@@ -326,9 +326,9 @@ public class criar_conectar : MonoBehaviour
                 // Clears any cached list before asking the master server for hosts under gameName.
                 // Results arrive later and are picked up by PollHostList in the multiplayer
                 // screen.
-                MasterServer.ClearHostList();
-                hostData = MasterServer.PollHostList();
-                MasterServer.RequestHostList(gameName);
+                UnityEngine.MasterServer.ClearHostList();
+                hostData = UnityEngine.MasterServer.PollHostList();
+                UnityEngine.MasterServer.RequestHostList(gameName);
                 Debug.Log("BUSCANDO LISTA DE SERVIDORES PARTE 1");
             }
 
@@ -414,10 +414,10 @@ public class criar_conectar : MonoBehaviour
             if (!falha_conectar && !conectando && !build_diferente) ip_custom = GUI.TextField(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 - 60), (int)380, (int)50), ip_custom);
             // hostData is replaced only by a non-empty poll, so the last received list stays shown
             // between polls.
-            if (((int)MasterServer.PollHostList().Length) != 0)
+            if (((int)UnityEngine.MasterServer.PollHostList().Length) != 0)
             {
                 Debug.Log("BUSCANDO LISTA DE SERVIDORES PARTE 2");
-                hostData = MasterServer.PollHostList();
+                hostData = UnityEngine.MasterServer.PollHostList();
             }
 
             GUI.skin = skin_lista_servidores;
@@ -459,7 +459,7 @@ public class criar_conectar : MonoBehaviour
 
                     // The master server's cached list is cleared on every row drawn. Only hostData
                     // keeps the entries.
-                    MasterServer.ClearHostList();
+                    UnityEngine.MasterServer.ClearHostList();
                     GUILayout.EndVertical();
                 }
             }
@@ -1099,7 +1099,7 @@ public class criar_conectar : MonoBehaviour
         {
             // The listed name is "<Player_Name> <serverName>". The build string goes in the
             // comment field that clients compare before joining.
-            MasterServer.RegisterHost(gameName, RuntimeServices.op_Addition(RuntimeServices.op_Addition(Player_Name, " "), serverName), build);
+            UnityEngine.MasterServer.RegisterHost(gameName, RuntimeServices.op_Addition(RuntimeServices.op_Addition(Player_Name, " "), serverName), build);
             Debug.Log("REGISTRANDO SERVER NO MASTER SERVER");
         }
 
@@ -1226,7 +1226,7 @@ public class criar_conectar : MonoBehaviour
     {
         if (Network.isServer)
         {
-            MasterServer.UnregisterHost();
+            UnityEngine.MasterServer.UnregisterHost();
             desconectou_sevidor = true;
             Debug.Log("Servidor desconectado.");
             int indiceServidor;
@@ -1245,7 +1245,7 @@ public class criar_conectar : MonoBehaviour
             // and scene load have run.
             if (info == UnityEngine.NetworkDisconnection.LostConnection)
             {
-                if (Network.isServer) MasterServer.UnregisterHost();
+                if (Network.isServer) UnityEngine.MasterServer.UnregisterHost();
                 desconectou_sevidor = true;
                 Debug.Log("Perdeu a coneccao com o servidor de modo inesperado.");
                 int indicePerdida;

@@ -1,0 +1,408 @@
+// Engine stand-in: the host side (scene, frame loop, input, GUI clicks and typing, log, level builders) and Unity's
+// static services (Time, Debug, Input, Event, Application, PlayerPrefs, Screen, Cursor, Random).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	// What the running program is asked to do by whoever runs it: the example's commands and the tests.
+	public static partial class Engine
+	{
+		public const float Step = 1f / 60f;
+		internal static readonly List<GameObject> Objects = new List<GameObject>();
+		static readonly List<Coroutine> coroutines = new List<Coroutine>();
+		static readonly List<(MonoBehaviour owner, string method, float at, float repeat)> invokes = new List<(MonoBehaviour, string, float, float)>();
+		static readonly List<(Object obj, float at)> destroys = new List<(Object, float)>();
+		static readonly Dictionary<int, (string name, Action build)> levels = new Dictionary<int, (string, Action)>();
+		internal static readonly HashSet<string> held = new HashSet<string>(), down = new HashSet<string>(), up = new HashSet<string>();
+		internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
+		internal static readonly List<AsyncOperation> asyncLoads = new List<AsyncOperation>();
+		internal static string click, typed, pendingLevel;
+		internal static int typedField;
+		internal static float? slider;
+		internal static int frame;
+
+		public static readonly List<string> Log = new List<string>();
+		public static readonly List<Drawn> Drawn = new List<Drawn>();
+		public static bool QuitRequested { get; internal set; }
+
+		public static void Reset()
+		{
+			foreach (GameObject go in Objects.ToList()) go.DestroyNow();
+			Objects.Clear(); asyncLoads.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); levels.Clear();
+			held.Clear(); down.Clear(); up.Clear(); axes.Clear(); Log.Clear(); Drawn.Clear();
+			click = typed = pendingLevel = null; slider = null; frame = 0; QuitRequested = false;
+			Time.Reset(); Input.mousePosition = Vector3.zero; PlayerPrefs.DeleteAll(); Screen.Reset(); GUI.Reset();
+			Application.loadedLevel = 0; Application.loadedLevelName = ""; Random.Seed(0);
+			Network.Reset(); Physics.pairs.Clear(); QualitySettings.currentLevel = QualityLevel.Good;
+			RenderSettings.ambientLight = new Color(0.2f, 0.2f, 0.2f); AudioListener.volume = 1f; Cursor.visible = true;
+		}
+
+		public static void Seed(int seed) { Random.Seed(seed); }
+
+		// Level i (and its name) is built by this code when LoadLevel asks for it.
+		public static void RegisterLevel(int index, string name, Action build) { levels[index] = (name, build); }
+
+		public static void LoadLevelNow(int index)
+		{
+			foreach (GameObject go in Objects.ToList()) go.DestroyNow();
+			coroutines.Clear(); invokes.Clear(); destroys.Clear(); Physics.pairs.Clear();
+			Application.loadedLevel = index;
+			Application.loadedLevelName = levels.TryGetValue(index, out var level) ? level.name : "";
+			level.build?.Invoke();
+		}
+
+		internal static int LevelIndex(string name) { foreach (var l in levels) if (l.Value.name == name) return l.Key; return -1; }
+
+		// Input: keys, mouse buttons ("mouse 0") and named buttons share one set of held names.
+		public static void Hold(string name) { if (held.Add(name)) down.Add(name); }
+		public static void Release(string name) { if (held.Remove(name)) up.Add(name); }
+		public static void Press(string name) { Hold(name); Frame(); Release(name); }
+
+		public static void SetAxis(string name, float value)
+		{
+			axes[name] = value;
+			if (value != 0f) Hold(name); else Release(name);
+		}
+
+		public static void MouseAt(float x, float y) { Input.mousePosition = new Vector3(x, y, 0f); }
+
+		// GUI: the control drawn with this label returns true on the next OnGUI pass.
+		public static void Click(string label) { click = label; }
+		// Text for the n-th text field drawn on the next OnGUI pass.
+		public static void Type(string text, int field = 0) { typed = text; typedField = field; }
+		public static void Slide(float value) { slider = value; }
+
+		public static IEnumerable<Drawn> Controls(string kind) { return Drawn.Where(d => d.kind == kind); }
+		public static bool Shows(string text) { return Drawn.Any(d => d.text == text); }
+
+		public static void Run(float seconds) { for (int i = 0, n = (int)Math.Round(seconds / Step); i < n; i++) Frame(); }
+
+		public static void Frame()
+		{
+			frame++;
+			Time.Advance(Step);
+			Network.Deliver();
+			Each(mb => { if (!mb.started) { mb.started = true; mb.Receive("Start", null); } });
+			if (Time.timeScale > 0f)
+			{
+				Each(mb => { if (mb.started) mb.Receive("FixedUpdate", null); });
+				Physics.Step(Time.deltaTime);
+			}
+			Each(mb => { if (mb.started) mb.Receive("Update", null); });
+			RunInvokes();
+			RunCoroutines(false);
+			Each(mb => { if (mb.started) mb.Receive("LateUpdate", null); });
+			DrawGui();
+			RunCoroutines(true);
+			down.Clear(); up.Clear();
+			foreach (var d in destroys.ToList())
+				if (d.at <= Time.time) { destroys.Remove(d); d.obj.DestroyNow(); }
+			foreach (AsyncOperation op in asyncLoads.ToList())
+				if (op.allowSceneActivation) { asyncLoads.Remove(op); pendingLevel = op.level; }
+			if (pendingLevel != null)
+			{
+				string level = pendingLevel;
+				pendingLevel = null;
+				LoadLevelNow(int.TryParse(level, out int i) ? i : LevelIndex(level));
+			}
+		}
+
+		static void Each(Action<MonoBehaviour> call)
+		{
+			foreach (GameObject go in Objects.ToList())
+			{
+				if (!go.activeInHierarchy) continue;
+				foreach (Component c in go.components.ToList())
+					if (c is MonoBehaviour mb && mb.enabled && !mb.destroyed && go.activeInHierarchy) call(mb);
+			}
+		}
+
+		// Every script of every active object gets the message (network events, broadcasts from the host).
+		internal static void Broadcast(string message, object arg)
+		{
+			foreach (GameObject go in Objects.ToList()) if (go.activeInHierarchy) go.SendMessage(message, arg, SendMessageOptions.DontRequireReceiver);
+		}
+
+		static void DrawGui()
+		{
+			Drawn.Clear();
+			GUI.BeginPass();
+			Each(mb => { if (mb.started && mb.Has("OnGUI")) { GUI.depth = 0; mb.Receive("OnGUI", null); } });
+			click = typed = null;
+			slider = null;
+			Event.current = null;
+		}
+
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
+		{
+			var co = new Coroutine { owner = owner, routine = routine, startedFrame = frame };
+			Resume(co);
+			if (!co.done) coroutines.Add(co);
+			return co;
+		}
+
+		static void Resume(Coroutine co)
+		{
+			if (!co.routine.MoveNext()) { co.done = true; return; }
+			object y = co.routine.Current;
+			co.waitFor = y;
+			co.resumeAt = y is WaitForSeconds w ? Time.time + w.seconds : 0f;
+		}
+
+		static void RunCoroutines(bool endOfFrame)
+		{
+			foreach (Coroutine co in coroutines.ToList())
+			{
+				if (co.done || !co.owner || !co.owner.gameObject.activeInHierarchy) { co.done = true; coroutines.Remove(co); continue; }
+				if ((co.waitFor is WaitForEndOfFrame) != endOfFrame || co.startedFrame == frame && !endOfFrame) continue;
+				if (co.waitFor is WaitForSeconds && Time.time < co.resumeAt) continue;
+				if (co.waitFor is Coroutine inner && !inner.done) continue;
+				if (co.waitFor is AsyncOperation op && !op.isDone) continue;
+				Resume(co);
+				if (co.done) coroutines.Remove(co);
+			}
+		}
+
+		internal static void StopCoroutines(MonoBehaviour owner, string name)
+		{
+			foreach (Coroutine co in coroutines.ToList())
+				if (co.owner == owner && (name == null || co.name == name)) { co.done = true; coroutines.Remove(co); }
+		}
+
+		internal static void Invoke(MonoBehaviour owner, string method, float time, float repeat) { invokes.Add((owner, method, Time.time + time, repeat)); }
+		internal static void CancelInvoke(MonoBehaviour owner, string method) { invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method)); }
+		internal static bool IsInvoking(MonoBehaviour owner, string method) { return invokes.Any(i => i.owner == owner && i.method == method); }
+
+		static void RunInvokes()
+		{
+			foreach (var i in invokes.ToList())
+			{
+				if (!i.owner) { invokes.Remove(i); continue; }
+				if (i.at > Time.time || !i.owner.gameObject.activeInHierarchy) continue;
+				invokes.Remove(i);
+				if (i.repeat > 0f) invokes.Add((i.owner, i.method, i.at + i.repeat, i.repeat));
+				i.owner.Receive(i.method, null);
+			}
+		}
+
+		internal static void ScheduleDestroy(Object obj, float t) { destroys.Add((obj, Time.time + t)); }
+
+		internal static Type FindType(string name)
+		{
+			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				Type t = a.GetType(name) ?? a.GetType("UnityEngine." + name);
+				if (t != null && typeof(Component).IsAssignableFrom(t)) return t;
+			}
+			return null;
+		}
+
+		internal static object Convert(object value, Type to)
+		{
+			if (value == null) return to.IsValueType ? Activator.CreateInstance(to) : null;
+			if (to.IsInstanceOfType(value) || !(value is IConvertible) || !typeof(IConvertible).IsAssignableFrom(to) || to.IsEnum) return value;
+			return System.Convert.ChangeType(value, to);
+		}
+	}
+
+	public class Drawn
+	{
+		public string kind, text;
+		public Rect rect;
+		public override string ToString() { return kind + " \"" + text + "\""; }
+	}
+
+	public static class Time
+	{
+		static float scale = 1f;
+		public static float time { get; private set; }
+		public static float deltaTime { get; private set; }
+		public static float unscaledDeltaTime { get { return Engine.Step; } }
+		public static float realtimeSinceStartup { get; private set; }
+		public static float timeSinceLevelLoad { get { return time; } }
+		public static float fixedDeltaTime = Engine.Step;
+		public static int frameCount { get { return Engine.frame; } }
+		public static float timeScale { get { return scale; } set { scale = value; } }
+
+		internal static void Advance(float step)
+		{
+			deltaTime = step * scale;
+			time += deltaTime;
+			realtimeSinceStartup += step;
+		}
+
+		internal static void Reset() { time = deltaTime = realtimeSinceStartup = 0f; scale = 1f; }
+	}
+
+	public static class Debug
+	{
+		public static void Log(object message) { Engine.Log.Add(message == null ? "Null" : message.ToString()); }
+		public static void LogWarning(object message) { Log("Warning: " + message); }
+		public static void LogError(object message) { Log("Error: " + message); }
+	}
+
+	public enum KeyCode { None = 0, Return = 13, Escape = 27, Space = 32, Mouse0 = 323, Mouse1 = 324, Mouse2 = 325 }
+
+	public static class Input
+	{
+		public static Vector3 mousePosition { get; set; }
+
+		static string Name(KeyCode key)
+		{
+			return key >= KeyCode.Mouse0 ? "mouse " + (key - KeyCode.Mouse0) : key.ToString().ToLowerInvariant();
+		}
+
+		public static bool GetKey(string name) { return Engine.held.Contains(name); }
+		public static bool GetKeyDown(string name) { return Engine.down.Contains(name); }
+		public static bool GetKeyUp(string name) { return Engine.up.Contains(name); }
+		public static bool GetKey(KeyCode key) { return GetKey(Name(key)); }
+		public static bool GetKeyDown(KeyCode key) { return GetKeyDown(Name(key)); }
+		public static bool GetKeyUp(KeyCode key) { return GetKeyUp(Name(key)); }
+		public static bool GetButton(string name) { return GetKey(name); }
+		public static bool GetButtonDown(string name) { return GetKeyDown(name); }
+		public static bool GetButtonUp(string name) { return GetKeyUp(name); }
+		public static bool GetMouseButton(int button) { return GetKey("mouse " + button); }
+		public static bool GetMouseButtonDown(int button) { return GetKeyDown("mouse " + button); }
+		public static bool GetMouseButtonUp(int button) { return GetKeyUp("mouse " + button); }
+		public static float GetAxis(string name) { return Engine.axes.TryGetValue(name, out float v) ? v : 0f; }
+		public static float GetAxisRaw(string name) { return GetAxis(name); }
+		public static bool anyKey { get { return Engine.held.Count > 0; } }
+		public static bool anyKeyDown { get { return Engine.down.Count > 0; } }
+
+		internal static KeyCode PressedKey()
+		{
+			foreach (KeyCode k in Enum.GetValues(typeof(KeyCode))) if (k != KeyCode.None && GetKeyDown(k)) return k;
+			return KeyCode.None;
+		}
+	}
+
+	public enum EventType { KeyDown, Repaint }
+
+	public class Event
+	{
+		static Event current_;
+		public KeyCode keyCode;
+		public EventType type = EventType.Repaint;
+		public static Event current
+		{
+			get
+			{
+				if (current_ == null)
+				{
+					current_ = new Event { keyCode = Input.PressedKey() };
+					if (current_.keyCode != KeyCode.None) current_.type = EventType.KeyDown;
+				}
+				return current_;
+			}
+			internal set { current_ = value; }
+		}
+	}
+
+	public class AsyncOperation : YieldInstruction
+	{
+		internal string level;
+		public bool allowSceneActivation = true;
+		public bool isDone { get { return Application.loadedLevelName == level && Engine.pendingLevel == null; } }
+		public float progress { get { return isDone ? 1f : 0.9f; } }
+	}
+
+	public static class Application
+	{
+		public static int loadedLevel { get; internal set; }
+		public static string loadedLevelName { get; internal set; }
+		public static bool isLoadingLevel { get { return Engine.pendingLevel != null; } }
+		public static bool isEditor { get { return false; } }
+		public static bool isWebPlayer { get { return false; } }
+		public static int levelCount { get { return 0; } }
+
+		public static void LoadLevel(int index) { Debug.Log("LoadLevel " + index); Engine.pendingLevel = index.ToString(); }
+		public static void LoadLevel(string name) { Debug.Log("LoadLevel " + name); Engine.pendingLevel = name; }
+
+		// The level activates at the end of a frame once allowSceneActivation is true.
+		public static AsyncOperation LoadLevelAsync(string name)
+		{
+			Debug.Log("LoadLevelAsync " + name);
+			var op = new AsyncOperation { level = name };
+			Engine.asyncLoads.Add(op);
+			return op;
+		}
+
+		public static float GetStreamProgressForLevel(string name) { return 1f; }
+		public static float GetStreamProgressForLevel(int index) { return 1f; }
+		public static bool CanStreamedLevelBeLoaded(string name) { return true; }
+		public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
+		public static void Quit() { Debug.Log("Quit"); Engine.QuitRequested = true; }
+	}
+
+	public static class PlayerPrefs
+	{
+		static readonly Dictionary<string, object> store = new Dictionary<string, object>();
+
+		static T Get<T>(string key, T fallback) { return store.TryGetValue(key, out object v) && v is T t ? t : fallback; }
+
+		public static int GetInt(string key) { return Get(key, 0); }
+		public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
+		public static float GetFloat(string key) { return Get(key, 0f); }
+		public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
+		public static string GetString(string key) { return Get(key, ""); }
+		public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
+		public static void SetInt(string key, int value) { store[key] = value; }
+		public static void SetFloat(string key, float value) { store[key] = value; }
+		public static void SetString(string key, string value) { store[key] = value; }
+		public static bool HasKey(string key) { return store.ContainsKey(key); }
+		public static void DeleteKey(string key) { store.Remove(key); }
+		public static void DeleteAll() { store.Clear(); }
+		public static void Save() { }
+	}
+
+	public struct Resolution
+	{
+		public int width, height, refreshRate;
+	}
+
+	public static class Screen
+	{
+		public static int width { get; private set; }
+		public static int height { get; private set; }
+		public static bool fullScreen { get; set; }
+		public static bool lockCursor { get; set; }
+		public static bool showCursor { get { return Cursor.visible; } set { Cursor.visible = value; } }
+		public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
+		public static Resolution[] resolutions { get { return new[] { currentResolution }; } }
+
+		public static void SetResolution(int w, int h, bool full)
+		{
+			width = w;
+			height = h;
+			fullScreen = full;
+		}
+
+		internal static void Reset() { SetResolution(1024, 768, false); lockCursor = false; }
+	}
+
+	public enum CursorMode { Auto, ForceSoftware }
+
+	public static class Cursor
+	{
+		public static bool visible = true;
+		public static Texture2D texture;
+		public static void SetCursor(Texture2D tex, Vector2 hotspot, CursorMode mode) { texture = tex; }
+	}
+
+	public static class Random
+	{
+		static System.Random random = new System.Random(0);
+		internal static void Seed(int seed) { random = new System.Random(seed); }
+		public static int seed { set { Seed(value); } }
+		public static float value { get { return (float)random.NextDouble(); } }
+		public static int Range(int min, int max) { return max <= min ? min : random.Next(min, max); }
+		public static float Range(float min, float max) { return min + (max - min) * value; }
+		public static Vector3 insideUnitSphere { get { Vector3 v; do v = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f); return v; } }
+		public static Vector2 insideUnitCircle { get { Vector2 v; do v = new Vector2(Range(-1f, 1f), Range(-1f, 1f)); while (v.x * v.x + v.y * v.y > 1f); return v; } }
+		public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
+	}
+}

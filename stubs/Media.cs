@@ -1,0 +1,222 @@
+// Engine stand-in: audio, legacy Animation, renderers, cameras, lights, GUI elements and render/quality settings,
+// each keeping the values set on it; the clips played are logged.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+	public class AudioClip : Object
+	{
+		public float length = 1f;
+		public AudioClip() { }
+		public AudioClip(string name, float length) { this.name = name; this.length = length; }
+	}
+
+	public static class AudioListener
+	{
+		public static float volume = 1f;
+	}
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public float volume = 1f, pitch = 1f;
+		public bool loop, playOnAwake = true;
+		float playingUntil = float.NegativeInfinity;
+
+		public bool isPlaying { get { return Time.time < playingUntil; } }
+
+		internal override void Wake() { if (playOnAwake && clip && !awoken) Play(); awoken = true; }
+
+		void Start(AudioClip c)
+		{
+			Debug.Log("play " + (c ? c.name : "(no clip)") + " on " + name);
+			float end = loop && c == clip ? float.PositiveInfinity : Time.time + (c ? c.length : 0f);
+			playingUntil = Math.Max(isPlaying ? playingUntil : float.NegativeInfinity, end);
+		}
+
+		public void Play() { playingUntil = float.NegativeInfinity; Start(clip); }
+		public void Stop() { playingUntil = float.NegativeInfinity; }
+		public void PlayOneShot(AudioClip c) { Start(c); }
+		public void PlayOneShot(AudioClip c, float volumeScale) { Start(c); }
+		public static void PlayClipAtPoint(AudioClip c, Vector3 position) { Debug.Log("play " + (c ? c.name : "(no clip)") + " at " + position); }
+	}
+
+	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+
+	public class AnimationState
+	{
+		public string name;
+		public float length = 1f, speed = 1f, time;
+		public WrapMode wrapMode;
+		internal float startedAt;
+		internal bool playing;
+
+		public bool isPlaying
+		{
+			get
+			{
+				if (!playing) return false;
+				if (wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong || wrapMode == WrapMode.ClampForever) return true;
+				return speed == 0f || Time.time - startedAt < length / Math.Abs(speed);
+			}
+		}
+	}
+
+	// Legacy animation: a state plays for its length (1 s unless set), for ever when it loops.
+	public class Animation : Behaviour
+	{
+		internal sealed class States : List<AnimationState>, ICloneable
+		{
+			public object Clone()
+			{
+				var copy = new States();
+				foreach (AnimationState s in this) copy.Add(new AnimationState { name = s.name, length = s.length, speed = s.speed, wrapMode = s.wrapMode });
+				return copy;
+			}
+		}
+
+		internal States states = new States();
+		WrapMode wrap;
+
+		public WrapMode wrapMode
+		{
+			get { return wrap; }
+			set { wrap = value; foreach (AnimationState s in states) s.wrapMode = value; }
+		}
+
+		public AnimationState this[string name]
+		{
+			get
+			{
+				AnimationState s = states.FirstOrDefault(x => x.name == name);
+				if (s == null) states.Add(s = new AnimationState { name = name, wrapMode = wrap });
+				return s;
+			}
+		}
+
+		public bool isPlaying { get { return states.Any(s => s.isPlaying); } }
+		public bool IsPlaying(string name) { return this[name].isPlaying; }
+
+		public bool Play() { return Play(states.Count > 0 ? states[0].name : "default"); }
+
+		public bool Play(string name)
+		{
+			foreach (AnimationState s in states) s.playing = false;
+			return Start(name);
+		}
+
+		public void CrossFade(string name) { Play(name); }
+		public void CrossFade(string name, float fadeLength) { Play(name); }
+		public void Blend(string name) { Blend(name, 1f, 0.3f); }
+		public void Blend(string name, float targetWeight, float fadeLength) { if (targetWeight > 0f) Start(name); else this[name].playing = false; }
+
+		bool Start(string name)
+		{
+			AnimationState s = this[name];
+			s.playing = true;
+			s.startedAt = Time.time;
+			s.time = 0f;
+			return true;
+		}
+
+		public void Stop() { foreach (AnimationState s in states) s.playing = false; }
+		public void Stop(string name) { this[name].playing = false; }
+	}
+
+	public class Texture : Object
+	{
+		public int width = 64, height = 64;
+	}
+
+	public class Texture2D : Texture
+	{
+		public Texture2D(int width, int height) { this.width = width; this.height = height; }
+	}
+
+	public class MovieTexture : Texture
+	{
+		public bool loop, isPlaying;
+		public void Play() { isPlaying = true; Debug.Log("play movie " + name); }
+		public void Stop() { isPlaying = false; }
+	}
+
+	public class Material : Object
+	{
+		public Color color = Color.white;
+		public Texture mainTexture;
+	}
+
+	public class Renderer : Component
+	{
+		public bool enabled { get; set; } = true;
+		Material mat;
+		public Material material { get { return mat ?? (mat = new Material { name = name }); } set { mat = value; } }
+	}
+
+	public class MeshRenderer : Renderer { }
+
+	public class Camera : Behaviour
+	{
+		public float fieldOfView = 60f;
+		public Color backgroundColor = new Color(0.19f, 0.3f, 0.47f, 0f);
+
+		public static Camera main
+		{
+			get
+			{
+				foreach (GameObject go in Engine.Objects)
+					if (go.tag == "MainCamera" && go.activeInHierarchy && go.GetComponent<Camera>() is Camera c && c.enabled) return c;
+				return null;
+			}
+		}
+
+		// A perspective camera looking down its forward axis, the screen's origin at the bottom left.
+		public Ray ScreenPointToRay(Vector3 position)
+		{
+			float tan = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad), aspect = (float)Screen.width / Screen.height;
+			var local = new Vector3((position.x / Screen.width * 2f - 1f) * tan * aspect, (position.y / Screen.height * 2f - 1f) * tan, 1f);
+			return new Ray(transform.position, transform.rotation * local);
+		}
+	}
+
+	public class Light : Behaviour
+	{
+		public float range = 10f, intensity = 1f;
+		public Color color = Color.white;
+	}
+
+	public class GUIText : Behaviour
+	{
+		public string text = "";
+	}
+
+	public class GUITexture : Behaviour
+	{
+		public Rect pixelInset;
+		public Texture texture;
+	}
+
+	public class TextMesh : Component
+	{
+		public string text = "";
+	}
+
+	public class ParticleEmitter : Component
+	{
+		public bool emit = true;
+	}
+
+	public static class RenderSettings
+	{
+		public static Color ambientLight;
+	}
+
+	public enum QualityLevel { Fastest, Fast, Simple, Good, Beautiful, Fantastic }
+
+	public static class QualitySettings
+	{
+		public static QualityLevel currentLevel = QualityLevel.Good;
+	}
+}
