@@ -21,7 +21,7 @@ namespace UnityEngine
 		internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 		internal static readonly List<AsyncOperation> asyncLoads = new List<AsyncOperation>();
 		internal static string click, typed, pendingLevel;
-		internal static int typedField;
+		internal static int typedField, clickNth, clickSeen;
 		internal static float? slider;
 		internal static int frame;
 
@@ -70,8 +70,8 @@ namespace UnityEngine
 
 		public static void MouseAt(float x, float y) { Input.mousePosition = new Vector3(x, y, 0f); }
 
-		// GUI: the control drawn with this label returns true on the next OnGUI pass.
-		public static void Click(string label) { click = label; }
+		// GUI: the n-th control drawn with this label returns true on the next OnGUI pass.
+		public static void Click(string label, int n = 1) { click = label; clickNth = n; clickSeen = 0; }
 		// Text for the n-th text field drawn on the next OnGUI pass.
 		public static void Type(string text, int field = 0) { typed = text; typedField = field; }
 		public static void Slide(float value) { slider = value; }
@@ -147,7 +147,10 @@ namespace UnityEngine
 
 		static void Resume(Coroutine co)
 		{
-			if (!co.routine.MoveNext()) { co.done = true; return; }
+			bool more;
+			try { more = co.routine.MoveNext(); }
+			catch (Exception e) { Exception(e); more = false; }
+			if (!more) { co.done = true; return; }
 			object y = co.routine.Current;
 			co.waitFor = y;
 			co.resumeAt = y is WaitForSeconds w ? Time.time + w.seconds : 0f;
@@ -187,6 +190,26 @@ namespace UnityEngine
 				if (i.repeat > 0f) invokes.Add((i.owner, i.method, i.at + i.repeat, i.repeat));
 				i.owner.Receive(i.method, null);
 			}
+		}
+
+		// A script's exception is logged and the frame goes on, as in the engine.
+		internal static void Call(MonoBehaviour owner, MethodInfo m, object[] args)
+		{
+			try
+			{
+				if (m.Invoke(owner, args) is IEnumerator routine) owner.StartCoroutine(routine);
+			}
+			catch (TargetInvocationException e) { Exception(e.InnerException); }
+		}
+
+		static void Exception(Exception e) { Debug.LogError(e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace); }
+
+		// An object outside the scene that Instantiate copies into it, as a prefab asset is.
+		public static GameObject Prefab(string name)
+		{
+			var go = new GameObject(name);
+			go.asset = true;
+			return go;
 		}
 
 		internal static void ScheduleDestroy(Object obj, float t) { destroys.Add((obj, Time.time + t)); }

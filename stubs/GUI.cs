@@ -41,7 +41,7 @@ namespace UnityEngine
 		internal static bool Clicked(string kind, Rect rect, string text)
 		{
 			Record(kind, rect, text);
-			if (Engine.click == null || Engine.click != text) return false;
+			if (Engine.click == null || Engine.click != text || ++Engine.clickSeen < Engine.clickNth) return false;
 			Engine.click = null;
 			return true;
 		}

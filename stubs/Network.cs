@@ -103,7 +103,7 @@ namespace UnityEngine
 						for (int i = 0; i < ps.Length; i++)
 							values[i] = ps[i].ParameterType == typeof(NetworkMessageInfo) ? new NetworkMessageInfo { sender = Network.player, timestamp = Time.time } : Engine.Convert(i < args.Length ? args[i] : null, ps[i].ParameterType);
 						found = true;
-						if (m.Invoke(mb, values) is System.Collections.IEnumerator routine) mb.StartCoroutine(routine);
+						Engine.Call(mb, m, values);
 					}
 			}
 			if (!found) Debug.LogError("RPC call failed because the function '" + name + "' does not exist in any script attached to '" + name + "'");

@@ -92,6 +92,7 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		bool activeSelfValue = true;
+		internal bool asset;
 		public string tag = "Untagged";
 		public int layer;
 		public Transform transform { get; private set; }
@@ -111,7 +112,7 @@ namespace UnityEngine
 		GameObject(bool bare) { }
 
 		public bool activeSelf { get { return activeSelfValue; } }
-		public bool activeInHierarchy { get { return !destroyed && activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
+		public bool activeInHierarchy { get { return !destroyed && !asset && activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
 		public void SetActive(bool value)
@@ -338,8 +339,7 @@ namespace UnityEngine
 			MethodInfo m = Method(GetType(), name);
 			if (m == null) return false;
 			ParameterInfo[] ps = m.GetParameters();
-			object result = m.Invoke(this, ps.Length == 0 ? null : new[] { Engine.Convert(arg, ps[0].ParameterType) });
-			if (result is IEnumerator routine) StartCoroutine(routine);
+			Engine.Call(this, m, ps.Length == 0 ? null : new[] { Engine.Convert(arg, ps[0].ParameterType) });
 			return true;
 		}
 
