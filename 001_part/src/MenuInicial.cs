@@ -26,8 +26,6 @@ public class MenuInicial : MonoBehaviour {
 		GUI.skin = customSkinMenu;
 			
 		GUI.depth = guiDepth;
-		// Only the first OnGUI call uses the inspector depth. Every later call draws at depth 0.
-		guiDepth = 0;
 		
 		if( fundo == true ){	
 			// The 1024x576 image is centred on screen, then moved 52 px right.

@@ -31,7 +31,7 @@ public class Player_CustomCursor : MonoBehaviour
 
     public virtual void IconeCursorOff()
     {
-        texturaOn = true;
+        texturaOn = false;
     }
 
     /// <summary>
