@@ -87,6 +87,7 @@ namespace UnityEngine
 			Time.Advance(Step);
 			Network.Deliver();
 			Each(mb => { if (!mb.started) { mb.started = true; mb.Receive("Start", null); } });
+			Physics.Mouse();
 			if (Time.timeScale > 0f)
 			{
 				Each(mb => { if (mb.started) mb.Receive("FixedUpdate", null); });
