@@ -1,5 +1,5 @@
 // Engine stand-in: plain physics (rigidbodies integrating velocity, sphere and box colliders by their bounds,
-// trigger, collision and mouse messages, raycasts) and a NavMeshAgent that walks straight to its destination.
+// trigger and collision messages, raycasts) and a NavMeshAgent that walks straight to its destination.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -153,19 +153,6 @@ namespace UnityEngine
 			Vector3 va = a.attachedRigidbody ? a.attachedRigidbody.velocity : Vector3.zero, vb = b.attachedRigidbody ? b.attachedRigidbody.velocity : Vector3.zero;
 			a.gameObject.SendMessage("OnCollision" + phase, new Collision { collider = b, relativeVelocity = vb - va }, SendMessageOptions.DontRequireReceiver);
 			b.gameObject.SendMessage("OnCollision" + phase, new Collision { collider = a, relativeVelocity = va - vb }, SendMessageOptions.DontRequireReceiver);
-		}
-
-		static GameObject pressed;
-
-		// The left button pressed over a collider seen by the main camera sends it OnMouseDown, and OnMouseUp on release.
-		internal static void Mouse()
-		{
-			if (Input.GetMouseButtonDown(0) && Camera.main is Camera cam && Raycast(cam.ScreenPointToRay(Input.mousePosition), out RaycastHit hit))
-			{
-				pressed = hit.collider.gameObject;
-				pressed.SendMessage("OnMouseDown", SendMessageOptions.DontRequireReceiver);
-			}
-			if (Input.GetMouseButtonUp(0) && pressed) { GameObject go = pressed; pressed = null; go.SendMessage("OnMouseUp", SendMessageOptions.DontRequireReceiver); }
 		}
 
 		public static bool Raycast(Ray ray, out RaycastHit hit) { return Raycast(ray, out hit, float.PositiveInfinity, DefaultRaycastLayers); }
