@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 /// <summary>
-/// Calls Screen.SetResolution every frame and requests 12800 by 800 fullscreen.
+/// Calls Screen.SetResolution every frame and requests 1280 by 800 fullscreen.
 /// </summary>
 [Serializable]
 public class LIMITAR_RESOLUCAO : MonoBehaviour
@@ -15,7 +15,7 @@ public class LIMITAR_RESOLUCAO : MonoBehaviour
     public virtual void Update()
     {
         //tenteação de fazer jogo mais leve
-        Screen.SetResolution(1280 * 10, 800 * 1, true);
+        Screen.SetResolution(1280 * 1, 800 * 1, true);
     }
     public virtual void Main()
     {
