@@ -27,7 +27,8 @@ namespace UnityEngine
 
 		public bool isPlaying { get { return Time.time < playingUntil; } }
 
-		internal override void Wake() { if (playOnAwake && clip && !awoken) Play(); awoken = true; }
+		// Play On Awake plays each time the object becomes active.
+		internal override void Wake() { if (playOnAwake && clip) Play(); awoken = true; }
 
 		void Start(AudioClip c)
 		{

@@ -124,9 +124,11 @@ namespace UnityEngine
 
 		public void SetActiveRecursively(bool value)
 		{
-			activeSelfValue = value;
+			// Each object that becomes active wakes once (its children first, while it is still inactive).
+			bool was = activeInHierarchy;
 			foreach (Transform child in transform.children.ToList()) child.gameObject.SetActiveRecursively(value);
-			if (value) WakeUp();
+			activeSelfValue = value;
+			if (value && !was) WakeUp();
 		}
 
 		public bool CompareTag(string t) { return tag == t; }
