@@ -45,6 +45,9 @@ public static class Scene
 		GameObject camera = Camera();
 		var music = new GameObject("music", typeof(AudioSource), typeof(Animation));
 		var musicAmbient = new GameObject("music_ambient", typeof(AudioSource), typeof(Animation));
+		// The menu camera's mood (noise and field of view on the menu's messages) and the theme's fade into play.
+		camera.AddComponent<Animation>(); camera.AddComponent<blur_camera_itens>(); camera.AddComponent<er>();
+		new GameObject("ae").AddComponent<ae>().musica_tema = music;
 		var cenario = new GameObject("Cenario_01", typeof(AudioSource)).AddComponent<Cenario_01>();
 		cenario.camera_objeto = camera;
 		cenario.music = music;
