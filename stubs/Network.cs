@@ -186,10 +186,11 @@ namespace UnityEngine
 		{
 			if (peerType == NetworkPeerType.Disconnected) return;
 			Debug.Log("Disconnect");
-			peerType = NetworkPeerType.Disconnected;
 			clients.Clear();
-			player = new NetworkPlayer { ipAddress = "127.0.0.1" };
+			// The callback still sees the peer it was: a server's scripts ask isServer there.
 			Engine.Broadcast("OnDisconnectedFromServer", NetworkDisconnection.Disconnected);
+			peerType = NetworkPeerType.Disconnected;
+			player = new NetworkPlayer { ipAddress = "127.0.0.1" };
 		}
 
 		public static void CloseConnection(NetworkPlayer target, bool sendDisconnectionNotification)
