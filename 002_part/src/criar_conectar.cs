@@ -208,9 +208,9 @@ public class criar_conectar : MonoBehaviour
         // The handgun is the default when PREF_CLASS_PLAYER is missing or unrecognised. Update may
         // later replace it from OBJ_CUSTOMIZACAO_CHAR.Player_Classe_Int.
         Player_Instantiate = HANDGUN_01;
-        if (PlayerPrefs.GetString("PREF_CLASS_PLAYER") == "CLASS_PLAYER_PISTOL") Player_Instantiate = HANDGUN_01;
-        if (PlayerPrefs.GetString("PREF_CLASS_PLAYER") == "CLASS_PLAYER_MELEE") Player_Instantiate = MELEE_01;
-        if (PlayerPrefs.GetString("PREF_CLASS_PLAYER") == "CLASS_PLAYER_SNIPER") Player_Instantiate = SNIPER_01;
+        if (PlayerPrefs.GetString("PREF_CLASS_PLAYER") == "CLASS_PLAYER_HANDGUN_01") Player_Instantiate = HANDGUN_01;
+        if (PlayerPrefs.GetString("PREF_CLASS_PLAYER") == "CLASS_PLAYER_MELEE_01") Player_Instantiate = MELEE_01;
+        if (PlayerPrefs.GetString("PREF_CLASS_PLAYER") == "CLASS_PLAYER_SNIPER_01") Player_Instantiate = SNIPER_01;
     }
 
     public virtual void Update()
