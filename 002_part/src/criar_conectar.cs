@@ -246,8 +246,7 @@ public class criar_conectar : MonoBehaviour
         }
 
         // The connect timeout fires once conectando has lasted more than FrequenciaConectando
-        // seconds (3 by default) past UltimoConectando. UltimoConectando is set only on the
-        // server-list join path. The address join at "Join Server" leaves its previous value.
+        // seconds (3 by default) past UltimoConectando, which both join paths set.
         if (conectando == verdadeiro && !(Time.time <= FrequenciaConectando + UltimoConectando) && !estou_jogando)
         {
             Debug.Log("ERROR DE NAT");
@@ -405,6 +404,7 @@ public class criar_conectar : MonoBehaviour
                 // Start.
                 PlayerPrefs.SetString("ip_customizado_salvo", ip_custom);
                 multiplayer = false;
+                UltimoConectando = Time.time;
                 conectando = true;
                 // The port must match the one passed to Network.InitializeServer when hosting.
                 Network.Connect(ip_custom, 25104);
