@@ -268,13 +268,13 @@ public class criar_conectar : MonoBehaviour
         }
 
         // The arrow buttons change these values without bounds. This block clamps them every
-        // frame: players to 2..3, difficulty to 1..3 and map to 1..7.
+        // frame: players to 2..3, difficulty to 1..3 and map to 1..8.
         if (host_numero_players >= 3) host_numero_players = 3;
         if (host_numero_players <= 2) host_numero_players = 2;
         if (DIFFICULTY <= 1) DIFFICULTY = 1;
         if (DIFFICULTY >= 3) DIFFICULTY = 3;
         if (map_atual <= 1) map_atual = 1;
-        if (map_atual >= 7) map_atual = 7;
+        if (map_atual >= 8) map_atual = 8;
         // The name shown for a map index comes only from this table.
         if (map_atual == 1) map_atual_name = "Red Arena";
         if (map_atual == 2) map_atual_name = "Bloody Grass";
