@@ -208,9 +208,9 @@ public class criar_conectar : MonoBehaviour
         // The handgun is the default when PREF_CLASS_PLAYER is missing or unrecognised. Update may
         // later replace it from OBJ_CUSTOMIZACAO_CHAR.Player_Classe_Int.
         Player_Instantiate = HANDGUN_01;
-        if (PlayerPrefs.GetString("PREF_CLASS_PLAYER") == "CLASS_PLAYER_PISTOL") Player_Instantiate = HANDGUN_01;
-        if (PlayerPrefs.GetString("PREF_CLASS_PLAYER") == "CLASS_PLAYER_MELEE") Player_Instantiate = MELEE_01;
-        if (PlayerPrefs.GetString("PREF_CLASS_PLAYER") == "CLASS_PLAYER_SNIPER") Player_Instantiate = SNIPER_01;
+        if (PlayerPrefs.GetString("PREF_CLASS_PLAYER") == "CLASS_PLAYER_HANDGUN_01") Player_Instantiate = HANDGUN_01;
+        if (PlayerPrefs.GetString("PREF_CLASS_PLAYER") == "CLASS_PLAYER_MELEE_01") Player_Instantiate = MELEE_01;
+        if (PlayerPrefs.GetString("PREF_CLASS_PLAYER") == "CLASS_PLAYER_SNIPER_01") Player_Instantiate = SNIPER_01;
     }
 
     public virtual void Update()
@@ -246,8 +246,7 @@ public class criar_conectar : MonoBehaviour
         }
 
         // The connect timeout fires once conectando has lasted more than FrequenciaConectando
-        // seconds (3 by default) past UltimoConectando. UltimoConectando is set only on the
-        // server-list join path. The address join at "Join Server" leaves its previous value.
+        // seconds (3 by default) past UltimoConectando, which both join paths set.
         if (conectando == verdadeiro && !(Time.time <= FrequenciaConectando + UltimoConectando) && !estou_jogando)
         {
             Debug.Log("ERROR DE NAT");
@@ -269,13 +268,13 @@ public class criar_conectar : MonoBehaviour
         }
 
         // The arrow buttons change these values without bounds. This block clamps them every
-        // frame: players to 2..3, difficulty to 1..3 and map to 1..7.
+        // frame: players to 2..3, difficulty to 1..3 and map to 1..8.
         if (host_numero_players >= 3) host_numero_players = 3;
         if (host_numero_players <= 2) host_numero_players = 2;
         if (DIFFICULTY <= 1) DIFFICULTY = 1;
         if (DIFFICULTY >= 3) DIFFICULTY = 3;
         if (map_atual <= 1) map_atual = 1;
-        if (map_atual >= 7) map_atual = 7;
+        if (map_atual >= 8) map_atual = 8;
         // The name shown for a map index comes only from this table.
         if (map_atual == 1) map_atual_name = "Red Arena";
         if (map_atual == 2) map_atual_name = "Bloody Grass";
@@ -405,6 +404,7 @@ public class criar_conectar : MonoBehaviour
                 // Start.
                 PlayerPrefs.SetString("ip_customizado_salvo", ip_custom);
                 multiplayer = false;
+                UltimoConectando = Time.time;
                 conectando = true;
                 // The port must match the one passed to Network.InitializeServer when hosting.
                 Network.Connect(ip_custom, 25104);
