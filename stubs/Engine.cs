@@ -24,6 +24,7 @@ namespace UnityEngine
 		internal static int typedField, clickNth, clickSeen;
 		internal static float? slider;
 		internal static int frame;
+		static Collider mouseOver;
 
 		public static readonly List<string> Log = new List<string>();
 		public static readonly List<Drawn> Drawn = new List<Drawn>();
@@ -34,7 +35,7 @@ namespace UnityEngine
 			foreach (GameObject go in Objects.ToList()) go.DestroyNow();
 			Objects.Clear(); asyncLoads.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); levels.Clear();
 			held.Clear(); down.Clear(); up.Clear(); axes.Clear(); Log.Clear(); Drawn.Clear();
-			click = typed = pendingLevel = null; slider = null; frame = 0; QuitRequested = false;
+			click = typed = pendingLevel = null; slider = null; frame = 0; QuitRequested = false; mouseOver = null;
 			Time.Reset(); Input.mousePosition = Vector3.zero; PlayerPrefs.DeleteAll(); Screen.Reset(); GUI.Reset();
 			Application.loadedLevel = 0; Application.loadedLevelName = ""; Random.Seed(0);
 			Network.Reset(); Physics.pairs.Clear(); QualitySettings.currentLevel = QualityLevel.Good;
@@ -92,6 +93,7 @@ namespace UnityEngine
 				Each(mb => { if (mb.started) mb.Receive("FixedUpdate", null); });
 				Physics.Step(Time.deltaTime);
 			}
+			MouseOver();
 			Each(mb => { if (mb.started) mb.Receive("Update", null); });
 			RunInvokes();
 			RunCoroutines(false);
@@ -109,6 +111,17 @@ namespace UnityEngine
 				pendingLevel = null;
 				LoadLevelNow(int.TryParse(level, out int i) ? i : LevelIndex(level));
 			}
+		}
+
+		// The collider under the mouse (the main camera's ray) gets OnMouseEnter, the one it leaves OnMouseExit.
+		static void MouseOver()
+		{
+			Camera cam = Camera.main;
+			Collider now = cam && Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out RaycastHit hit) ? hit.collider : null;
+			if (now == mouseOver) return;
+			if (mouseOver) mouseOver.SendMessage("OnMouseExit", SendMessageOptions.DontRequireReceiver);
+			mouseOver = now;
+			if (now) now.SendMessage("OnMouseEnter", SendMessageOptions.DontRequireReceiver);
 		}
 
 		static void Each(Action<MonoBehaviour> call)
