@@ -34,7 +34,7 @@ public class troca_camera_cinematic : MonoBehaviour
 
 	public virtual IEnumerator Instanciar_Fade_Rapido()
 	{
-		UnityEngine.Object.Instantiate(fade_rapido_black);
+		UnityEngine.Object.Instantiate(fade_rapido);
 		yield return new WaitForSeconds(segundos_para_carregar_camera);
 		proxima_cam.SetActiveRecursively(true);
 		gameObject.SetActiveRecursively(false);
