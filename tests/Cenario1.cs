@@ -136,4 +136,181 @@ public class Cenario1
 		Assert.True(proxima.activeSelf && !cam.activeSelf);
 		Cena.Clean();
 	}
+
+	static readonly string[] armas = { "Arma_Marreta_01", "Arma_Besta_01", "Arma_Estilingue_01", "Arma_12_01" };
+	static readonly string[] puxar = { "Puxar_Item", "Puxar_Item", "Estilingue_01_Puxar", "Arma_12_Puxar" };
+	static readonly string[] sons = { "Escolheu_Marreta", "Escolheu_Besta", "Escolheu_Estilingue", "Escolheu_12" };
+
+	// The player as its prefab spawns, and the first-person camera with its four weapons (the hammer drawn).
+	static GameObject Jogador(out GameObject camera, params Type[] cameraScripts)
+	{
+		GameObject prefab = Engine.Prefab("Player");
+		prefab.AddComponent<CharacterMotor>();
+		prefab.AddComponent<FPSInputController>();
+		var player = (GameObject)Object.Instantiate(prefab, new Vector3(0f, 1f, 0f), Quaternion.Euler(0f, 90f, 0f));
+		camera = new GameObject("Main Camera", new[] { typeof(Camera), typeof(AudioSource) }.Concat(cameraScripts).ToArray()) { tag = "MainCamera" };
+		camera.transform.position = new Vector3(0f, 1.8f, 0f);
+		foreach (string arma in armas)
+		{
+			var go = new GameObject(arma, typeof(Animation), typeof(GunMovement));
+			go.transform.parent = camera.transform;
+			go.SetActive(arma == armas[0]);
+			foreach (MonoBehaviour mb in camera.GetComponents<MonoBehaviour>()) mb.GetType().GetField(arma)?.SetValue(mb, go);
+		}
+		foreach (MonoBehaviour mb in camera.GetComponents<MonoBehaviour>()) Scene.Fill(mb);
+		return player;
+	}
+
+	[Fact]
+	public void J19_the_body_walks_and_jumps_the_camera_follows_the_player_and_keys_switch_weapons()
+	{
+		Engine.Reset();
+		Cenario_01.options = Cenario_01.help = false;
+		GameObject player = Jogador(out GameObject camera, typeof(MouseLookScript), typeof(Player_Camera), typeof(CrossHairAdmins));
+		var item = Cena.Obj("Item", true, typeof(Movimentar_Item)).Get<Movimentar_Item>();
+		item.cameraObject = camera;
+		GameObject lanterna = Cena.Obj("lanterna", true, typeof(VirarParentePlayer));
+		Engine.SetAxis("Vertical", 1f);
+		Engine.Run(1f);
+		Engine.SetAxis("Vertical", 0f);
+		Assert.InRange(player.transform.position.x, 5.8f, 6.01f);
+		Assert.InRange(player.transform.position.z, -0.01f, 0.01f);
+		Assert.True(camera.transform.parent == player.transform && lanterna.transform.parent == player.transform);
+		Assert.Equal(player.transform.position + new Vector3(0f, 0.8f, 0f), camera.transform.position);
+		Engine.Press("Jump");
+		Engine.Run(0.2f);
+		Assert.True(player.transform.position.y > 1.5f);
+		Engine.Run(1f);
+		Assert.Equal(1f, player.transform.position.y);
+
+		Engine.SetAxis("Mouse X", 2f);
+		Engine.Frame();
+		Engine.SetAxis("Mouse X", 0f);
+		Engine.Run(2f);
+		Assert.InRange(camera.transform.eulerAngles.y, 9.99f, 10.01f);
+		Assert.InRange(item.transform.eulerAngles.y, 9.9f, 10.1f);
+		Assert.True((camera.transform.position + Quaternion.Euler(0f, item.targetYRotation, 0f) * new Vector3(0.5f, -0.5f, 0f) - item.transform.position).magnitude < 0.01f);
+
+		foreach (int k in new[] { 1, 2, 3, 0 })
+		{
+			Engine.Press((k + 1).ToString());
+			for (int j = 0; j < 4; j++) Assert.Equal(j == k, camera.transform.Find(armas[j]).gameObject.activeSelf);
+			Assert.True(camera.transform.Find(armas[k]).gameObject.Get<Animation>().IsPlaying(puxar[k]));
+			Assert.Equal(1, Cena.Played(sons[k], "Main Camera"));
+		}
+		Assert.True(Engine.Shows("Inmysicty_Logo"));
+		Cena.Clean();
+	}
+
+	[Fact]
+	public void J19_input_is_shaped_by_its_length_turned_by_the_body_and_a_held_jump_jumps_again()
+	{
+		Engine.Reset();
+		GameObject player = Jogador(out _);
+		foreach (var (h, v, moved) in new[] { (0.5f, 0f, new Vector3(0f, 0f, -1.5f)), (1f, 1f, new Vector3(6f, 0f, -6f) / Mathf.Sqrt(2f)) })
+		{
+			Vector3 from = player.transform.position;
+			Engine.SetAxis("Horizontal", h);
+			Engine.SetAxis("Vertical", v);
+			Engine.Run(1f);
+			Engine.SetAxis("Horizontal", 0f);
+			Engine.SetAxis("Vertical", 0f);
+			Engine.Run(0.1f);
+			Assert.True((player.transform.position - from - moved).magnitude < 0.01f, h + "," + v + ": " + (player.transform.position - from));
+		}
+		Engine.Hold("Jump");
+		int saltos = 0;
+		for (int i = 0; i < 180; i++)
+		{
+			bool chao = player.transform.position.y == 1f;
+			Engine.Frame();
+			if (chao && player.transform.position.y > 1f) saltos++;
+		}
+		Assert.Equal(4, saltos);
+		Cena.Clean();
+	}
+
+	[Fact]
+	public void J19_both_cameras_take_keys_in_their_order_skip_a_missing_weapon_and_noAr_draws_the_12()
+	{
+		foreach (var (script, keys, wins) in new[] { (typeof(Cenario_01_Camera), new[] { "1", "2" }, 0), (typeof(Cenario_01_Camera), new[] { "3", "4" }, 3), (typeof(Player_Camera), new[] { "1", "2" }, 1) })
+		{
+			Engine.Reset();
+			Jogador(out GameObject camera, script);
+			foreach (string k in keys) Engine.Hold(k);
+			Engine.Frame();
+			for (int j = 0; j < 4; j++) Assert.Equal(j == wins, camera.transform.Find(armas[j]).gameObject.activeSelf);
+			foreach (string k in keys) Engine.Release(k);
+			int sons12 = Cena.Played("Escolheu_12", "Main Camera");
+			camera.SendMessage("noAr");
+			for (int j = 0; j < 4; j++) Assert.Equal(j == 3, camera.transform.Find(armas[j]).gameObject.activeSelf);
+			Assert.True(camera.transform.Find(armas[3]).gameObject.Get<Animation>().IsPlaying("Arma_12_Puxar"));
+			Assert.Equal(sons12, Cena.Played("Escolheu_12", "Main Camera"));
+			Assert.True((bool)script.GetField("icone_armas").GetValue(camera.GetComponent(script)));
+			Cena.Clean();
+		}
+		Engine.Reset();
+		Jogador(out GameObject cam, typeof(Player_Camera));
+		cam.Get<Player_Camera>().Arma_Besta_01 = null;
+		Engine.Press("2");
+		Assert.True(cam.transform.Find(armas[0]).gameObject.activeSelf && Cena.Played("Escolheu_Besta", "Main Camera") == 0);
+		GameObject noAr = Cena.Obj("noAr", true, typeof(Habilitar_noAr));
+		noAr.Get<Habilitar_noAr>().habilitar.SetActive(false);
+		noAr.SendMessage("noAr");
+		Assert.True(noAr.Get<Habilitar_noAr>().habilitar.activeSelf);
+		Cena.Clean();
+	}
+
+	[Fact]
+	public void J19_logos_and_particles_follow_the_options_and_help_flags_and_the_crosshair_returns_after_7_s()
+	{
+		Engine.Reset();
+		Jogador(out GameObject camera, typeof(Player_Camera));
+		GameObject menu = Cena.Obj("menu", true, typeof(Player_Camera_Menu_Inicial));
+		menu.Get<Player_Camera_Menu_Inicial>().Inmysicty_Logo = new Texture2D(1024, 576) { name = "logo_menu" };
+		GameObject fumaca = Cena.Obj("fumaca", true, typeof(ParticleEmitter), typeof(Emitir_Particula));
+		GameObject neve = Cena.Obj("neve", true, typeof(ParticleEmitter), typeof(Nao_Emitir_Particula));
+		foreach (var (options, help) in new[] { (false, false), (true, false), (false, true) })
+		{
+			Cenario_01.options = options;
+			Cenario_01.help = help;
+			Engine.Frame();
+			bool aberto = options || help;
+			Assert.Equal(!aberto, Engine.Shows("Inmysicty_Logo") && Engine.Shows("logo_menu"));
+			Assert.True(fumaca.Get<ParticleEmitter>().emit == aberto && fumaca.Get<Emitir_Particula>().menu_coisas.activeSelf == !aberto);
+			Assert.Equal(!aberto, neve.Get<ParticleEmitter>().emit);
+		}
+		Cenario_01.help = false;
+		Cena.Broadcast("Tirar_Logo");
+		Engine.Frame();
+		Assert.False(Engine.Shows("Inmysicty_Logo") || Engine.Shows("logo_menu"));
+		Cena.Broadcast("MostrarLogoMenu");
+		Engine.Frame();
+		Assert.True(Engine.Shows("Inmysicty_Logo") && Engine.Shows("logo_menu"));
+
+		GameObject mira = Cena.Obj("mira", true, typeof(nao_mostrar_mira_se_tiver_ativo), typeof(ativar_mira_apos));
+		Engine.Frame();
+		mira.SendMessage("ativar_nao_mostrar_mira");
+		Engine.Run(6.9f);
+		Assert.True(nao_mostrar_mira_se_tiver_ativo.nao_mostrar_mira_variavel);
+		Engine.Run(0.2f);
+		Assert.False(nao_mostrar_mira_se_tiver_ativo.nao_mostrar_mira_variavel);
+		Cena.Clean();
+	}
+
+	[Fact]
+	public void J19_the_weapon_lags_a_turn_of_the_look_by_a_quarter_of_the_gap_each_frame()
+	{
+		Engine.Reset();
+		Jogador(out GameObject camera, typeof(MouseLookScript));
+		Transform marreta = camera.transform.Find(armas[0]);
+		Engine.Frame();
+		Engine.SetAxis("Mouse X", 18f);
+		Engine.Frame();
+		Engine.SetAxis("Mouse X", 0f);
+		Assert.InRange(Quaternion.Angle(marreta.rotation, camera.transform.rotation), 67.4f, 67.6f);
+		Engine.Run(1f);
+		Assert.True(Quaternion.Angle(marreta.rotation, camera.transform.rotation) < 0.1f && camera.transform.eulerAngles.y > 89.9f);
+		Cena.Clean();
+	}
 }
