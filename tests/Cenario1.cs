@@ -313,4 +313,65 @@ public class Cenario1
 		Assert.True(Quaternion.Angle(marreta.rotation, camera.transform.rotation) < 0.1f && camera.transform.eulerAngles.y > 89.9f);
 		Cena.Clean();
 	}
+
+	static GameObject Prop(string name, Type vida, Vector3 at)
+	{
+		GameObject go = Cena.Obj(name, true, vida);
+		go.transform.position = at;
+		vida.GetField("virar_ragdool")?.SetValue(go.GetComponent(vida), Engine.Prefab(name + "_Quebrada"));
+		return go;
+	}
+
+	[Fact]
+	public void J20_weapon_hits_lower_health_and_break_or_destroy_the_props()
+	{
+		Engine.Reset();
+		GameObject caixa = Prop("Caixa", typeof(Vida_Coisas), new Vector3(2f, 0f, 5f)), janela = Prop("Janela", typeof(Vida_Janela), Vector3.zero);
+		GameObject garrafa = Prop("Garrafa", typeof(Dano), Vector3.zero), lobo = Prop("Lobo", typeof(EnemyHealth), Vector3.zero), alvo = Prop("Alvo", typeof(como_mandarmsg), Vector3.zero);
+		Engine.Frame();
+		caixa.SendMessage("Dano_Besta_01");
+		Engine.Frame();
+		caixa.SendMessage("Dano_Estilingue_01");
+		Engine.Frame();
+		Assert.True(caixa && caixa.Get<Vida_Coisas>().vidaPlayer == 35f && Cena.Count("Caixa_Quebrada(Clone)") == 0);
+		caixa.SendMessage("Dano_Arma_12_01");
+		janela.SendMessage("Dano_Estilingue_01");
+		garrafa.SendMessage("Dano_Besta_01");
+		lobo.SendMessage("ApplyDammage", 60);
+		alvo.SendMessage("ApplyDamage", 5f);
+		Engine.Frame();
+		Assert.False(caixa || janela || garrafa);
+		Assert.Equal(new Vector3(2f, 3f, 5f), GameObject.Find("Caixa_Quebrada(Clone)").transform.position);
+		Assert.Equal(1, Cena.Count("Janela_Quebrada(Clone)"));
+		Assert.True(lobo && lobo.Get<EnemyHealth>().Health == 40 && Engine.Log.Last() == "5");
+		lobo.SendMessage("ApplyDammage", 60);
+		Engine.Frame();
+		Assert.False(lobo);
+		Cena.Clean();
+	}
+
+	[Fact]
+	public void J20_each_weapon_takes_its_damage_and_health_at_zero_breaks()
+	{
+		string[] golpes = { "Arma_12_01", "Arma_2", "Besta_01", "Estilingue_01", "Marreta_01" };
+		foreach (var (vida, danos) in new[] { (typeof(Vida_Coisas), new[] { 40, 80, 35, 30, 300 }), (typeof(Vida_Janela), new[] { 100, 100, 100, 100, 300 }) })
+			for (int i = 0; i < golpes.Length; i++)
+			{
+				Engine.Reset();
+				GameObject prop = Prop("Prop", vida, Vector3.zero);
+				prop.SendMessage("Dano_" + golpes[i]);
+				Assert.Equal(100f - danos[i], (float)vida.GetField("vidaPlayer").GetValue(prop.GetComponent(vida)));
+				Engine.Run(0.05f);
+				Assert.Equal(danos[i] >= 100 ? 1 : 0, Cena.Count("Prop_Quebrada(Clone)"));
+				Assert.Equal(danos[i] < 100, (bool)prop);
+			}
+		Engine.Reset();
+		GameObject caixa = Prop("Caixa", typeof(Vida_Coisas), Vector3.zero), lobo = Prop("Lobo", typeof(EnemyHealth), Vector3.zero), quase = Prop("Quase", typeof(EnemyHealth), Vector3.zero);
+		foreach (string golpe in new[] { "Besta_01", "Besta_01", "Estilingue_01" }) caixa.SendMessage("Dano_" + golpe);
+		lobo.SendMessage("ApplyDammage", 100);
+		quase.SendMessage("ApplyDammage", 99);
+		Engine.Frame();
+		Assert.True(!caixa && Cena.Count("Caixa_Quebrada(Clone)") == 1 && !lobo && quase.Get<EnemyHealth>().Health == 1);
+		Cena.Clean();
+	}
 }
