@@ -374,4 +374,89 @@ public class Cenario1
 		Assert.True(!caixa && Cena.Count("Caixa_Quebrada(Clone)") == 1 && !lobo && quase.Get<EnemyHealth>().Health == 1);
 		Cena.Clean();
 	}
+
+	// The first-person camera with the hand cursor, at eye height looking down +z, and the mouse at the screen's centre.
+	static GameObject Olhar()
+	{
+		GameObject camera = Cena.Obj("Main Camera", true, typeof(Camera), typeof(maozinha));
+		camera.tag = "MainCamera";
+		camera.transform.position = new Vector3(0f, 1f, 0f);
+		Engine.MouseAt(Screen.width / 2f, Screen.height / 2f);
+		return camera;
+	}
+
+	static GameObject Coisa(string name, Vector3 at, bool corpo, params Type[] types)
+	{
+		GameObject go = Cena.Obj(name, true, new[] { typeof(BoxCollider), typeof(MeshRenderer) }.Concat(types).ToArray());
+		go.transform.position = at;
+		if (corpo) go.AddComponent<Rigidbody>().isKinematic = true;
+		return go;
+	}
+
+	[Fact]
+	public void J21_the_hand_shows_within_reach_drawers_open_highlight_carry_and_rollover_text()
+	{
+		Engine.Reset();
+		Cenario_01.menu = false;
+		GameObject camera = Olhar(), player = new GameObject("Player(Clone)") { tag = "Player" };
+		GameObject gaveta = Coisa("Gaveta", new Vector3(0f, 1f, 2.5f), true, typeof(Animation), typeof(AudioSource), typeof(raycast_item), typeof(raycast_cor));
+		gaveta.Get<raycast_item>().animacao = "Abrir_Gaveta";
+		gaveta.Get<raycast_cor>().cor_sublinhado = Color.yellow;
+		gaveta.Get<Renderer>().material.color = Color.gray;
+		GameObject pedra = Coisa("Pedra", new Vector3(3f, 1f, 0f), true, typeof(raycast_parente));
+		GameObject placa = Coisa("Placa", new Vector3(-2.5f, 1f, 0f), false, typeof(como_mandarmsg_mouse));
+		placa.Get<como_mandarmsg_mouse>().rolloverText = "Church";
+		GUIText rollover = new GameObject("Rollover Text Display", typeof(GUIText)).Get<GUIText>();
+		Engine.Run(0.05f);
+		Assert.True(maozinha.mao && Engine.Shows("mao_tex"));
+		Engine.MouseAt(0f, 0f);
+		Engine.Frame();
+		Assert.False(maozinha.mao || Engine.Shows("mao_tex"));
+
+		gaveta.SendMessage("abrir");
+		gaveta.SendMessage("tocar_som_gaveta_01");
+		gaveta.SendMessage("mudar_cor");
+		pedra.SendMessage("mudar_cor");
+		Engine.Frame();
+		Assert.True(gaveta.Get<Animation>().IsPlaying("Abrir_Gaveta") && Cena.Played("som_gaveta_01", "Gaveta") == 1);
+		Assert.True(gaveta.Get<Renderer>().material.color == Color.yellow && pedra.transform.parent == player.transform);
+		gaveta.SendMessage("mudar_cor_devolta");
+		pedra.SendMessage("mudar_cor_devolta");
+		Engine.Run(10f);
+		Assert.True(gaveta.Get<Renderer>().material.color == Color.gray && pedra.transform.parent == null);
+		Assert.True(!gaveta.Get<Animation>().enabled && gaveta.Get<Animation>().IsPlaying("Abrir_Gaveta") && !gaveta.Get<raycast_item>().pode_abrir);
+
+		camera.transform.rotation = Quaternion.Euler(0f, -90f, 0f);
+		Engine.MouseAt(Screen.width / 2f, Screen.height / 2f);
+		Engine.Frame();
+		Assert.Equal("Church", rollover.text);
+		Assert.Equal("Rollover Text Display", Engine.Log.Last());
+		Assert.False(maozinha.mao);
+		camera.transform.rotation = Quaternion.identity;
+		Engine.Frame();
+		Assert.Equal("", rollover.text);
+		Cena.Clean();
+	}
+
+	[Fact]
+	public void J21_no_hand_for_monsters_the_player_ignored_things_loose_props_far_props_or_over_the_menu()
+	{
+		foreach (var (tag, corpo, z, menu) in new[] { ("Monstro", true, 2.5f, false), ("Player", true, 2.5f, false), ("Igonorar_Maozinha", true, 2.5f, false),
+			("Untagged", false, 2.5f, false), ("Untagged", true, 5.6f, false), ("Untagged", true, 2.5f, true) })
+		{
+			Engine.Reset();
+			Cenario_01.menu = menu;
+			Olhar();
+			Coisa("Coisa", new Vector3(0f, 1f, z), corpo).tag = tag;
+			Engine.Run(0.05f);
+			Assert.Equal(menu, maozinha.mao);
+			Assert.False(Engine.Shows("mao_tex"));
+		}
+		Cenario_01.menu = false;
+		Coisa("Placa_2", new Vector3(0f, 1f, 1.5f), false, typeof(como_mandarmsg_mouse));
+		new GameObject("Rollover Text Display", typeof(GUIText));
+		Engine.Run(0.05f);
+		Assert.Equal("Placa_2", GameObject.Find("Rollover Text Display").Get<GUIText>().text);
+		Cena.Clean();
+	}
 }
