@@ -459,4 +459,76 @@ public class Cenario1
 		Assert.Equal("Placa_2", GameObject.Find("Rollover Text Display").Get<GUIText>().text);
 		Cena.Clean();
 	}
+
+	[Fact]
+	public void J22_keys_items_and_teeth_set_the_flags_show_the_items_send_the_objective_and_widen_the_flashlight()
+	{
+		Engine.Reset();
+		GameObject chave = Cena.Obj("chaves", true, typeof(AudioSource), typeof(chaves), typeof(Objetivo));
+		ITENS_3D itens = Cena.Obj("ITENS_3D", true, typeof(ITENS_3D)).Get<ITENS_3D>();
+		foreach (GameObject item in new[] { itens.chave_3d, itens.bala_3d, itens.dentes_3d }) item.SetActive(false);
+		pontos_ativos pontos = Cena.Obj("pontos", true, typeof(pontos_ativos)).Get<pontos_ativos>();
+		GameObject lanterna = new GameObject("lanterna", typeof(Light));
+		Cena.Obj("evento_dentes", true, typeof(EVENTO_PEGOU_DENTES)).Get<EVENTO_PEGOU_DENTES>().lanterna = lanterna;
+		GameObject barreiras = Cena.Obj("barreiras", true, typeof(destruir_barreiras)), obstaculo = Cena.Obj("obstaculo", true, typeof(Desativar_Obstaculo)), segurador = Cena.Obj("segurador", true, typeof(segurador_1));
+		Engine.Frame();
+		Assert.Equal(29f, lanterna.Get<Light>().range);
+
+		Cena.Broadcast("Liberar_Chave_1");
+		Engine.Frame();
+		Assert.True(chaves.chave_1 && !chaves.chave_2 && Cena.Played("som_pegou_chave", "chaves") == 1);
+		Assert.True(itens.chave_3d.activeSelf && pontos.ponto_6.activeSelf && !pontos.ponto_1.activeSelf && !itens.dentes_3d.activeSelf);
+		Engine.Run(3.9f);
+		Assert.Equal(0, chave.Get<Objetivo>().recebidos);
+		Engine.Run(0.2f);
+		Assert.Equal(1, chave.Get<Objetivo>().recebidos);
+
+		Cena.Broadcast("municao_01");
+		Cena.Broadcast("dentes_01");
+		barreiras.SendMessage("destruir_barreira_1");
+		obstaculo.SendMessage("Desativar_Obstaculos");
+		segurador.SendMessage("dar_susto_1");
+		Engine.Frame();
+		Assert.True(itens.bala_3d.activeSelf && itens.dentes_3d.activeSelf && lanterna.Get<Light>().range == 70f);
+		Assert.True(!barreiras.Get<destruir_barreiras>().barreira_1 && barreiras && !obstaculo.Get<Desativar_Obstaculo>().obstaculos.activeSelf && !segurador.activeSelf);
+		obstaculo.SendMessage("Ativar_Obstaculos");
+		Assert.True(obstaculo.Get<Desativar_Obstaculo>().obstaculos.activeSelf);
+		Cena.Clean();
+	}
+
+	[Fact]
+	public void J22_each_key_sets_its_own_flag_key_4_wakes_the_church_scare_and_each_key_leaves_its_markers()
+	{
+		Engine.Reset();
+		Cena.Obj("chaves", true, typeof(AudioSource), typeof(chaves));
+		pontos_ativos pontos = Cena.Obj("pontos", true, typeof(pontos_ativos)).Get<pontos_ativos>();
+		GameObject igreja = Cena.Obj("sustos", true, typeof(AudioSource), typeof(ativar_trigger_susto)).Get<ativar_trigger_susto>().susto_igreja;
+		igreja.SetActive(false);
+		GameObject[] marcas = { pontos.ponto_1, pontos.ponto_2, pontos.ponto_3, pontos.ponto_4, pontos.ponto_5, pontos.ponto_6 };
+		int[][] ficam = { new[] { 6 }, new[] { 3, 4 }, new[] { 5 }, new[] { 2 }, new int[0], new int[0] };
+		Engine.Frame();
+		for (int n = 2; n <= 10; n++)
+		{
+			Assert.False((bool)typeof(chaves).GetField("chave_" + n).GetValue(null));
+			Cena.Broadcast("Liberar_Chave_" + n);
+			Engine.Frame();
+			for (int k = 1; k <= 10; k++) Assert.Equal(k > 1 && k <= n, (bool)typeof(chaves).GetField("chave_" + k).GetValue(null));
+			Assert.Equal(n - 1, Cena.Played("som_pegou_chave", "chaves"));
+			Assert.Equal(n >= 4, igreja.activeSelf);
+		}
+		for (int n = 1; n <= 6; n++)
+		{
+			foreach (GameObject m in marcas) m.SetActive(true);
+			pontos.SendMessage("Liberar_Chave_" + n);
+			for (int j = 0; j < 6; j++) Assert.Equal(ficam[n - 1].Contains(j + 1), marcas[j].activeSelf);
+		}
+		Cena.Clean();
+	}
+}
+
+// Stands in for the scene's objective display, which no script of the program holds: it counts the objetivo_1 messages.
+public class Objetivo : MonoBehaviour
+{
+	public int recebidos;
+	void objetivo_1() { recebidos++; }
 }
