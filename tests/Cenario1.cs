@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-static class Cena
+static class Cena1
 {
 	// An object holding these components, every unset reference filled; inactive when the scene holds it so.
 	public static GameObject Obj(string name, bool active, params Type[] types)
@@ -33,7 +33,7 @@ public class Cenario1
 {
 	static GameObject Legenda<T>(string name, string texto, float ativar, float duracao, GameObject proxima) where T : MonoBehaviour
 	{
-		GameObject go = Cena.Obj(name, false, typeof(T));
+		GameObject go = Cena1.Obj(name, false, typeof(T));
 		T l = go.Get<T>();
 		typeof(T).GetField("texto_legenda").SetValue(l, texto);
 		typeof(T).GetField("ativar_legenda_em").SetValue(l, ativar);
@@ -49,22 +49,22 @@ public class Cenario1
 		GameObject leg3 = Legenda<legenda_esolher_lugar>("legenda_3", "Choose a place", 0.5f, 2f, null);
 		GameObject leg2 = Legenda<legenda_2>("legenda_2", "The village burned", 0.5f, 2f, leg3);
 		GameObject leg1 = Legenda<legenda_1>("legenda_1", "Long ago", 1f, 3f, leg2);
-		var textos = Cena.Obj("textos", true, typeof(acionar_Texto_apos)).Get<acionar_Texto_apos>();
+		var textos = Cena1.Obj("textos", true, typeof(acionar_Texto_apos)).Get<acionar_Texto_apos>();
 		textos.segs_1 = 1f;
 		textos.texto_1 = leg1;
-		GameObject fadeBlack = Engine.Prefab("fade_rapido_black"), cam3 = Cena.Obj("Camera_03", false, typeof(Camera), typeof(timescale));
-		GameObject cam2 = Cena.Obj("Camera_02", false, typeof(Camera), typeof(Faixas), typeof(troca_camera_cinematic));
-		GameObject cam1 = Cena.Obj("Camera_01", true, typeof(Camera), typeof(Faixas), typeof(troca_camera_cinematic), typeof(Cinematic_Intro));
+		GameObject fadeBlack = Engine.Prefab("fade_rapido_black"), cam3 = Cena1.Obj("Camera_03", false, typeof(Camera), typeof(timescale));
+		GameObject cam2 = Cena1.Obj("Camera_02", false, typeof(Camera), typeof(Faixas), typeof(troca_camera_cinematic));
+		GameObject cam1 = Cena1.Obj("Camera_01", true, typeof(Camera), typeof(Faixas), typeof(troca_camera_cinematic), typeof(Cinematic_Intro));
 		foreach (var (cam, next) in new[] { (cam1, cam2), (cam2, cam3) }) { cam.Get<troca_camera_cinematic>().fade_rapido_black = fadeBlack; cam.Get<troca_camera_cinematic>().proxima_cam = next; }
-		GameObject musica = Cena.Obj("musica", true, typeof(AudioSource), typeof(Animation), typeof(abaixar_volume));
-		Cena.Obj("Esc", true, typeof(Esc_cinematic)).Get<Esc_cinematic>().fade = Engine.Prefab("fade_esc");
+		GameObject musica = Cena1.Obj("musica", true, typeof(AudioSource), typeof(Animation), typeof(abaixar_volume));
+		Cena1.Obj("Esc", true, typeof(Esc_cinematic)).Get<Esc_cinematic>().fade = Engine.Prefab("fade_esc");
 
 		Engine.Run(1.5f);
 		Assert.True(leg1.activeSelf && !Engine.Shows("Long ago"));
 		Assert.Equal(new[] { -70f, Screen.height - 70f }, Engine.Controls("Texture").Where(d => d.text == "faixa").Select(d => d.rect.y));
 		Assert.True(Screen.lockCursor);
 		Engine.Run(1f);
-		Assert.True(Engine.Shows("Long ago") && Cena.Count("fade_rapido_black(Clone)") == 1 && cam1.activeSelf);
+		Assert.True(Engine.Shows("Long ago") && Cena1.Count("fade_rapido_black(Clone)") == 1 && cam1.activeSelf);
 		Engine.Run(1.8f);
 		Assert.False(leg1.activeSelf || Engine.Shows("Long ago") || Engine.Shows("The village burned"));
 		Assert.True(cam2.activeSelf && !cam1.activeSelf);
@@ -72,18 +72,18 @@ public class Cenario1
 		Assert.True(Engine.Shows("The village burned"));
 		Engine.Run(3.7f);
 		Assert.True(Engine.Shows("Choose a place") && !Engine.Shows("The village burned"));
-		Assert.True(cam3.activeSelf && !cam2.activeSelf && Cena.Count("fade_rapido_black(Clone)") == 2 && Time.timeScale == 0.2f);
+		Assert.True(cam3.activeSelf && !cam2.activeSelf && Cena1.Count("fade_rapido_black(Clone)") == 2 && Time.timeScale == 0.2f);
 		Assert.False(musica.Get<Animation>().isPlaying);
 
 		Engine.Press("esc");
 		Engine.Frame();
 		Assert.Equal(1f, Time.timeScale);
-		Assert.True(Cena.Count("fade_esc(Clone)") == 1 && musica.Get<Animation>().isPlaying);
+		Assert.True(Cena1.Count("fade_esc(Clone)") == 1 && musica.Get<Animation>().isPlaying);
 		Engine.Press("esc");
 		Engine.Frame();
-		Assert.Equal(1, Cena.Count("fade_esc(Clone)"));
+		Assert.Equal(1, Cena1.Count("fade_esc(Clone)"));
 		Assert.True(Engine.Shows("Choose a place"));
-		Cena.Clean();
+		Cena1.Clean();
 	}
 
 	[Fact]
@@ -105,19 +105,19 @@ public class Cenario1
 		Assert.Equal(new Rect(x + 40, Screen.height - 87 - 30, 600, 100), Engine.Drawn.Single(d => d.text == "Placed").rect);
 		for (int i = 0; i < 150; i++) { Engine.Frame(); Assert.False(Engine.Shows("Never")); }
 		Assert.True(Engine.Shows("After") && !GameObject.Find("curta"));
-		Cena.Clean();
+		Cena1.Clean();
 	}
 
 	[Fact]
 	public void J18_esc_skips_once_where_it_stands_and_the_quick_fade_is_fade_rapido()
 	{
 		Engine.Reset();
-		GameObject esc = Cena.Obj("Esc", true, typeof(Esc), typeof(timescale));
+		GameObject esc = Cena1.Obj("Esc", true, typeof(Esc), typeof(timescale));
 		esc.Get<Esc>().fade = Engine.Prefab("fade");
 		esc.transform.position = new Vector3(1f, 2f, 3f);
-		GameObject musica = Cena.Obj("musica", true, typeof(AudioSource), typeof(Animation), typeof(abaixar_volume));
-		GameObject proxima = Cena.Obj("Camera_02", false, typeof(Camera));
-		GameObject cam = Cena.Obj("Camera_01", true, typeof(Camera), typeof(troca_camera_cinematic));
+		GameObject musica = Cena1.Obj("musica", true, typeof(AudioSource), typeof(Animation), typeof(abaixar_volume));
+		GameObject proxima = Cena1.Obj("Camera_02", false, typeof(Camera));
+		GameObject cam = Cena1.Obj("Camera_01", true, typeof(Camera), typeof(troca_camera_cinematic));
 		var troca = cam.Get<troca_camera_cinematic>();
 		troca.fade_rapido = Engine.Prefab("fade_rapido");
 		troca.fade_rapido_black = Engine.Prefab("fade_rapido_black");
@@ -128,13 +128,13 @@ public class Cenario1
 		for (int i = 0; i < 2; i++) { Engine.Press("esc"); Engine.Frame(); }
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(new Vector3(1f, 2f, 3f), GameObject.Find("fade(Clone)").transform.position);
-		Assert.True(Cena.Count("fade(Clone)") == 1 && !musica.Get<Animation>().isPlaying);
+		Assert.True(Cena1.Count("fade(Clone)") == 1 && !musica.Get<Animation>().isPlaying);
 
 		cam.SendMessage("Instanciar_Fade_Rapido");
-		Assert.True(Cena.Count("fade_rapido(Clone)") == 1 && Cena.Count("fade_rapido_black(Clone)") == 0);
+		Assert.True(Cena1.Count("fade_rapido(Clone)") == 1 && Cena1.Count("fade_rapido_black(Clone)") == 0);
 		Engine.Run(2.1f);
 		Assert.True(proxima.activeSelf && !cam.activeSelf);
-		Cena.Clean();
+		Cena1.Clean();
 	}
 
 	static readonly string[] armas = { "Arma_Marreta_01", "Arma_Besta_01", "Arma_Estilingue_01", "Arma_12_01" };
@@ -167,9 +167,9 @@ public class Cenario1
 		Engine.Reset();
 		Cenario_01.options = Cenario_01.help = false;
 		GameObject player = Jogador(out GameObject camera, typeof(MouseLookScript), typeof(Player_Camera), typeof(CrossHairAdmins));
-		var item = Cena.Obj("Item", true, typeof(Movimentar_Item)).Get<Movimentar_Item>();
+		var item = Cena1.Obj("Item", true, typeof(Movimentar_Item)).Get<Movimentar_Item>();
 		item.cameraObject = camera;
-		GameObject lanterna = Cena.Obj("lanterna", true, typeof(VirarParentePlayer));
+		GameObject lanterna = Cena1.Obj("lanterna", true, typeof(VirarParentePlayer));
 		Engine.SetAxis("Vertical", 1f);
 		Engine.Run(1f);
 		Engine.SetAxis("Vertical", 0f);
@@ -196,10 +196,10 @@ public class Cenario1
 			Engine.Press((k + 1).ToString());
 			for (int j = 0; j < 4; j++) Assert.Equal(j == k, camera.transform.Find(armas[j]).gameObject.activeSelf);
 			Assert.True(camera.transform.Find(armas[k]).gameObject.Get<Animation>().IsPlaying(puxar[k]));
-			Assert.Equal(1, Cena.Played(sons[k], "Main Camera"));
+			Assert.Equal(1, Cena1.Played(sons[k], "Main Camera"));
 		}
 		Assert.True(Engine.Shows("Inmysicty_Logo"));
-		Cena.Clean();
+		Cena1.Clean();
 	}
 
 	[Fact]
@@ -227,7 +227,7 @@ public class Cenario1
 			if (chao && player.transform.position.y > 1f) saltos++;
 		}
 		Assert.Equal(4, saltos);
-		Cena.Clean();
+		Cena1.Clean();
 	}
 
 	[Fact]
@@ -241,24 +241,24 @@ public class Cenario1
 			Engine.Frame();
 			for (int j = 0; j < 4; j++) Assert.Equal(j == wins, camera.transform.Find(armas[j]).gameObject.activeSelf);
 			foreach (string k in keys) Engine.Release(k);
-			int sons12 = Cena.Played("Escolheu_12", "Main Camera");
+			int sons12 = Cena1.Played("Escolheu_12", "Main Camera");
 			camera.SendMessage("noAr");
 			for (int j = 0; j < 4; j++) Assert.Equal(j == 3, camera.transform.Find(armas[j]).gameObject.activeSelf);
 			Assert.True(camera.transform.Find(armas[3]).gameObject.Get<Animation>().IsPlaying("Arma_12_Puxar"));
-			Assert.Equal(sons12, Cena.Played("Escolheu_12", "Main Camera"));
+			Assert.Equal(sons12, Cena1.Played("Escolheu_12", "Main Camera"));
 			Assert.True((bool)script.GetField("icone_armas").GetValue(camera.GetComponent(script)));
-			Cena.Clean();
+			Cena1.Clean();
 		}
 		Engine.Reset();
 		Jogador(out GameObject cam, typeof(Player_Camera));
 		cam.Get<Player_Camera>().Arma_Besta_01 = null;
 		Engine.Press("2");
-		Assert.True(cam.transform.Find(armas[0]).gameObject.activeSelf && Cena.Played("Escolheu_Besta", "Main Camera") == 0);
-		GameObject noAr = Cena.Obj("noAr", true, typeof(Habilitar_noAr));
+		Assert.True(cam.transform.Find(armas[0]).gameObject.activeSelf && Cena1.Played("Escolheu_Besta", "Main Camera") == 0);
+		GameObject noAr = Cena1.Obj("noAr", true, typeof(Habilitar_noAr));
 		noAr.Get<Habilitar_noAr>().habilitar.SetActive(false);
 		noAr.SendMessage("noAr");
 		Assert.True(noAr.Get<Habilitar_noAr>().habilitar.activeSelf);
-		Cena.Clean();
+		Cena1.Clean();
 	}
 
 	[Fact]
@@ -266,10 +266,10 @@ public class Cenario1
 	{
 		Engine.Reset();
 		Jogador(out GameObject camera, typeof(Player_Camera));
-		GameObject menu = Cena.Obj("menu", true, typeof(Player_Camera_Menu_Inicial));
+		GameObject menu = Cena1.Obj("menu", true, typeof(Player_Camera_Menu_Inicial));
 		menu.Get<Player_Camera_Menu_Inicial>().Inmysicty_Logo = new Texture2D(1024, 576) { name = "logo_menu" };
-		GameObject fumaca = Cena.Obj("fumaca", true, typeof(ParticleEmitter), typeof(Emitir_Particula));
-		GameObject neve = Cena.Obj("neve", true, typeof(ParticleEmitter), typeof(Nao_Emitir_Particula));
+		GameObject fumaca = Cena1.Obj("fumaca", true, typeof(ParticleEmitter), typeof(Emitir_Particula));
+		GameObject neve = Cena1.Obj("neve", true, typeof(ParticleEmitter), typeof(Nao_Emitir_Particula));
 		foreach (var (options, help) in new[] { (false, false), (true, false), (false, true) })
 		{
 			Cenario_01.options = options;
@@ -281,21 +281,21 @@ public class Cenario1
 			Assert.Equal(!aberto, neve.Get<ParticleEmitter>().emit);
 		}
 		Cenario_01.help = false;
-		Cena.Broadcast("Tirar_Logo");
+		Cena1.Broadcast("Tirar_Logo");
 		Engine.Frame();
 		Assert.False(Engine.Shows("Inmysicty_Logo") || Engine.Shows("logo_menu"));
-		Cena.Broadcast("MostrarLogoMenu");
+		Cena1.Broadcast("MostrarLogoMenu");
 		Engine.Frame();
 		Assert.True(Engine.Shows("Inmysicty_Logo") && Engine.Shows("logo_menu"));
 
-		GameObject mira = Cena.Obj("mira", true, typeof(nao_mostrar_mira_se_tiver_ativo), typeof(ativar_mira_apos));
+		GameObject mira = Cena1.Obj("mira", true, typeof(nao_mostrar_mira_se_tiver_ativo), typeof(ativar_mira_apos));
 		Engine.Frame();
 		mira.SendMessage("ativar_nao_mostrar_mira");
 		Engine.Run(6.9f);
 		Assert.True(nao_mostrar_mira_se_tiver_ativo.nao_mostrar_mira_variavel);
 		Engine.Run(0.2f);
 		Assert.False(nao_mostrar_mira_se_tiver_ativo.nao_mostrar_mira_variavel);
-		Cena.Clean();
+		Cena1.Clean();
 	}
 
 	[Fact]
@@ -311,12 +311,12 @@ public class Cenario1
 		Assert.InRange(Quaternion.Angle(marreta.rotation, camera.transform.rotation), 67.4f, 67.6f);
 		Engine.Run(1f);
 		Assert.True(Quaternion.Angle(marreta.rotation, camera.transform.rotation) < 0.1f && camera.transform.eulerAngles.y > 89.9f);
-		Cena.Clean();
+		Cena1.Clean();
 	}
 
 	static GameObject Prop(string name, Type vida, Vector3 at)
 	{
-		GameObject go = Cena.Obj(name, true, vida);
+		GameObject go = Cena1.Obj(name, true, vida);
 		go.transform.position = at;
 		vida.GetField("virar_ragdool")?.SetValue(go.GetComponent(vida), Engine.Prefab(name + "_Quebrada"));
 		return go;
@@ -333,7 +333,7 @@ public class Cenario1
 		Engine.Frame();
 		caixa.SendMessage("Dano_Estilingue_01");
 		Engine.Frame();
-		Assert.True(caixa && caixa.Get<Vida_Coisas>().vidaPlayer == 35f && Cena.Count("Caixa_Quebrada(Clone)") == 0);
+		Assert.True(caixa && caixa.Get<Vida_Coisas>().vidaPlayer == 35f && Cena1.Count("Caixa_Quebrada(Clone)") == 0);
 		caixa.SendMessage("Dano_Arma_12_01");
 		janela.SendMessage("Dano_Estilingue_01");
 		garrafa.SendMessage("Dano_Besta_01");
@@ -342,12 +342,12 @@ public class Cenario1
 		Engine.Frame();
 		Assert.False(caixa || janela || garrafa);
 		Assert.Equal(new Vector3(2f, 3f, 5f), GameObject.Find("Caixa_Quebrada(Clone)").transform.position);
-		Assert.Equal(1, Cena.Count("Janela_Quebrada(Clone)"));
+		Assert.Equal(1, Cena1.Count("Janela_Quebrada(Clone)"));
 		Assert.True(lobo && lobo.Get<EnemyHealth>().Health == 40 && Engine.Log.Last() == "5");
 		lobo.SendMessage("ApplyDammage", 60);
 		Engine.Frame();
 		Assert.False(lobo);
-		Cena.Clean();
+		Cena1.Clean();
 	}
 
 	[Fact]
@@ -362,7 +362,7 @@ public class Cenario1
 				prop.SendMessage("Dano_" + golpes[i]);
 				Assert.Equal(100f - danos[i], (float)vida.GetField("vidaPlayer").GetValue(prop.GetComponent(vida)));
 				Engine.Run(0.05f);
-				Assert.Equal(danos[i] >= 100 ? 1 : 0, Cena.Count("Prop_Quebrada(Clone)"));
+				Assert.Equal(danos[i] >= 100 ? 1 : 0, Cena1.Count("Prop_Quebrada(Clone)"));
 				Assert.Equal(danos[i] < 100, (bool)prop);
 			}
 		Engine.Reset();
@@ -371,14 +371,14 @@ public class Cenario1
 		lobo.SendMessage("ApplyDammage", 100);
 		quase.SendMessage("ApplyDammage", 99);
 		Engine.Frame();
-		Assert.True(!caixa && Cena.Count("Caixa_Quebrada(Clone)") == 1 && !lobo && quase.Get<EnemyHealth>().Health == 1);
-		Cena.Clean();
+		Assert.True(!caixa && Cena1.Count("Caixa_Quebrada(Clone)") == 1 && !lobo && quase.Get<EnemyHealth>().Health == 1);
+		Cena1.Clean();
 	}
 
 	// The first-person camera with the hand cursor, at eye height looking down +z, and the mouse at the screen's centre.
 	static GameObject Olhar()
 	{
-		GameObject camera = Cena.Obj("Main Camera", true, typeof(Camera), typeof(maozinha));
+		GameObject camera = Cena1.Obj("Main Camera", true, typeof(Camera), typeof(maozinha));
 		camera.tag = "MainCamera";
 		camera.transform.position = new Vector3(0f, 1f, 0f);
 		Engine.MouseAt(Screen.width / 2f, Screen.height / 2f);
@@ -387,7 +387,7 @@ public class Cenario1
 
 	static GameObject Coisa(string name, Vector3 at, bool corpo, params Type[] types)
 	{
-		GameObject go = Cena.Obj(name, true, new[] { typeof(BoxCollider), typeof(MeshRenderer) }.Concat(types).ToArray());
+		GameObject go = Cena1.Obj(name, true, new[] { typeof(BoxCollider), typeof(MeshRenderer) }.Concat(types).ToArray());
 		go.transform.position = at;
 		if (corpo) go.AddComponent<Rigidbody>().isKinematic = true;
 		return go;
@@ -418,7 +418,7 @@ public class Cenario1
 		gaveta.SendMessage("mudar_cor");
 		pedra.SendMessage("mudar_cor");
 		Engine.Frame();
-		Assert.True(gaveta.Get<Animation>().IsPlaying("Abrir_Gaveta") && Cena.Played("som_gaveta_01", "Gaveta") == 1);
+		Assert.True(gaveta.Get<Animation>().IsPlaying("Abrir_Gaveta") && Cena1.Played("som_gaveta_01", "Gaveta") == 1);
 		Assert.True(gaveta.Get<Renderer>().material.color == Color.yellow && pedra.transform.parent == player.transform);
 		gaveta.SendMessage("mudar_cor_devolta");
 		pedra.SendMessage("mudar_cor_devolta");
@@ -435,7 +435,7 @@ public class Cenario1
 		camera.transform.rotation = Quaternion.identity;
 		Engine.Frame();
 		Assert.Equal("", rollover.text);
-		Cena.Clean();
+		Cena1.Clean();
 	}
 
 	[Fact]
@@ -457,34 +457,34 @@ public class Cenario1
 		new GameObject("Rollover Text Display", typeof(GUIText));
 		Engine.Run(0.05f);
 		Assert.Equal("Placa_2", GameObject.Find("Rollover Text Display").Get<GUIText>().text);
-		Cena.Clean();
+		Cena1.Clean();
 	}
 
 	[Fact]
 	public void J22_keys_items_and_teeth_set_the_flags_show_the_items_send_the_objective_and_widen_the_flashlight()
 	{
 		Engine.Reset();
-		GameObject chave = Cena.Obj("chaves", true, typeof(AudioSource), typeof(chaves), typeof(Objetivo));
-		ITENS_3D itens = Cena.Obj("ITENS_3D", true, typeof(ITENS_3D)).Get<ITENS_3D>();
+		GameObject chave = Cena1.Obj("chaves", true, typeof(AudioSource), typeof(chaves), typeof(Objetivo));
+		ITENS_3D itens = Cena1.Obj("ITENS_3D", true, typeof(ITENS_3D)).Get<ITENS_3D>();
 		foreach (GameObject item in new[] { itens.chave_3d, itens.bala_3d, itens.dentes_3d }) item.SetActive(false);
-		pontos_ativos pontos = Cena.Obj("pontos", true, typeof(pontos_ativos)).Get<pontos_ativos>();
+		pontos_ativos pontos = Cena1.Obj("pontos", true, typeof(pontos_ativos)).Get<pontos_ativos>();
 		GameObject lanterna = new GameObject("lanterna", typeof(Light));
-		Cena.Obj("evento_dentes", true, typeof(EVENTO_PEGOU_DENTES)).Get<EVENTO_PEGOU_DENTES>().lanterna = lanterna;
-		GameObject barreiras = Cena.Obj("barreiras", true, typeof(destruir_barreiras)), obstaculo = Cena.Obj("obstaculo", true, typeof(Desativar_Obstaculo)), segurador = Cena.Obj("segurador", true, typeof(segurador_1));
+		Cena1.Obj("evento_dentes", true, typeof(EVENTO_PEGOU_DENTES)).Get<EVENTO_PEGOU_DENTES>().lanterna = lanterna;
+		GameObject barreiras = Cena1.Obj("barreiras", true, typeof(destruir_barreiras)), obstaculo = Cena1.Obj("obstaculo", true, typeof(Desativar_Obstaculo)), segurador = Cena1.Obj("segurador", true, typeof(segurador_1));
 		Engine.Frame();
 		Assert.Equal(29f, lanterna.Get<Light>().range);
 
-		Cena.Broadcast("Liberar_Chave_1");
+		Cena1.Broadcast("Liberar_Chave_1");
 		Engine.Frame();
-		Assert.True(chaves.chave_1 && !chaves.chave_2 && Cena.Played("som_pegou_chave", "chaves") == 1);
+		Assert.True(chaves.chave_1 && !chaves.chave_2 && Cena1.Played("som_pegou_chave", "chaves") == 1);
 		Assert.True(itens.chave_3d.activeSelf && pontos.ponto_6.activeSelf && !pontos.ponto_1.activeSelf && !itens.dentes_3d.activeSelf);
 		Engine.Run(3.9f);
 		Assert.Equal(0, chave.Get<Objetivo>().recebidos);
 		Engine.Run(0.2f);
 		Assert.Equal(1, chave.Get<Objetivo>().recebidos);
 
-		Cena.Broadcast("municao_01");
-		Cena.Broadcast("dentes_01");
+		Cena1.Broadcast("municao_01");
+		Cena1.Broadcast("dentes_01");
 		barreiras.SendMessage("destruir_barreira_1");
 		obstaculo.SendMessage("Desativar_Obstaculos");
 		segurador.SendMessage("dar_susto_1");
@@ -493,16 +493,16 @@ public class Cenario1
 		Assert.True(!barreiras.Get<destruir_barreiras>().barreira_1 && barreiras && !obstaculo.Get<Desativar_Obstaculo>().obstaculos.activeSelf && !segurador.activeSelf);
 		obstaculo.SendMessage("Ativar_Obstaculos");
 		Assert.True(obstaculo.Get<Desativar_Obstaculo>().obstaculos.activeSelf);
-		Cena.Clean();
+		Cena1.Clean();
 	}
 
 	[Fact]
 	public void J22_each_key_sets_its_own_flag_key_4_wakes_the_church_scare_and_each_key_leaves_its_markers()
 	{
 		Engine.Reset();
-		Cena.Obj("chaves", true, typeof(AudioSource), typeof(chaves));
-		pontos_ativos pontos = Cena.Obj("pontos", true, typeof(pontos_ativos)).Get<pontos_ativos>();
-		GameObject igreja = Cena.Obj("sustos", true, typeof(AudioSource), typeof(ativar_trigger_susto)).Get<ativar_trigger_susto>().susto_igreja;
+		Cena1.Obj("chaves", true, typeof(AudioSource), typeof(chaves));
+		pontos_ativos pontos = Cena1.Obj("pontos", true, typeof(pontos_ativos)).Get<pontos_ativos>();
+		GameObject igreja = Cena1.Obj("sustos", true, typeof(AudioSource), typeof(ativar_trigger_susto)).Get<ativar_trigger_susto>().susto_igreja;
 		igreja.SetActive(false);
 		GameObject[] marcas = { pontos.ponto_1, pontos.ponto_2, pontos.ponto_3, pontos.ponto_4, pontos.ponto_5, pontos.ponto_6 };
 		int[][] ficam = { new[] { 6 }, new[] { 3, 4 }, new[] { 5 }, new[] { 2 }, new int[0], new int[0] };
@@ -510,10 +510,10 @@ public class Cenario1
 		for (int n = 2; n <= 10; n++)
 		{
 			Assert.False((bool)typeof(chaves).GetField("chave_" + n).GetValue(null));
-			Cena.Broadcast("Liberar_Chave_" + n);
+			Cena1.Broadcast("Liberar_Chave_" + n);
 			Engine.Frame();
 			for (int k = 1; k <= 10; k++) Assert.Equal(k > 1 && k <= n, (bool)typeof(chaves).GetField("chave_" + k).GetValue(null));
-			Assert.Equal(n - 1, Cena.Played("som_pegou_chave", "chaves"));
+			Assert.Equal(n - 1, Cena1.Played("som_pegou_chave", "chaves"));
 			Assert.Equal(n >= 4, igreja.activeSelf);
 		}
 		for (int n = 1; n <= 6; n++)
@@ -522,13 +522,13 @@ public class Cenario1
 			pontos.SendMessage("Liberar_Chave_" + n);
 			for (int j = 0; j < 6; j++) Assert.Equal(ficam[n - 1].Contains(j + 1), marcas[j].activeSelf);
 		}
-		Cena.Clean();
+		Cena1.Clean();
 	}
-}
 
-// Stands in for the scene's objective display, which no script of the program holds: it counts the objetivo_1 messages.
-public class Objetivo : MonoBehaviour
-{
-	public int recebidos;
-	void objetivo_1() { recebidos++; }
+	// Stands in for the scene's objective display, which no script of the program holds: it counts the objetivo_1 messages.
+	public class Objetivo : MonoBehaviour
+	{
+		public int recebidos;
+		void objetivo_1() { recebidos++; }
+	}
 }
