@@ -772,9 +772,9 @@ public class DADOS_SERVIDOR : MonoBehaviour {
                 }
             }
         }
-		// The defeat window is shown only while pode_mandar_mensagem_YOU_WIN is true. It also
-		// turns on the grayscale effect every GUI pass while shown.
-		if(VOCE_PERDEU == true && Cenario_01.menu == false &&  mostrar_janelas_hints == true && pode_mandar_mensagem_YOU_WIN == true ) // LIDAR COM PLAYER KILLED.
+		// The defeat window is shown only while its own flag pode_mandar_mensagem_YOU_LOST is true.
+		// It also turns on the grayscale effect every GUI pass while shown.
+		if(VOCE_PERDEU == true && Cenario_01.menu == false &&  mostrar_janelas_hints == true && pode_mandar_mensagem_YOU_LOST == true ) // LIDAR COM PLAYER KILLED.
 		{
 
             camera_player.GetComponent<GrayscaleEffect>().enabled = true;    // Ativa o efeito.
