@@ -214,12 +214,16 @@ namespace UnityEngine
 
 		internal static void ScheduleDestroy(Object obj, float t) { destroys.Add((obj, Time.time + t)); }
 
+		static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
+
+		// Scripts look components up by class name every frame: each name is searched for once.
 		internal static Type FindType(string name)
 		{
+			if (types.TryGetValue(name, out Type known)) return known;
 			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
 			{
 				Type t = a.GetType(name) ?? a.GetType("UnityEngine." + name);
-				if (t != null && typeof(Component).IsAssignableFrom(t)) return t;
+				if (t != null && typeof(Component).IsAssignableFrom(t)) return types[name] = t;
 			}
 			return null;
 		}
