@@ -1753,6 +1753,15 @@ public class DADOS_SERVIDOR : MonoBehaviour {
 	{
 		Instantiate(player_connected_obj, transform.position, transform.rotation); 
 	} // MANDA A MENSAGEM DE JOGADOR CONECTADO.
+	// The host sends the two notices above when a player joins or leaves its game.
+	public void OnPlayerConnected(NetworkPlayer player)
+	{
+		GetComponent<NetworkView>().RPC("Player_Connected_Mensagem", RPCMode.All, null);
+	}
+	public void OnPlayerDisconnected(NetworkPlayer player)
+	{
+		GetComponent<NetworkView>().RPC("Player_Disconnect_Mensagem", RPCMode.All, null);
+	}
 
     [RPC]
     public void points_dificuldade_1()
