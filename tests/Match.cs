@@ -1,0 +1,291 @@
+// The zombie game's match (J8 match flow, J9 arena scenery, J14 kill count and badges, J15 chat) on level 1 as the
+// scene holds it: the menu of example/Scene.cs, named as the scripts find it, with the arena, the class prefabs of
+// the players and the host's network object that the server's own player puts on the network (PLAYER_PRESET.objeto).
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public static class Arena
+{
+	public static GameObject Prefab(string name, params System.Type[] types)
+	{
+		GameObject prefab = Engine.Prefab(name);
+		foreach (System.Type t in types) prefab.AddComponent(t);
+		return prefab;
+	}
+
+	public static GameObject Child(GameObject parent, string name, params System.Type[] types)
+	{
+		var go = new GameObject(name, types);
+		go.transform.parent = parent.transform;
+		return go;
+	}
+
+	static T Add<T>(string name, params System.Type[] types) where T : Component
+	{
+		return Scene.Fill(new GameObject(name, types).AddComponent<T>());
+	}
+
+	public static void Level()
+	{
+		Scene.Menu();
+		GameObject.Find("criar_conectar").name = "02_ADMINISTRACAO";
+		GameObject.Find("Main Camera").name = "00_CAMERA_MENU";
+		var menu = (criar_conectar)Object.FindObjectOfType(typeof(criar_conectar));
+		GameObject dados = Prefab("DADOS_SERVIDOR", typeof(NetworkView), typeof(AudioSource));
+		var d = dados.AddComponent<DADOS_SERVIDOR>();
+		d.player_connected_obj = Prefab("player_connected_obj", typeof(player_connected_obj), typeof(Destruir));
+		d.player_dc_obj = Prefab("player_dc_obj", typeof(player_dc_obj), typeof(Destruir));
+		d.player_connected_obj.GetComponent<Destruir>().tempo = d.player_dc_obj.GetComponent<Destruir>().tempo = 5;
+		d.MINIMAP = new GameObject("MINIMAP");
+		Scene.Fill(d.MINIMAP.AddComponent<flecha_minimap>());
+		Scene.Fill(d);
+		foreach (GameObject player in new[] { menu.HANDGUN_01, menu.MELEE_01, menu.SNIPER_01 }) Player(player, dados);
+
+		var spawner = Add<zombie_spawn>("zombie_spawn");
+		spawner.MAIN_SPAWNER = spawner.SPAWN_COMUM = true;
+		spawner.SPAWN_POINT_BOSS = new[] { spawner.gameObject };
+		spawner.zombies_wave_1 = new[] { Prefab("zombie_01", typeof(NetworkView)) };
+		spawner.zombies_wave_2 = new[] { Prefab("zombie_02", typeof(NetworkView)) };
+		Add<MAPAS_E_SPAWN>("MAPAS_E_SPAWN");
+		Add<MAPA>("MAPA");
+		var striper = Add<STRIPER>("STRIPER");
+		striper.striper = Child(striper.gameObject, "striper", typeof(Animation));
+		striper.animacao_dancando = "dancando";
+		striper.animacao_idle = "idle";
+		striper.girar_y = 90;
+		striper.posicao_inicial = striper.transform.position = new Vector3(0, 2, 0);
+		Add<modulos>("modulos", typeof(Animation)).transform.position = new Vector3(0, -40, 0);
+		Add<JAULA_LASER>("JAULA_LASER", typeof(Animation));
+		Add<ZOMBIES_KILLED_AND_BADGE>("ZOMBIES_KILLED_AND_BADGE", typeof(EVENTOS));
+	}
+
+	// A class prefab: the player with its name tags (PLAYER_PRESET), its body (MOVER), its phrase and the chat.
+	static void Player(GameObject player, GameObject dados)
+	{
+		player.AddComponent<AudioSource>();
+		player.AddComponent<TextMesh>();
+		var preset = player.AddComponent<PLAYER_PRESET>();
+		preset.objeto = dados;
+		preset.texto_01 = Child(player, "texto_01", typeof(GUIText));
+		preset.texto_02 = Child(player, "texto_02", typeof(GUIText));
+		Scene.Fill(preset);
+		Scene.Fill(player.AddComponent<MOVER>()).Player_Animar = Child(player, "Player_Animar", typeof(Animation));
+		Scene.Fill(player.AddComponent<Chat>()).MostrarChatWindow = true;
+	}
+
+	// Level 1 after its first frame, with these prefs saved by earlier sessions.
+	public static void Start(params (string key, int value)[] prefs)
+	{
+		Engine.Reset();
+		foreach (var p in prefs) PlayerPrefs.SetInt(p.key, p.value);
+		criar_conectar.UltimoClique = Cenario_01.UltimoAbrirMenu = 0;
+		zombie_spawn.zombies_killed = 0;
+		Engine.RegisterLevel(1, "GAME_ZOMBIES_SCENE_01", Level);
+		Engine.LoadLevelNow(1);
+		Engine.Frame();
+	}
+
+	// SAVE on the profile, Single Player, Start Game: the host's network object shows the controls screen.
+	public static DADOS_SERVIDOR SinglePlayer(int mapClicks = 0)
+	{
+		global::Start.Click("SAVE");
+		global::Start.Click("Single Player");
+		for (int i = 0; i < mapClicks; i++) global::Start.Click(">", 2);
+		Engine.Run(0.5f);
+		global::Start.Click("Start Game");
+		Engine.Run(3.5f);
+		return (DADOS_SERVIDOR)Object.FindObjectOfType(typeof(DADOS_SERVIDOR));
+	}
+
+	// OK on the controls screen, then the 7 s until the host's ready buttons may show.
+	public static void Ok()
+	{
+		global::Start.Click("OK");
+		Engine.Run(7.1f);
+	}
+
+	public static string Ready(int round) { return round == 10 ? "ready\nfor\nlast\nround" : "ready\nfor\nround\n*" + round; }
+	public static GameObject Clone(string name) { return GameObject.Find(name + "(Clone)"); }
+	public static void NoErrors() { Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Error")); }
+	public static int Credits() { return Object.FindObjectsOfType<MOVER>().Single().choices; }
+	public static T Find<T>() where T : Object { return (T)Object.FindObjectOfType(typeof(T)); }
+}
+
+public class J8_Match
+{
+	[Fact]
+	public void J8_the_host_starts_the_rounds_by_kills_and_is_rewarded_at_the_end()
+	{
+		Arena.Start(("RANK_POINTS_PREF", 300), ("TOURNAMENTS_WON_PREF", 2), ("pref_timer_GLOBAL", 100));
+		DADOS_SERVIDOR d = Arena.SinglePlayer();
+		Assert.True(Engine.Shows("OK") && DADOS_SERVIDOR.mostrar_comandos);
+		Arena.Ok();
+		Assert.False(GameObject.Find("00_CAMERA_MENU").GetComponent<GrayscaleEffect>().enabled);
+		Start.Click(Arena.Ready(1));
+		Engine.Run(3);
+		Assert.True(DADOS_SERVIDOR.game_started_true);
+		Assert.Equal(1, DADOS_SERVIDOR.round);
+		Assert.Equal(3, d.timer);
+		Assert.True(Engine.Shows("3"));
+		Assert.Equal(103, PlayerPrefs.GetInt("pref_timer_GLOBAL"));
+		Assert.False(Engine.Shows(Arena.Ready(2)));
+
+		zombie_spawn.zombies_killed = 13;
+		Engine.Frame();
+		Assert.Equal(1, Arena.Credits());
+		Start.Click(Arena.Ready(2));
+		Engine.Run(1);
+		Assert.NotNull(Arena.Clone("zombie_02"));
+
+		zombie_spawn.zombies_killed = 222;
+		Engine.Run(2 * Engine.Step);
+		Assert.True(Engine.Shows("Congratulations\nYou have survived the tournament\n(+500 Rank Points)"));
+		Assert.Equal(800, PlayerPrefs.GetInt("RANK_POINTS_PREF"));
+		Assert.Equal(3, PlayerPrefs.GetInt("TOURNAMENTS_WON_PREF"));
+		Arena.NoErrors();
+	}
+
+	// Each band of zombie_spawn.zombies_killed shows its own ready button, gives one store credit when it is
+	// reached and sends its WAVE_0N to the spawners when clicked; 222 kills end the tournament.
+	[Fact]
+	public void Wave_thresholds_on_the_kill_count()
+	{
+		Arena.Start();
+		DADOS_SERVIDOR d = Arena.SinglePlayer();
+		Assert.False(Engine.Shows(Arena.Ready(1)));
+		Arena.Ok();
+		int[] from = { 0, 13, 26, 41, 81, 123, 124, 152, 153, 209, 222 };
+		for (int round = 1; round <= 10; round++)
+		{
+			foreach (int kills in new[] { from[round - 1], from[round] - 1 })
+			{
+				zombie_spawn.zombies_killed = kills;
+				Engine.Frame();
+				Assert.Equal(round - 1, Arena.Credits());
+				Assert.Equal(new[] { Arena.Ready(round) }, Enumerable.Range(1, 10).Select(Arena.Ready).Where(Engine.Shows));
+			}
+			Start.Click(Arena.Ready(round));
+			Assert.False(Engine.Shows(Arena.Ready(round)));
+		}
+		Assert.Equal(9, Arena.Credits());
+		zombie_spawn.zombies_killed = 222;
+		Engine.Frame();
+		Assert.Equal(9, Arena.Credits());
+		Assert.True(d.win_dificuldade_1);
+		Arena.NoErrors();
+	}
+}
+
+public class J8_Match_Rules
+{
+	// Difficulty 1 is J8's own path; each difficulty has its own victory branch.
+	[Fact]
+	public void Reward_per_difficulty_and_the_Main_Menu_after_the_victory()
+	{
+		foreach (var (difficulty, points) in new[] { (2, 1000), (3, 2000) })
+		{
+			Arena.Start(("DIFFICULTY_PREF", difficulty), ("RANK_POINTS_PREF", 300), ("TOURNAMENTS_WON_PREF", 2));
+			Arena.SinglePlayer();
+			Arena.Ok();
+			Start.Click(Arena.Ready(1));
+			zombie_spawn.zombies_killed = 222;
+			Engine.Run(2 * Engine.Step);
+			Assert.True(Engine.Shows("Congratulations\nYou have survived the tournament\n(+" + points + " Rank Points)"));
+			Assert.Equal(300 + points, PlayerPrefs.GetInt("RANK_POINTS_PREF"));
+			Assert.Equal(3, PlayerPrefs.GetInt("TOURNAMENTS_WON_PREF"));
+			Start.Click("Main Menu");
+			Engine.Run(4);
+			Assert.True(Start.Logged("Disconnect") && Start.Logged("LoadLevel 1"));
+			Arena.NoErrors();
+		}
+	}
+
+	[Fact]
+	public void The_defeat_window_follows_its_own_flag_and_its_Main_Menu_leaves_the_game()
+	{
+		const string defeat = "Time is\nover!\n\nDefeated";
+		Arena.Start();
+		DADOS_SERVIDOR d = Arena.SinglePlayer();
+		Arena.Ok();
+		DADOS_SERVIDOR.VOCE_PERDEU = true;
+		d.pode_mandar_mensagem_YOU_LOST = false;
+		Engine.Frame();
+		Assert.False(Engine.Shows(defeat));
+		d.pode_mandar_mensagem_YOU_LOST = true;
+		d.pode_mandar_mensagem_YOU_WIN = false;
+		Engine.Run(2 * Engine.Step);
+		Assert.True(Engine.Shows(defeat));
+		Assert.False(Engine.Shows("0") || Engine.Shows(Arena.Ready(1)));
+		Assert.True(GameObject.Find("00_CAMERA_MENU").GetComponent<GrayscaleEffect>().enabled);
+		Assert.Single(Object.FindObjectsOfType<GameObject>(), g => g.name == "obj_defeated(Clone)");
+		Start.Click("Main Menu");
+		Assert.False(Engine.Shows(defeat));
+		Engine.Run(4);
+		Assert.True(Start.Logged("Disconnect") && Start.Logged("LoadLevel 1"));
+		Arena.NoErrors();
+	}
+
+	[Fact]
+	public void The_host_toggles_the_minimap_with_Q_is_told_of_joins_and_leaves_and_kicks_the_players()
+	{
+		Arena.Start();
+		Start.Click("SAVE");
+		Start.Click("Multiplayer");
+		Start.Click("Host Game");
+		Engine.Run(0.5f);
+		Start.Click("Start Game");
+		Engine.Run(3.5f);
+		DADOS_SERVIDOR d = Arena.Find<DADOS_SERVIDOR>();
+		Engine.Press("q");
+		Engine.Frame();
+		Assert.False(d.MINIMAP.activeSelf);
+		Arena.Ok();
+		foreach (bool open in new[] { true, false })
+		{
+			Engine.Press("q");
+			Engine.Frame();
+			Assert.Equal(open, d.MINIMAP.activeSelf);
+			Assert.Equal(!open, Engine.Shows(Arena.Ready(1)));
+		}
+		Engine.ConnectClient("10.0.0.2");
+		Engine.ConnectClient("10.0.0.3");
+		Engine.Frame();
+		Assert.True(Engine.Shows("a player has joined the game."));
+		Assert.False(Engine.Shows("Kick Players"));
+		Engine.Press("esc");
+		Engine.Frame();
+		while (Engine.Shows("Kick Players")) Start.Click("Kick Players");
+		Assert.Equal(2, Engine.Log.Count(l => l.StartsWith("CloseConnection")));
+		Assert.True(Engine.Shows("a player has left the game\n(difficulty has decreased)"));
+		Assert.False(Engine.Shows("Kick Players"));
+		Engine.Run(5.1f);
+		Assert.False(Engine.Shows("a player has joined the game.") || Engine.Shows("a player has left the game\n(difficulty has decreased)"));
+		Arena.NoErrors();
+	}
+
+	// A client that joins a running game gets the host's object with its buffered calls: the build, the start,
+	// wave 1 and the finished platform, which then snaps into place. Another build sends it back to the menu.
+	[Theory]
+	[InlineData("1.0")]
+	[InlineData("0.9")]
+	public void A_late_joiner_gets_the_hosts_buffered_calls_and_another_build_sends_it_back_to_the_menu(string hostBuild)
+	{
+		Arena.Start();
+		Engine.AddServer("127.0.0.1", 25104, "redriskSolravik", "Host Server Name", hostBuild);
+		Start.Click("SAVE");
+		Start.Click("Multiplayer");
+		Start.Click("Join Server");
+		var host = (GameObject)Object.Instantiate(Arena.Find<criar_conectar>().MELEE_01.GetComponent<PLAYER_PRESET>().objeto);
+		NetworkView view = host.GetComponent<NetworkView>();
+		view.RPC("build_atual_RPC", RPCMode.All, hostBuild);
+		foreach (string call in new[] { "game_started", "WAVE_1_RPC", "ANIMACAO_PLATAFORMA_COMPLETA" }) view.RPC(call, RPCMode.All);
+		Engine.Frame();
+		Assert.Equal(0f, Arena.Find<modulos>().transform.position.y);
+		Assert.True(Start.Logged("NAO PODE MOVER PLATAFORMA") && !Start.Logged("WAVE 1 RPC"));
+		Engine.Run(6);
+		Assert.Equal(hostBuild != "1.0", Start.Logged("Disconnect"));
+		Assert.Equal(hostBuild != "1.0", Start.Logged("LoadLevel 1"));
+		Arena.NoErrors();
+	}
+}
