@@ -289,3 +289,184 @@ public class J8_Match_Rules
 		Arena.NoErrors();
 	}
 }
+
+public class J9_Arena
+{
+	[Fact]
+	public void J9_the_chosen_map_is_shown_and_the_stage_follows_the_rounds()
+	{
+		Arena.Start(("RANK_POINTS_PREF", 1500));
+		var maps = Arena.Find<MAPAS_E_SPAWN>();
+		GameObject[] all = { maps.map_1, maps.map_2, maps.map_3, maps.map_4, maps.map_5, maps.map_6, maps.map_7, maps.map_8 };
+		Assert.DoesNotContain(all, m => m.activeSelf);
+		Engine.Run(0.6f);
+		Arena.SinglePlayer(mapClicks: 2);
+		Assert.Equal(3, DADOS_SERVIDOR.map);
+		Assert.Equal(new[] { maps.map_3 }, all.Where(m => m.activeSelf));
+
+		var mapa = Arena.Find<MAPA>();
+		var striper = Arena.Find<STRIPER>();
+		Animation dance = striper.striper.GetComponent<Animation>();
+		Assert.True(mapa.logo.activeSelf && mapa.store_glow.activeSelf);
+		Assert.True(Start.Logged("WAVE 1 RPC") && Start.Logged("JAULA_DESCER"));
+		Arena.Ok();
+		Assert.False(mapa.logo.activeSelf);
+		Assert.True(mapa.store_glow.activeSelf && mapa.store_glow2.activeSelf);
+		Assert.True(dance.IsPlaying("idle"));
+
+		Start.Click(Arena.Ready(1));
+		Engine.Run(5.1f);
+		Assert.True(mapa.logo.activeSelf);
+		Assert.False(mapa.store_glow.activeSelf || mapa.store_glow2.activeSelf);
+		Assert.True(dance.IsPlaying("dancando"));
+		Assert.NotEqual(0f, striper.transform.eulerAngles.y);
+		Assert.Equal(2, Engine.Log.Count(l => l == "WAVE 1 RPC"));
+		Assert.Equal(2, Engine.Log.Count(l => l == "JAULA_DESCER"));
+
+		zombie_spawn.zombies_killed = 13;
+		Engine.Run(1);
+		Assert.False(mapa.logo.activeSelf);
+		Assert.True(dance.IsPlaying("idle"));
+		Engine.Run(2.1f);
+		Assert.True(mapa.store_glow.activeSelf && mapa.store_glow2.activeSelf);
+		Arena.NoErrors();
+	}
+}
+
+public class J14_Badges
+{
+	static void Kill()
+	{
+		foreach (GameObject go in Object.FindObjectsOfType<GameObject>()) go.SendMessage("aumentar_zombies_killed", SendMessageOptions.DontRequireReceiver);
+		Engine.Frame();
+	}
+
+	[Fact]
+	public void J14_kills_raise_the_saved_count_and_a_new_levels_messages_go_out_once()
+	{
+		Arena.Start(("PREF_ZOMBIES_KILLED", 28), ("PREF_pode_efeito_level_1", 1), ("PREF_pode_efeito_level_2", 1));
+		Engine.Frame();
+		Assert.True(Engine.Shows("Level 2/10") && Engine.Shows("Hunter") && Engine.Shows("Infected Killed\n28"));
+		Arena.SinglePlayer();
+		for (int i = 0; i < 3; i++) Kill();
+		Assert.Equal(31, PlayerPrefs.GetInt("PREF_ZOMBIES_KILLED"));
+		Assert.Equal(3, ZOMBIES_KILLED_AND_BADGE.badge_level);
+		Assert.Equal(new[] { "EVENTO LEVEL UP 3" }, Engine.Log.Where(l => l.StartsWith("EVENTO")));
+		Assert.Equal(1, PlayerPrefs.GetInt("PREF_pode_efeito_level_3"));
+		Arena.NoErrors();
+	}
+
+	// The saved count gives the level and its title on the profile; offline no level message goes out.
+	[Theory]
+	[InlineData(9, 1, "Survivor")]
+	[InlineData(10, 2, "Hunter")]
+	[InlineData(29, 2, "Hunter")]
+	[InlineData(30, 3, "Ranger")]
+	[InlineData(59, 3, "Ranger")]
+	[InlineData(60, 4, "Thinker")]
+	[InlineData(119, 4, "Thinker")]
+	[InlineData(120, 5, "Tactical")]
+	[InlineData(299, 5, "Tactical")]
+	[InlineData(300, 6, "Adept")]
+	[InlineData(599, 6, "Adept")]
+	[InlineData(600, 7, "Expert")]
+	[InlineData(999, 7, "Expert")]
+	[InlineData(1000, 8, "Specialist Survivor")]
+	[InlineData(1499, 8, "Specialist Survivor")]
+	[InlineData(1500, 9, "Enhanced Survivor")]
+	[InlineData(1999, 9, "Enhanced Survivor")]
+	[InlineData(2000, 10, "Professional Survivor")]
+	public void Badge_thresholds(int kills, int level, string title)
+	{
+		Arena.Start(("PREF_ZOMBIES_KILLED", kills));
+		Engine.Frame();
+		Assert.Equal(level, ZOMBIES_KILLED_AND_BADGE.badge_level);
+		Assert.True(Engine.Shows("Level " + level + "/10") && Engine.Shows(title));
+		Assert.False(Start.Logged("EVENTO"));
+		Arena.NoErrors();
+	}
+}
+
+public class J15_Chat
+{
+	// A mouse press shows the chat, "enter" focuses its field, the typed text goes out with Return.
+	static void Say(string text)
+	{
+		Engine.Press("enter");
+		Engine.Type(text);
+		Engine.Run(2 * Engine.Step);
+		Engine.Press("return");
+		Engine.Frame();
+	}
+
+	static string[] Lines() { return Engine.Controls("Label").Select(l => l.text).ToArray(); }
+
+	[Fact]
+	public void J15_enter_typing_and_Return_put_the_line_in_the_chat_window()
+	{
+		Arena.Start();
+		Engine.Type("Zed");
+		Engine.Frame();
+		Arena.SinglePlayer();
+		Engine.Press("mouse 0");
+		Engine.Frame();
+		Say("hello all");
+		Assert.Contains("Zed : hello all", Lines());
+		Assert.Equal("", Arena.Find<Chat>().EscreverMensagem);
+		Arena.NoErrors();
+	}
+
+	[Fact]
+	public void The_chat_keeps_50_lines_sends_no_empty_line_and_tells_of_leaves_and_joins()
+	{
+		Arena.Start();
+		Arena.SinglePlayer();
+		Engine.Press("mouse 0");
+		Engine.Frame();
+		for (int i = 1; i <= 52; i++) Say("m" + i);
+		Say("");
+		Assert.Equal(Enumerable.Range(3, 50).Select(i => "Player : m" + i), Lines());
+		Engine.DisconnectClient(Engine.ConnectClient("10.0.0.2"));
+		Engine.Run(1.1f);
+		Assert.Equal("Player disconnected.", Lines().Last());
+		Arena.NoErrors();
+
+		Arena.Start();
+		Engine.AddServer("127.0.0.1", 25104, "redriskSolravik", "Host Server Name", "1.0");
+		Start.Click("SAVE");
+		Start.Click("Multiplayer");
+		Start.Click("Join Server");
+		Engine.Press("mouse 0");
+		Engine.Run(1.1f);
+		Assert.Equal(new[] { "Player connected (Player)" }, Lines());
+		Arena.NoErrors();
+	}
+
+	// Each player's phrase box: at most 15 characters, sent to the TextMesh of its own player by Enviar;
+	// Player_Chat1 also shows the draft there before it is sent.
+	[Fact]
+	public void The_players_phrase_goes_on_its_TextMesh()
+	{
+		foreach (System.Type type in new[] { typeof(Player_Chat), typeof(Player_Chat1) })
+		{
+			Engine.Reset();
+			Network.InitializeServer(0, 25104);
+			var player = new GameObject("Player", typeof(NetworkView), typeof(AudioSource), typeof(TextMesh));
+			Scene.Fill(player.AddComponent(type));
+			TextMesh text = player.GetComponent<TextMesh>();
+			Engine.Frame();
+			Engine.Type("I survive every night");
+			Engine.Frame();
+			Assert.True(Engine.Shows("I survive every"));
+			Assert.Equal(type == typeof(Player_Chat1) ? "I survive every" : "", text.text);
+			Start.Click("Enviar");
+			Assert.Equal("I survive every", text.text);
+			Assert.True(Engine.Shows("Salvando a frase..."));
+			Engine.Run(0.6f);
+			Assert.True(Engine.Shows("Salva!") && Start.Logged("play botao_02 on Player"));
+			Engine.Run(0.6f);
+			Assert.True(Engine.Shows("Defina-se em uma frase curta:"));
+			Arena.NoErrors();
+		}
+	}
+}
