@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public static class Arena
+public static class MatchArena
 {
 	public static GameObject Prefab(string name, params System.Type[] types)
 	{
@@ -49,7 +49,7 @@ public static class Arena
 		spawner.zombies_wave_2 = new[] { Prefab("zombie_02", typeof(NetworkView)) };
 		Add<MAPAS_E_SPAWN>("MAPAS_E_SPAWN");
 		Add<MAPA>("MAPA");
-		var striper = Add<STRIPER>("STRIPER");
+		var striper = new GameObject("STRIPER").AddComponent<STRIPER>();
 		striper.striper = Child(striper.gameObject, "striper", typeof(Animation));
 		striper.animacao_dancando = "dancando";
 		striper.animacao_idle = "idle";
@@ -60,17 +60,18 @@ public static class Arena
 		Add<ZOMBIES_KILLED_AND_BADGE>("ZOMBIES_KILLED_AND_BADGE", typeof(EVENTOS));
 	}
 
-	// A class prefab: the player with its name tags (PLAYER_PRESET), its body (MOVER), its phrase and the chat.
+	// A class prefab: the player with its name tags (PLAYER_PRESET), its body (MOVER) and the chat.
 	static void Player(GameObject player, GameObject dados)
 	{
 		player.AddComponent<AudioSource>();
-		player.AddComponent<TextMesh>();
 		var preset = player.AddComponent<PLAYER_PRESET>();
 		preset.objeto = dados;
 		preset.texto_01 = Child(player, "texto_01", typeof(GUIText));
 		preset.texto_02 = Child(player, "texto_02", typeof(GUIText));
 		Scene.Fill(preset);
-		Scene.Fill(player.AddComponent<MOVER>()).Player_Animar = Child(player, "Player_Animar", typeof(Animation));
+		var mover = player.AddComponent<MOVER>();
+		mover.Player_Animar = Child(player, "Player_Animar", typeof(Animation));
+		Scene.Fill(mover);
 		Scene.Fill(player.AddComponent<Chat>()).MostrarChatWindow = true;
 	}
 
@@ -117,33 +118,33 @@ public class J8_Match
 	[Fact]
 	public void J8_the_host_starts_the_rounds_by_kills_and_is_rewarded_at_the_end()
 	{
-		Arena.Start(("RANK_POINTS_PREF", 300), ("TOURNAMENTS_WON_PREF", 2), ("pref_timer_GLOBAL", 100));
-		DADOS_SERVIDOR d = Arena.SinglePlayer();
+		MatchArena.Start(("RANK_POINTS_PREF", 300), ("TOURNAMENTS_WON_PREF", 2), ("pref_timer_GLOBAL", 100));
+		DADOS_SERVIDOR d = MatchArena.SinglePlayer();
 		Assert.True(Engine.Shows("OK") && DADOS_SERVIDOR.mostrar_comandos);
-		Arena.Ok();
+		MatchArena.Ok();
 		Assert.False(GameObject.Find("00_CAMERA_MENU").GetComponent<GrayscaleEffect>().enabled);
-		Start.Click(Arena.Ready(1));
+		Start.Click(MatchArena.Ready(1));
 		Engine.Run(3);
 		Assert.True(DADOS_SERVIDOR.game_started_true);
 		Assert.Equal(1, DADOS_SERVIDOR.round);
 		Assert.Equal(3, d.timer);
 		Assert.True(Engine.Shows("3"));
 		Assert.Equal(103, PlayerPrefs.GetInt("pref_timer_GLOBAL"));
-		Assert.False(Engine.Shows(Arena.Ready(2)));
+		Assert.False(Engine.Shows(MatchArena.Ready(2)));
 
 		zombie_spawn.zombies_killed = 13;
 		Engine.Frame();
-		Assert.Equal(1, Arena.Credits());
-		Start.Click(Arena.Ready(2));
+		Assert.Equal(1, MatchArena.Credits());
+		Start.Click(MatchArena.Ready(2));
 		Engine.Run(1);
-		Assert.NotNull(Arena.Clone("zombie_02"));
+		Assert.NotNull(MatchArena.Clone("zombie_02"));
 
 		zombie_spawn.zombies_killed = 222;
 		Engine.Run(2 * Engine.Step);
 		Assert.True(Engine.Shows("Congratulations\nYou have survived the tournament\n(+500 Rank Points)"));
 		Assert.Equal(800, PlayerPrefs.GetInt("RANK_POINTS_PREF"));
 		Assert.Equal(3, PlayerPrefs.GetInt("TOURNAMENTS_WON_PREF"));
-		Arena.NoErrors();
+		MatchArena.NoErrors();
 	}
 
 	// Each band of zombie_spawn.zombies_killed shows its own ready button, gives one store credit when it is
@@ -151,10 +152,10 @@ public class J8_Match
 	[Fact]
 	public void Wave_thresholds_on_the_kill_count()
 	{
-		Arena.Start();
-		DADOS_SERVIDOR d = Arena.SinglePlayer();
-		Assert.False(Engine.Shows(Arena.Ready(1)));
-		Arena.Ok();
+		MatchArena.Start();
+		DADOS_SERVIDOR d = MatchArena.SinglePlayer();
+		Assert.False(Engine.Shows(MatchArena.Ready(1)));
+		MatchArena.Ok();
 		int[] from = { 0, 13, 26, 41, 81, 123, 124, 152, 153, 209, 222 };
 		for (int round = 1; round <= 10; round++)
 		{
@@ -162,18 +163,18 @@ public class J8_Match
 			{
 				zombie_spawn.zombies_killed = kills;
 				Engine.Frame();
-				Assert.Equal(round - 1, Arena.Credits());
-				Assert.Equal(new[] { Arena.Ready(round) }, Enumerable.Range(1, 10).Select(Arena.Ready).Where(Engine.Shows));
+				Assert.Equal(round - 1, MatchArena.Credits());
+				Assert.Equal(new[] { MatchArena.Ready(round) }, Enumerable.Range(1, 10).Select(MatchArena.Ready).Where(Engine.Shows));
 			}
-			Start.Click(Arena.Ready(round));
-			Assert.False(Engine.Shows(Arena.Ready(round)));
+			Start.Click(MatchArena.Ready(round));
+			Assert.False(Engine.Shows(MatchArena.Ready(round)));
 		}
-		Assert.Equal(9, Arena.Credits());
+		Assert.Equal(9, MatchArena.Credits());
 		zombie_spawn.zombies_killed = 222;
 		Engine.Frame();
-		Assert.Equal(9, Arena.Credits());
+		Assert.Equal(9, MatchArena.Credits());
 		Assert.True(d.win_dificuldade_1);
-		Arena.NoErrors();
+		MatchArena.NoErrors();
 	}
 }
 
@@ -185,10 +186,10 @@ public class J8_Match_Rules
 	{
 		foreach (var (difficulty, points) in new[] { (2, 1000), (3, 2000) })
 		{
-			Arena.Start(("DIFFICULTY_PREF", difficulty), ("RANK_POINTS_PREF", 300), ("TOURNAMENTS_WON_PREF", 2));
-			Arena.SinglePlayer();
-			Arena.Ok();
-			Start.Click(Arena.Ready(1));
+			MatchArena.Start(("DIFFICULTY_PREF", difficulty), ("RANK_POINTS_PREF", 300), ("TOURNAMENTS_WON_PREF", 2));
+			MatchArena.SinglePlayer();
+			MatchArena.Ok();
+			Start.Click(MatchArena.Ready(1));
 			zombie_spawn.zombies_killed = 222;
 			Engine.Run(2 * Engine.Step);
 			Assert.True(Engine.Shows("Congratulations\nYou have survived the tournament\n(+" + points + " Rank Points)"));
@@ -197,7 +198,7 @@ public class J8_Match_Rules
 			Start.Click("Main Menu");
 			Engine.Run(4);
 			Assert.True(Start.Logged("Disconnect") && Start.Logged("LoadLevel 1"));
-			Arena.NoErrors();
+			MatchArena.NoErrors();
 		}
 	}
 
@@ -205,9 +206,9 @@ public class J8_Match_Rules
 	public void The_defeat_window_follows_its_own_flag_and_its_Main_Menu_leaves_the_game()
 	{
 		const string defeat = "Time is\nover!\n\nDefeated";
-		Arena.Start();
-		DADOS_SERVIDOR d = Arena.SinglePlayer();
-		Arena.Ok();
+		MatchArena.Start();
+		DADOS_SERVIDOR d = MatchArena.SinglePlayer();
+		MatchArena.Ok();
 		DADOS_SERVIDOR.VOCE_PERDEU = true;
 		d.pode_mandar_mensagem_YOU_LOST = false;
 		Engine.Frame();
@@ -216,37 +217,37 @@ public class J8_Match_Rules
 		d.pode_mandar_mensagem_YOU_WIN = false;
 		Engine.Run(2 * Engine.Step);
 		Assert.True(Engine.Shows(defeat));
-		Assert.False(Engine.Shows("0") || Engine.Shows(Arena.Ready(1)));
+		Assert.False(Engine.Shows("0") || Engine.Shows(MatchArena.Ready(1)));
 		Assert.True(GameObject.Find("00_CAMERA_MENU").GetComponent<GrayscaleEffect>().enabled);
 		Assert.Single(Object.FindObjectsOfType<GameObject>(), g => g.name == "obj_defeated(Clone)");
 		Start.Click("Main Menu");
 		Assert.False(Engine.Shows(defeat));
 		Engine.Run(4);
 		Assert.True(Start.Logged("Disconnect") && Start.Logged("LoadLevel 1"));
-		Arena.NoErrors();
+		MatchArena.NoErrors();
 	}
 
 	[Fact]
 	public void The_host_toggles_the_minimap_with_Q_is_told_of_joins_and_leaves_and_kicks_the_players()
 	{
-		Arena.Start();
+		MatchArena.Start();
 		Start.Click("SAVE");
 		Start.Click("Multiplayer");
 		Start.Click("Host Game");
 		Engine.Run(0.5f);
 		Start.Click("Start Game");
 		Engine.Run(3.5f);
-		DADOS_SERVIDOR d = Arena.Find<DADOS_SERVIDOR>();
+		DADOS_SERVIDOR d = MatchArena.Find<DADOS_SERVIDOR>();
 		Engine.Press("q");
 		Engine.Frame();
 		Assert.False(d.MINIMAP.activeSelf);
-		Arena.Ok();
+		MatchArena.Ok();
 		foreach (bool open in new[] { true, false })
 		{
 			Engine.Press("q");
 			Engine.Frame();
 			Assert.Equal(open, d.MINIMAP.activeSelf);
-			Assert.Equal(!open, Engine.Shows(Arena.Ready(1)));
+			Assert.Equal(!open, Engine.Shows(MatchArena.Ready(1)));
 		}
 		Engine.ConnectClient("10.0.0.2");
 		Engine.ConnectClient("10.0.0.3");
@@ -261,7 +262,7 @@ public class J8_Match_Rules
 		Assert.False(Engine.Shows("Kick Players"));
 		Engine.Run(5.1f);
 		Assert.False(Engine.Shows("a player has joined the game.") || Engine.Shows("a player has left the game\n(difficulty has decreased)"));
-		Arena.NoErrors();
+		MatchArena.NoErrors();
 	}
 
 	// A client that joins a running game gets the host's object with its buffered calls: the build, the start,
@@ -271,22 +272,22 @@ public class J8_Match_Rules
 	[InlineData("0.9")]
 	public void A_late_joiner_gets_the_hosts_buffered_calls_and_another_build_sends_it_back_to_the_menu(string hostBuild)
 	{
-		Arena.Start();
+		MatchArena.Start();
 		Engine.AddServer("127.0.0.1", 25104, "redriskSolravik", "Host Server Name", hostBuild);
 		Start.Click("SAVE");
 		Start.Click("Multiplayer");
 		Start.Click("Join Server");
-		var host = (GameObject)Object.Instantiate(Arena.Find<criar_conectar>().MELEE_01.GetComponent<PLAYER_PRESET>().objeto);
+		var host = (GameObject)Object.Instantiate(MatchArena.Find<criar_conectar>().MELEE_01.GetComponent<PLAYER_PRESET>().objeto);
 		NetworkView view = host.GetComponent<NetworkView>();
 		view.RPC("build_atual_RPC", RPCMode.All, hostBuild);
 		foreach (string call in new[] { "game_started", "WAVE_1_RPC", "ANIMACAO_PLATAFORMA_COMPLETA" }) view.RPC(call, RPCMode.All);
 		Engine.Frame();
-		Assert.Equal(0f, Arena.Find<modulos>().transform.position.y);
+		Assert.Equal(0f, MatchArena.Find<modulos>().transform.position.y);
 		Assert.True(Start.Logged("NAO PODE MOVER PLATAFORMA") && !Start.Logged("WAVE 1 RPC"));
 		Engine.Run(6);
 		Assert.Equal(hostBuild != "1.0", Start.Logged("Disconnect"));
 		Assert.Equal(hostBuild != "1.0", Start.Logged("LoadLevel 1"));
-		Arena.NoErrors();
+		MatchArena.NoErrors();
 	}
 }
 
@@ -295,26 +296,26 @@ public class J9_Arena
 	[Fact]
 	public void J9_the_chosen_map_is_shown_and_the_stage_follows_the_rounds()
 	{
-		Arena.Start(("RANK_POINTS_PREF", 1500));
-		var maps = Arena.Find<MAPAS_E_SPAWN>();
+		MatchArena.Start(("RANK_POINTS_PREF", 1500));
+		var maps = MatchArena.Find<MAPAS_E_SPAWN>();
 		GameObject[] all = { maps.map_1, maps.map_2, maps.map_3, maps.map_4, maps.map_5, maps.map_6, maps.map_7, maps.map_8 };
 		Assert.DoesNotContain(all, m => m.activeSelf);
 		Engine.Run(0.6f);
-		Arena.SinglePlayer(mapClicks: 2);
+		MatchArena.SinglePlayer(mapClicks: 2);
 		Assert.Equal(3, DADOS_SERVIDOR.map);
 		Assert.Equal(new[] { maps.map_3 }, all.Where(m => m.activeSelf));
 
-		var mapa = Arena.Find<MAPA>();
-		var striper = Arena.Find<STRIPER>();
+		var mapa = MatchArena.Find<MAPA>();
+		var striper = MatchArena.Find<STRIPER>();
 		Animation dance = striper.striper.GetComponent<Animation>();
 		Assert.True(mapa.logo.activeSelf && mapa.store_glow.activeSelf);
 		Assert.True(Start.Logged("WAVE 1 RPC") && Start.Logged("JAULA_DESCER"));
-		Arena.Ok();
+		MatchArena.Ok();
 		Assert.False(mapa.logo.activeSelf);
 		Assert.True(mapa.store_glow.activeSelf && mapa.store_glow2.activeSelf);
 		Assert.True(dance.IsPlaying("idle"));
 
-		Start.Click(Arena.Ready(1));
+		Start.Click(MatchArena.Ready(1));
 		Engine.Run(5.1f);
 		Assert.True(mapa.logo.activeSelf);
 		Assert.False(mapa.store_glow.activeSelf || mapa.store_glow2.activeSelf);
@@ -329,7 +330,7 @@ public class J9_Arena
 		Assert.True(dance.IsPlaying("idle"));
 		Engine.Run(2.1f);
 		Assert.True(mapa.store_glow.activeSelf && mapa.store_glow2.activeSelf);
-		Arena.NoErrors();
+		MatchArena.NoErrors();
 	}
 }
 
@@ -344,16 +345,16 @@ public class J14_Badges
 	[Fact]
 	public void J14_kills_raise_the_saved_count_and_a_new_levels_messages_go_out_once()
 	{
-		Arena.Start(("PREF_ZOMBIES_KILLED", 28), ("PREF_pode_efeito_level_1", 1), ("PREF_pode_efeito_level_2", 1));
+		MatchArena.Start(("PREF_ZOMBIES_KILLED", 28), ("PREF_pode_efeito_level_1", 1), ("PREF_pode_efeito_level_2", 1));
 		Engine.Frame();
 		Assert.True(Engine.Shows("Level 2/10") && Engine.Shows("Hunter") && Engine.Shows("Infected Killed\n28"));
-		Arena.SinglePlayer();
+		MatchArena.SinglePlayer();
 		for (int i = 0; i < 3; i++) Kill();
 		Assert.Equal(31, PlayerPrefs.GetInt("PREF_ZOMBIES_KILLED"));
 		Assert.Equal(3, ZOMBIES_KILLED_AND_BADGE.badge_level);
 		Assert.Equal(new[] { "EVENTO LEVEL UP 3" }, Engine.Log.Where(l => l.StartsWith("EVENTO")));
 		Assert.Equal(1, PlayerPrefs.GetInt("PREF_pode_efeito_level_3"));
-		Arena.NoErrors();
+		MatchArena.NoErrors();
 	}
 
 	// The saved count gives the level and its title on the profile; offline no level message goes out.
@@ -378,12 +379,12 @@ public class J14_Badges
 	[InlineData(2000, 10, "Professional Survivor")]
 	public void Badge_thresholds(int kills, int level, string title)
 	{
-		Arena.Start(("PREF_ZOMBIES_KILLED", kills));
+		MatchArena.Start(("PREF_ZOMBIES_KILLED", kills));
 		Engine.Frame();
 		Assert.Equal(level, ZOMBIES_KILLED_AND_BADGE.badge_level);
 		Assert.True(Engine.Shows("Level " + level + "/10") && Engine.Shows(title));
 		Assert.False(Start.Logged("EVENTO"));
-		Arena.NoErrors();
+		MatchArena.NoErrors();
 	}
 }
 
@@ -404,23 +405,23 @@ public class J15_Chat
 	[Fact]
 	public void J15_enter_typing_and_Return_put_the_line_in_the_chat_window()
 	{
-		Arena.Start();
+		MatchArena.Start();
 		Engine.Type("Zed");
 		Engine.Frame();
-		Arena.SinglePlayer();
+		MatchArena.SinglePlayer();
 		Engine.Press("mouse 0");
 		Engine.Frame();
 		Say("hello all");
 		Assert.Contains("Zed : hello all", Lines());
-		Assert.Equal("", Arena.Find<Chat>().EscreverMensagem);
-		Arena.NoErrors();
+		Assert.Equal("", MatchArena.Find<Chat>().EscreverMensagem);
+		MatchArena.NoErrors();
 	}
 
 	[Fact]
 	public void The_chat_keeps_50_lines_sends_no_empty_line_and_tells_of_leaves_and_joins()
 	{
-		Arena.Start();
-		Arena.SinglePlayer();
+		MatchArena.Start();
+		MatchArena.SinglePlayer();
 		Engine.Press("mouse 0");
 		Engine.Frame();
 		for (int i = 1; i <= 52; i++) Say("m" + i);
@@ -429,9 +430,9 @@ public class J15_Chat
 		Engine.DisconnectClient(Engine.ConnectClient("10.0.0.2"));
 		Engine.Run(1.1f);
 		Assert.Equal("Player disconnected.", Lines().Last());
-		Arena.NoErrors();
+		MatchArena.NoErrors();
 
-		Arena.Start();
+		MatchArena.Start();
 		Engine.AddServer("127.0.0.1", 25104, "redriskSolravik", "Host Server Name", "1.0");
 		Start.Click("SAVE");
 		Start.Click("Multiplayer");
@@ -439,7 +440,7 @@ public class J15_Chat
 		Engine.Press("mouse 0");
 		Engine.Run(1.1f);
 		Assert.Equal(new[] { "Player connected (Player)" }, Lines());
-		Arena.NoErrors();
+		MatchArena.NoErrors();
 	}
 
 	// Each player's phrase box: at most 15 characters, sent to the TextMesh of its own player by Enviar;
@@ -466,7 +467,7 @@ public class J15_Chat
 			Assert.True(Engine.Shows("Salva!") && Start.Logged("play botao_02 on Player"));
 			Engine.Run(0.6f);
 			Assert.True(Engine.Shows("Defina-se em uma frase curta:"));
-			Arena.NoErrors();
+			MatchArena.NoErrors();
 		}
 	}
 }
