@@ -772,9 +772,9 @@ public class DADOS_SERVIDOR : MonoBehaviour {
                 }
             }
         }
-		// The defeat window is shown only while pode_mandar_mensagem_YOU_WIN is true. It also
-		// turns on the grayscale effect every GUI pass while shown.
-		if(VOCE_PERDEU == true && Cenario_01.menu == false &&  mostrar_janelas_hints == true && pode_mandar_mensagem_YOU_WIN == true ) // LIDAR COM PLAYER KILLED.
+		// The defeat window is shown only while its own flag pode_mandar_mensagem_YOU_LOST is true.
+		// It also turns on the grayscale effect every GUI pass while shown.
+		if(VOCE_PERDEU == true && Cenario_01.menu == false &&  mostrar_janelas_hints == true && pode_mandar_mensagem_YOU_LOST == true ) // LIDAR COM PLAYER KILLED.
 		{
 
             camera_player.GetComponent<GrayscaleEffect>().enabled = true;    // Ativa o efeito.
@@ -1753,6 +1753,15 @@ public class DADOS_SERVIDOR : MonoBehaviour {
 	{
 		Instantiate(player_connected_obj, transform.position, transform.rotation); 
 	} // MANDA A MENSAGEM DE JOGADOR CONECTADO.
+	// The host sends the two notices above when a player joins or leaves its game.
+	public void OnPlayerConnected(NetworkPlayer player)
+	{
+		GetComponent<NetworkView>().RPC("Player_Connected_Mensagem", RPCMode.All, null);
+	}
+	public void OnPlayerDisconnected(NetworkPlayer player)
+	{
+		GetComponent<NetworkView>().RPC("Player_Disconnect_Mensagem", RPCMode.All, null);
+	}
 
     [RPC]
     public void points_dificuldade_1()
