@@ -31,9 +31,9 @@ public static class Scene
 	}
 
 	// The camera of the zombie game's menu with the image effects its scripts switch.
-	public static GameObject Camera()
+	public static GameObject Camera(string name)
 	{
-		var camera = new GameObject("Main Camera", typeof(Camera), typeof(AudioSource), typeof(GrayscaleEffect), typeof(SepiaToneEffect), typeof(NoiseEffect),
+		var camera = new GameObject(name, typeof(Camera), typeof(AudioSource), typeof(GrayscaleEffect), typeof(SepiaToneEffect), typeof(NoiseEffect),
 			typeof(MotionBlur), typeof(FastBloom), typeof(SunShafts), typeof(ColorCorrectionCurves), typeof(Crease), typeof(Vignetting), typeof(ScreenOverlay));
 		camera.tag = "MainCamera";
 		return camera;
@@ -42,7 +42,7 @@ public static class Scene
 	// Level 1 of the zombie game: the menu (profile, single player, host and join) and the options.
 	public static void Menu()
 	{
-		GameObject camera = Camera();
+		GameObject camera = Camera("00_CAMERA_MENU");
 		var music = new GameObject("music", typeof(AudioSource), typeof(Animation));
 		var musicAmbient = new GameObject("music_ambient", typeof(AudioSource), typeof(Animation));
 		// The menu camera's mood (noise and field of view on the menu's messages) and the theme's fade into play.
@@ -53,7 +53,7 @@ public static class Scene
 		cenario.music = music;
 		cenario.music_ambient = musicAmbient;
 		Fill(cenario);
-		var servidor = new GameObject("criar_conectar", typeof(AudioSource), typeof(NetworkView)).AddComponent<criar_conectar>();
+		var servidor = new GameObject("02_ADMINISTRACAO", typeof(AudioSource), typeof(NetworkView)).AddComponent<criar_conectar>();
 		servidor.cameraOBJ = camera;
 		servidor.HANDGUN_01 = PlayerPrefab("HANDGUN_01");
 		servidor.MELEE_01 = PlayerPrefab("MELEE_01");

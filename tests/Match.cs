@@ -29,8 +29,6 @@ public static class MatchArena
 	public static void Level()
 	{
 		Scene.Menu();
-		GameObject.Find("criar_conectar").name = "02_ADMINISTRACAO";
-		GameObject.Find("Main Camera").name = "00_CAMERA_MENU";
 		var menu = (criar_conectar)Object.FindObjectOfType(typeof(criar_conectar));
 		GameObject dados = Prefab("DADOS_SERVIDOR", typeof(NetworkView), typeof(AudioSource));
 		var d = dados.AddComponent<DADOS_SERVIDOR>();

@@ -135,7 +135,7 @@ public class Menus
 		Assert.True(Engine.Shows("Players\n*2") && Engine.Shows("Difficulty\nScratches"));
 		MenuScene.Map(true, ">", 1);
 		MenuScene.StartGame();
-		Assert.True(Start.Logged("play som_botao_error on criar_conectar"));
+		Assert.True(Start.Logged("play som_botao_error on 02_ADMINISTRACAO"));
 		Assert.False(Start.Logged("InitializeServer"));
 		Assert.True(Engine.Shows("Bloody Grass"));
 		MenuScene.Map(true, "<", 1);
