@@ -137,8 +137,8 @@ public class Cenario_01 : MonoBehaviour {
 	
 	
 	public virtual void Start (){
-		// Reset on every Start, because the static value outlives scene loads.
-		pixels_atuais=0;
+		// Reset on every Start to the declared 800, because the static value outlives scene loads.
+		pixels_atuais=800;
 		
 		music.active=true;
 		musica_on_off=true;
