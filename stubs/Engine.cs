@@ -34,7 +34,7 @@ namespace UnityEngine
 			foreach (GameObject go in Objects.ToList()) go.DestroyNow();
 			Objects.Clear(); asyncLoads.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); levels.Clear();
 			held.Clear(); down.Clear(); up.Clear(); axes.Clear(); Log.Clear(); Drawn.Clear();
-			click = typed = pendingLevel = null; slider = null; frame = 0; QuitRequested = false;
+			click = typed = pendingLevel = null; slider = null; frame = 0; QuitRequested = false; mouseOver = mouseDown = null;
 			Time.Reset(); Input.mousePosition = Vector3.zero; PlayerPrefs.DeleteAll(); Screen.Reset(); GUI.Reset();
 			Application.loadedLevel = 0; Application.loadedLevelName = ""; Random.Seed(0);
 			Network.Reset(); Physics.pairs.Clear(); QualitySettings.currentLevel = QualityLevel.Good;
@@ -87,6 +87,7 @@ namespace UnityEngine
 			Time.Advance(Step);
 			Network.Deliver();
 			Each(mb => { if (!mb.started) { mb.started = true; mb.Receive("Start", null); } });
+			MouseEvents();
 			if (Time.timeScale > 0f)
 			{
 				Each(mb => { if (mb.started) mb.Receive("FixedUpdate", null); });
@@ -109,6 +110,25 @@ namespace UnityEngine
 				pendingLevel = null;
 				LoadLevelNow(int.TryParse(level, out int i) ? i : LevelIndex(level));
 			}
+		}
+
+		static GameObject mouseOver, mouseDown;
+
+		// The object whose collider the main camera's ray through the mouse hits gets OnMouseEnter, OnMouseOver
+		// each frame and OnMouseExit when the mouse leaves it; mouse button 0 sends it OnMouseDown, and OnMouseUp on release.
+		static void MouseEvents()
+		{
+			Camera cam = Camera.main;
+			GameObject hit = cam && Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out RaycastHit h) ? h.collider.gameObject : null;
+			if (mouseOver != hit)
+			{
+				if (mouseOver) mouseOver.SendMessage("OnMouseExit", null, SendMessageOptions.DontRequireReceiver);
+				if (hit) hit.SendMessage("OnMouseEnter", null, SendMessageOptions.DontRequireReceiver);
+				mouseOver = hit;
+			}
+			if (hit) hit.SendMessage("OnMouseOver", null, SendMessageOptions.DontRequireReceiver);
+			if (hit && Input.GetMouseButtonDown(0)) { mouseDown = hit; hit.SendMessage("OnMouseDown", null, SendMessageOptions.DontRequireReceiver); }
+			if (mouseDown && Input.GetMouseButtonUp(0)) { mouseDown.SendMessage("OnMouseUp", null, SendMessageOptions.DontRequireReceiver); mouseDown = null; }
 		}
 
 		static void Each(Action<MonoBehaviour> call)
