@@ -1,0 +1,236 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The tower-defence map as the host's scene holds it, built in code: the server up, a camera looking
+// straight down at the ground, Cenario_01 (which resets the energy, pixels_atuais), the eight tower
+// slots with spawn_corrigir_bug, the enemies' spawner, their path and the players' base.
+public static class Td
+{
+	public static readonly string[] Kinds = { "frost_01", "frost_02", "frost_03", "fire_01", "fire_02", "fire_03", "earth_01", "earth_02", "earth_03" };
+	public static readonly string[] Prefabs = { "frost_torre_basica", "frost_torre_02", "frost_torre_03", "fire_torre_basica", "fire_torre_02", "fire_torre_03", "earth_torre_basica", "earth_torre_02", "earth_torre_03" };
+	public static readonly float[] Prices = { 700f, 5000f, 15000f, 700f, 5000f, 15000f, 700f, 5000f, 15000f };
+
+	// The statics the tower-defence scripts share and keep between scenes, and the scene's base.
+	public static void Reset(int difficulty = 1, int players = 1, bool server = true)
+	{
+		Engine.Reset();
+		spawn_point_torre.selected_global = false;
+		spawn_point_torre.UltimoMouseClick_spawn = 0f;
+		torre.torre_info_GLOBAL = false;
+		torre.UltimoMouseOver = torre.UltimoMouseClick = torre.UltimoMouseClickUpdates = 0f;
+		DADOS_SERVIDOR.round = 0;
+		DADOS_SERVIDOR.VOCE_PERDEU = DADOS_SERVIDOR.you_win_var = false;
+		DADOS_SERVIDOR.partida_encerrada_static = 0;
+		criar_conectar.DIFFICULTY = difficulty;
+		criar_conectar.players_conectados_static = players;
+		Cenario_01.pixels_atuais = 0f;
+		if (server) Network.InitializeServer(0, 25104);
+		GameObject camera = Scene.Camera();
+		camera.transform.position = new Vector3(0f, 30f, 0f);
+		camera.transform.rotation = Quaternion.Euler(90f, 0f, 0f);
+		var cenario = new GameObject("Cenario_01", typeof(AudioSource)).AddComponent<Cenario_01>();
+		cenario.camera_objeto = camera;
+		cenario.music = new GameObject("music", typeof(AudioSource), typeof(Animation));
+		cenario.music_ambient = new GameObject("music_ambient", typeof(AudioSource), typeof(Animation));
+		Scene.Fill(cenario);
+	}
+
+	// Eight slots 10 apart along x, the first under the camera, all offering the nine tower prefabs.
+	public static spawn_point_torre[] Slots()
+	{
+		GameObject[] prefabs = Prefabs.Select((name, i) => Tower(Engine.Prefab(name), Kinds[i], Prices[i]).gameObject).ToArray();
+		var slots = new spawn_point_torre[8];
+		var fix = new GameObject("spawn_corrigir_bug").AddComponent<spawn_corrigir_bug>();
+		for (int i = 0; i < 8; i++)
+		{
+			var go = new GameObject("spawn_point_torre_0" + (i + 1), typeof(BoxCollider), typeof(MeshRenderer), typeof(AudioSource), typeof(NetworkView));
+			go.transform.position = new Vector3(10f * i, 0f, 0f);
+			go.GetComponent<BoxCollider>().size = new Vector3(3f, 0.2f, 3f);
+			go.GetComponent<MeshRenderer>().enabled = false;
+			var slot = slots[i] = go.AddComponent<spawn_point_torre>();
+			slot.spawn_point = go;
+			for (int k = 0; k < 9; k++) typeof(spawn_point_torre).GetField(Prefabs[k]).SetValue(slot, prefabs[k]);
+			Scene.Fill(slot);
+			Object.Destroy(slot.torre_ativa);
+			slot.torre_ativa = null;
+			typeof(spawn_corrigir_bug).GetField("spawn_0" + (i + 1)).SetValue(fix, go);
+		}
+		return slots;
+	}
+
+	public static GameObject Child(GameObject parent, string name, Vector3 at = default(Vector3))
+	{
+		var go = new GameObject(name);
+		go.transform.parent = parent.transform;
+		go.transform.localPosition = at;
+		return go;
+	}
+
+	// A tower (prefab or scene object): the clickable body with its panel (torre), the turning head with
+	// its mesh and muzzle, the two glows, the range area and, for the _02 towers, the area damage (these two
+	// triggers in the Ignore Raycast layer, 2, so that the mouse finds the tower itself).
+	public static seguir_atirar_animar Tower(GameObject t, string kind, float price, float damage = 15f, float speed = 1f)
+	{
+		t.AddComponent<NetworkView>();
+		t.AddComponent<AudioSource>();
+		t.AddComponent<BoxCollider>().size = new Vector3(3f, 8f, 3f);
+		GameObject head = Child(t, "torre_HOLDER", new Vector3(0f, 4f, 0f));
+		GameObject glow = Child(t, "glow"), glow2 = Child(t, "glow2");
+		glow.SetActive(false);
+		glow2.SetActive(false);
+		var info = t.AddComponent<torre>();
+		info.main_object = t;
+		info.nome_torre = t.name;
+		info.preco_torre = price;
+		info.preco_torre_pela_metade = price / 2f;
+		info.damage = damage;
+		info.speed = speed;
+		info.glow = glow;
+		info.glow2 = glow2;
+		info.fx_damage_boost = Engine.Prefab("fx_damage_boost");
+		info.fx_speed_boost = Engine.Prefab("fx_speed_boost");
+		Scene.Fill(info);
+		var gun = t.AddComponent<seguir_atirar_animar>();
+		typeof(seguir_atirar_animar).GetField(kind).SetValue(gun, true);
+		gun.torre_HOLDER = head;
+		gun.torre_mesh = Child(head, "torre_mesh");
+		gun.torre_mesh.AddComponent<Animation>();
+		gun.atirar_daqui = Child(head, "atirar_daqui", new Vector3(0f, 0f, 1f));
+		gun.torre_INFORMATION = t;
+		gun.missil = Engine.Prefab("missil");
+		gun.missil.AddComponent<prever_e_seguir_missil>();
+		gun.area_gameobject = Child(t, "area");
+		gun.area_gameobject.layer = 2;
+		var range = gun.area_gameobject.AddComponent<SphereCollider>();
+		range.radius = 12f;
+		range.isTrigger = true;
+		gun.area_gameobject.AddComponent<Alcance>().torre = gun;
+		if (kind.EndsWith("_02"))
+		{
+			gun.aoe_damage = Child(t, "aoe_damage");
+			gun.aoe_damage.layer = 2;
+			var aoe = gun.aoe_damage.AddComponent<area_dmg_aoe>();
+			var area = aoe.gameObject.AddComponent<SphereCollider>();
+			area.radius = 3f;
+			area.isTrigger = true;
+			aoe.torre_INFORMATION = t;
+			aoe.lugar_do_aoe = t;
+			typeof(area_dmg_aoe).GetField(kind).SetValue(aoe, true);
+		}
+		return gun;
+	}
+
+	// An enemy (prefab or scene object): the holder walking its waypoints, the body that is hit (tag
+	// "enemy", kinematic) and its health bar.
+	public static enemy_script Enemy(GameObject holder, float vida, int gold, float speed, params Transform[] path)
+	{
+		holder.AddComponent<NetworkView>();
+		var mover = holder.AddComponent<WaypointMover>();
+		mover.waypoints = path;
+		mover.speed = speed;
+		GameObject body = Child(holder, "enemy");
+		body.tag = "enemy";
+		body.AddComponent<NetworkView>();
+		body.AddComponent<SphereCollider>();
+		body.AddComponent<Rigidbody>().isKinematic = true;
+		GameObject bar = Child(body, "hp_bar");
+		var texture = bar.AddComponent<GUITexture>();
+		texture.pixelInset = new Rect(0f, 0f, 100f, 8f);
+		bar.AddComponent<hp_bar_enemy>();
+		var e = body.AddComponent<enemy_script>();
+		e.enemy_holder = holder;
+		e.vida_atual_enemy = e.curHp = e.maxHp = vida;
+		e.gold = gold;
+		e.HpBarTexture = texture;
+		return e;
+	}
+
+	public static Transform Point(string name, float x, float z)
+	{
+		var go = new GameObject(name);
+		go.transform.position = new Vector3(x, 0f, z);
+		return go.transform;
+	}
+
+	// The mouse over the ground point (x, 0, z), seen by the camera 30 up looking down.
+	public static void MouseOver(float x, float z)
+	{
+		float tan = Mathf.Tan(30f * Mathf.Deg2Rad), aspect = (float)Screen.width / Screen.height;
+		Engine.MouseAt(Screen.width / 2f * (1f + x / (30f * tan * aspect)), Screen.height / 2f * (1f + z / (30f * tan)));
+		Engine.Frame();
+	}
+
+	// A left click where the mouse is, then a few frames.
+	public static void Click(float seconds = 0.2f) { Engine.Press("mouse 0"); Engine.Run(seconds); }
+
+	// A key or button pressed and released, and the frame that reads the release.
+	public static void Key(string name) { Engine.Press(name); Engine.Frame(); }
+
+	public static int Count(string name) { return Object.FindObjectsOfType(typeof(GameObject)).Count(o => o.name == name); }
+
+	public static void NoErrors() { Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Error")); }
+}
+
+// Stands in for the range script that neither part holds: the trigger around a tower
+// (seguir_atirar_animar.area_gameobject) hands the tower the first enemy inside and lets it go when it leaves.
+public class Alcance : MonoBehaviour
+{
+	public seguir_atirar_animar torre;
+	void OnTriggerStay(Collider c) { if (!torre.area_enemy_found && c.gameObject.tag == "enemy") torre.area_enemy_found = c.gameObject; }
+	void OnTriggerExit(Collider c) { if (c.gameObject == torre.area_enemy_found) torre.area_enemy_found = null; }
+}
+
+// The players' lives, as the game's interface listens for mensagem_menos_uma_vida.
+public class Vidas : MonoBehaviour
+{
+	public int perdidas;
+	void mensagem_menos_uma_vida() { perdidas++; }
+}
+
+public class Towers
+{
+	[Fact]
+	public void J16_a_slot_sells_a_tower_it_upgrades_and_deleting_it_refunds_half()
+	{
+		Td.Reset();
+		spawn_point_torre slot = Td.Slots()[0];
+		Engine.Run(0.5f);
+		Assert.Equal(800f, Cenario_01.pixels_atuais);
+
+		Td.MouseOver(0f, 0f);
+		Assert.True(slot.GetComponent<MeshRenderer>().enabled);
+		Td.Click();
+		Assert.True(Engine.Shows("Cristallum - 700 eg") && Engine.Shows("Ignis - 15000 eg") && Engine.Shows("Lucida - 15000 eg"));
+		Start.Click("Caelum - 5000 eg");
+		Assert.Equal(800f, Cenario_01.pixels_atuais);
+		Assert.True(Start.Logged("play som_botao_4 on spawn_point_torre_01"));
+		Assert.False(Engine.Shows("Cristallum - 700 eg"));
+		Engine.Run(0.5f);
+		Start.Click("Cristallum - 700 eg");
+		Assert.Equal(100f, Cenario_01.pixels_atuais);
+		Assert.Equal("frost_torre_basica(Clone)", slot.torre_ativa.name);
+		Assert.Equal(slot.transform.position, slot.torre_ativa.transform.position);
+		Assert.False(Engine.Shows("Cristallum - 700 eg"));
+
+		torre tower = slot.torre_ativa.GetComponent<torre>();
+		Engine.Run(0.4f);
+		Td.Click();
+		Assert.True(Engine.Shows("frost_torre_basica") && Engine.Shows("Damage : 15"));
+		Td.Key("2");
+		Start.Click("Damage : (+2) 100 eg");
+		Assert.Equal(0f, Cenario_01.pixels_atuais);
+		Assert.Equal(17f, tower.damage);
+		Engine.Run(0.4f);
+		Td.Key("4");
+		Assert.True(Engine.Shows("receive 350 energy back"));
+		Start.Click("delete this unit");
+		Assert.Equal(350f, Cenario_01.pixels_atuais);
+		Assert.False(slot.torre_ativa);
+		Assert.Equal(0, Td.Count("frost_torre_basica(Clone)"));
+		Td.Click();
+		Assert.True(Engine.Shows("Cristallum - 700 eg"));
+		Td.NoErrors();
+	}
+}
