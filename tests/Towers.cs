@@ -233,4 +233,50 @@ public class Towers
 		Assert.True(Engine.Shows("Cristallum - 700 eg"));
 		Td.NoErrors();
 	}
+
+	[Fact]
+	public void J17_a_round_sends_its_wave_a_tower_shoots_it_a_kill_pays_gold_and_the_base_costs_a_life()
+	{
+		Td.Reset();
+		Transform casa = Td.Point("casa_player", 0f, 40f);
+		casa.gameObject.tag = "casa_player";
+		casa.gameObject.AddComponent<BoxCollider>().isTrigger = true;
+		var vidas = new GameObject("vidas").AddComponent<Vidas>();
+		var spawner = new GameObject("enemies", typeof(NetworkView)).AddComponent<enemies>();
+		spawner.waves = new bool[25];
+		spawner.spawn_point = Td.Point("spawn", 0f, 0f).gameObject;
+		spawner.enemy_01 = Engine.Prefab("enemy_01");
+		Td.Enemy(spawner.enemy_01, 100f, 12, 2f, Td.Point("waypoint", 0f, 30f), casa);
+		seguir_atirar_animar gun = Td.Tower(new GameObject("frost_torre_basica"), "frost_01", 700f);
+		gun.transform.position = new Vector3(6f, 0f, 20f);
+		Transform head = gun.torre_HOLDER.transform;
+		Engine.Frame();
+
+		DADOS_SERVIDOR.round = 1;
+		Engine.Run(14.9f);
+		Assert.Equal(0, Td.Count("enemy_01(Clone)"));
+		Engine.Run(1.2f);
+		var wave = Object.FindObjectsOfType<enemy_script>();
+		Assert.Equal(3, wave.Length);
+		Assert.All(wave, e => Assert.Equal(100f / 1.5f, e.vida_atual_enemy, 3));
+		Assert.True(wave[0].transform.position.z > wave[1].transform.position.z);
+
+		Engine.Run(4.5f);
+		enemy_script first = wave[0];
+		Assert.Equal(100f / 1.5f - 15f, first.vida_atual_enemy, 3);
+		Assert.Equal(first.vida_atual_enemy / first.maxHp * 100f, first.HpBarTexture.pixelInset.width, 3);
+		Assert.True(Vector3.Angle(head.forward, first.transform.position - head.position) < 10f);
+		prever_e_seguir_missil missil = Object.FindObjectsOfType<prever_e_seguir_missil>().Single();
+		Assert.Equal(first.transform, missil.target);
+		Assert.True(Vector3.Distance(missil.transform.position, first.transform.position) < 1f);
+		Engine.Run(1f);
+		Assert.True(wave[1].transform.position.z > first.transform.position.z);
+
+		Engine.Run(16f);
+		Assert.False(first);
+		Assert.Empty(Object.FindObjectsOfType<enemy_script>());
+		Assert.Equal(812f, Cenario_01.pixels_atuais);
+		Assert.Equal(2, vidas.perdidas);
+		Td.NoErrors();
+	}
 }
