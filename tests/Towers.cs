@@ -279,4 +279,67 @@ public class Towers
 		Assert.Equal(2, vidas.perdidas);
 		Td.NoErrors();
 	}
+
+	// Each of the nine buttons of a slot's menu: refused one energy short (the error sound, nothing spent),
+	// then sold for its full price, the server placing that button's tower in the slot.
+	[Theory]
+	[InlineData("Cristallum - 700 eg", 0)]
+	[InlineData("Caelum - 5000 eg", 1)]
+	[InlineData("Hyacinthum - 15000 eg", 2)]
+	[InlineData("Flamma - 700 eg", 3)]
+	[InlineData("Ferventis - 5000 eg", 4)]
+	[InlineData("Ignis - 15000 eg", 5)]
+	[InlineData("Arcane - 700 eg", 6)]
+	[InlineData("Misterio - 5000 eg", 7)]
+	[InlineData("Lucida - 15000 eg", 8)]
+	public void Slot_buttons_sell_each_tower_for_its_full_price_only(string label, int k)
+	{
+		Td.Reset();
+		spawn_point_torre slot = Td.Slots()[0];
+		Engine.Run(0.5f);
+		Td.MouseOver(0f, 0f);
+		Td.Click();
+		Cenario_01.pixels_atuais = Td.Prices[k] - 1f;
+		Start.Click(label);
+		Assert.Equal(Td.Prices[k] - 1f, Cenario_01.pixels_atuais);
+		Assert.True(Start.Logged("play som_botao_4 on spawn_point_torre_01"));
+		Assert.False(slot.torre_ativa);
+		Engine.Run(0.5f);
+		Cenario_01.pixels_atuais = Td.Prices[k];
+		Start.Click(label);
+		Assert.Equal(0f, Cenario_01.pixels_atuais);
+		Assert.Equal(Td.Prefabs[k] + "(Clone)", slot.torre_ativa.name);
+		Assert.False(slot.selected || spawn_point_torre.selected_global);
+		Td.NoErrors();
+	}
+
+	// The upgrade tab (key 2) of a tower: each button is paid only with enough energy, the speed only while
+	// it is above 2.1 seconds per attack (and Update keeps it at 2 or more); every press hides the buttons for 0.3 s.
+	[Theory]
+	[InlineData("Damage : (+2) 100 eg", 100f, 3f, 0f, 17f, 3f)]
+	[InlineData("Damage : (+2) 100 eg", 99f, 3f, 99f, 15f, 3f)]
+	[InlineData("Damage : (+10) 500 eg", 500f, 3f, 0f, 25f, 3f)]
+	[InlineData("Damage : (+10) 500 eg", 499f, 3f, 499f, 15f, 3f)]
+	[InlineData("Upgrade Speed : (+0.1) 150 eg", 150f, 3f, 0f, 15f, 2.9f)]
+	[InlineData("Upgrade Speed : (+0.1) 150 eg", 150f, 2.1f, 150f, 15f, 2.1f)]
+	[InlineData("Upgrade Speed : (+0.1) 150 eg", 150f, 1f, 150f, 15f, 2f)]
+	public void Upgrades_cost_their_price_and_the_speed_stops_at_its_limit(string label, float pixels, float speed, float left, float damage, float newSpeed)
+	{
+		Td.Reset();
+		torre tower = Td.Tower(new GameObject("frost_torre_basica"), "frost_01", 700f, 15f, speed).GetComponent<torre>();
+		Engine.Run(0.5f);
+		Cenario_01.pixels_atuais = pixels;
+		Td.MouseOver(0f, 0f);
+		Td.Click(0.4f);
+		Td.Key("2");
+		Start.Click(label);
+		Assert.Equal(left, Cenario_01.pixels_atuais);
+		Assert.Equal(damage, tower.damage);
+		Assert.Equal(newSpeed, tower.speed, 4);
+		Assert.True(Start.Logged(left == pixels ? "play botao_03 on frost_torre_basica" : "play botao_02 on frost_torre_basica"));
+		Assert.False(Engine.Shows(label));
+		Engine.Run(0.3f);
+		Assert.True(Engine.Shows(label));
+		Td.NoErrors();
+	}
 }
