@@ -342,4 +342,80 @@ public class Towers
 		Assert.True(Engine.Shows(label));
 		Td.NoErrors();
 	}
+
+	// One slot menu at a time: a selection left over from an earlier scene blocks every slot until
+	// spawn_corrigir_bug clears it on the next left-button release; an open menu blocks the other slots and
+	// the tower panels; a right click or Close shuts it; nothing opens once the game is lost.
+	[Fact]
+	public void Slot_menus_open_one_at_a_time_and_close_on_a_right_click_or_Close()
+	{
+		Td.Reset();
+		spawn_point_torre[] slots = Td.Slots();
+		torre tower = Td.Tower(new GameObject("frost_torre_basica"), "frost_01", 700f).GetComponent<torre>();
+		tower.transform.position = new Vector3(0f, 0f, 10f);
+		Engine.Run(0.5f);
+		spawn_point_torre.selected_global = true;
+		Td.MouseOver(0f, 0f);
+		Td.Click();
+		Assert.False(slots[0].selected || Engine.Shows("Cristallum - 700 eg"));
+		Assert.False(spawn_point_torre.selected_global);
+		Td.Click();
+		Assert.True(slots[0].selected && Engine.Shows("Cristallum - 700 eg"));
+
+		Td.MouseOver(10f, 0f);
+		Td.Click();
+		Assert.False(slots[1].selected);
+		Td.MouseOver(0f, 10f);
+		Td.Click();
+		Assert.False(tower.torre_info);
+		Engine.Press("mouse 1");
+		Engine.Frame();
+		Assert.False(slots[0].selected || spawn_point_torre.selected_global || Engine.Shows("Cristallum - 700 eg"));
+
+		Td.MouseOver(10f, 0f);
+		Td.Click();
+		Assert.True(slots[1].selected && slots[1].GetComponent<MeshRenderer>().enabled);
+		Start.Click("Close");
+		Assert.False(slots[1].selected || spawn_point_torre.selected_global || Engine.Shows("Cristallum - 700 eg"));
+		Assert.True(Start.Logged("play som_botao_1 on spawn_point_torre_02"));
+		DADOS_SERVIDOR.VOCE_PERDEU = true;
+		Td.Click();
+		Assert.False(slots[1].selected || Engine.Shows("Cristallum - 700 eg"));
+		Td.NoErrors();
+	}
+
+	// A tower's panel: it opens 0.1 s after the click and blocks the slots; keys 1-4 switch its tabs at most
+	// once in 0.3 s, key 5 closes it at once.
+	[Fact]
+	public void Tower_panel_keys_switch_tabs_at_most_every_0_3_s_and_5_closes_it()
+	{
+		Td.Reset();
+		spawn_point_torre slot = Td.Slots()[0];
+		torre tower = Td.Tower(new GameObject("frost_torre_basica"), "frost_01", 700f).GetComponent<torre>();
+		tower.transform.position = new Vector3(0f, 0f, 10f);
+		Engine.Run(0.5f);
+		Td.MouseOver(0f, 10f);
+		Engine.Press("mouse 0");
+		Assert.False(tower.torre_info);
+		Engine.Run(0.4f);
+		Assert.True(tower.torre_info && torre.torre_info_GLOBAL && tower.glow2.activeSelf);
+		Assert.True(Engine.Shows("Damage : 15") && Engine.Shows("Speed : 2.0 seconds per attack"));
+		Td.MouseOver(0f, 0f);
+		Td.Click();
+		Assert.False(slot.selected);
+
+		Engine.Run(0.3f);
+		Td.Key("3");
+		Assert.True(Engine.Shows("Cold Spheres") && Engine.Shows("Slow down a single target."));
+		Td.Key("1");
+		Assert.False(Engine.Shows("Damage : 15"));
+		Engine.Run(0.3f);
+		Td.Key("1");
+		Assert.True(Engine.Shows("Damage : 15"));
+		Td.Key("5");
+		Assert.False(tower.torre_info || torre.torre_info_GLOBAL || tower.glow2.activeSelf);
+		Engine.Frame();
+		Assert.False(Engine.Shows("1 info"));
+		Td.NoErrors();
+	}
 }
