@@ -418,4 +418,67 @@ public class Towers
 		Assert.False(Engine.Shows("1 info"));
 		Td.NoErrors();
 	}
+
+	// An enemy's health on the server: Painless (1) divides it by 1.5, then 1 to 5 multiply it by 1, 1.5, 2
+	// and 2.5, each times the players; another value leaves it, and so does a client (the server's comes by the stream).
+	[Theory]
+	[InlineData(1, true, 200f / 1.5f)]
+	[InlineData(2, true, 200f)]
+	[InlineData(3, true, 300f)]
+	[InlineData(4, true, 400f)]
+	[InlineData(5, true, 500f)]
+	[InlineData(6, true, 100f)]
+	[InlineData(3, false, 100f)]
+	public void Enemy_health_scales_with_difficulty_and_players_on_the_server(int difficulty, bool server, float vida)
+	{
+		Td.Reset(difficulty, 2, server);
+		enemy_script e = Td.Enemy(new GameObject("enemy_01"), 100f, 12, 0f);
+		Engine.Frame();
+		Assert.Equal(vida, e.vida_atual_enemy, 3);
+		Assert.Equal(vida, e.maxHp, 3);
+		Assert.Equal(100f, e.HpBarTexture.pixelInset.width, 3);
+		Td.NoErrors();
+	}
+
+	// Rounds 1-25 on the server: each sends its own wave once, 15 s after the round starts, one every 0.5 s
+	// (five rounds of 3 to 15 of one enemy, then its boss; round 25 the last boss and 26 enemy_05), and none
+	// while the game is lost.
+	[Fact]
+	public void Each_round_sends_its_own_wave_once_after_15_seconds()
+	{
+		Td.Reset();
+		var spawner = new GameObject("enemies", typeof(NetworkView)).AddComponent<enemies>();
+		spawner.waves = new bool[25];
+		spawner.spawn_point = Td.Point("spawn", 0f, 0f).gameObject;
+		for (int n = 1; n <= 5; n++)
+		{
+			typeof(enemies).GetField("enemy_0" + n).SetValue(spawner, Engine.Prefab("enemy_0" + n));
+			typeof(enemies).GetField("boss_0" + n).SetValue(spawner, Engine.Prefab("boss_0" + n));
+		}
+		Engine.Frame();
+		DADOS_SERVIDOR.VOCE_PERDEU = true;
+		DADOS_SERVIDOR.round = 1;
+		Engine.Run(16f);
+		Assert.Equal(0, Td.Count("enemy_01(Clone)"));
+		DADOS_SERVIDOR.VOCE_PERDEU = false;
+		var counted = new Dictionary<string, int>();
+		for (int round = 1; round <= 25; round++)
+		{
+			DADOS_SERVIDOR.round = round;
+			int group = (round + 5) / 6, step = (round - 1) % 6 + 1;
+			var expected = new Dictionary<string, int>();
+			if (step == 6) expected["boss_0" + group] = 1;
+			else if (round == 25) { expected["boss_05"] = 1; expected["enemy_05"] = 26; }
+			else expected["enemy_0" + group] = 3 * step;
+			Engine.Run(14.9f);
+			var now = new Dictionary<string, int>();
+			foreach (string name in counted.Keys.Concat(expected.Keys).Distinct()) now[name] = Td.Count(name + "(Clone)");
+			Assert.All(now, c => Assert.Equal(counted.GetValueOrDefault(c.Key), c.Value));
+			Engine.Run(round == 25 ? 10f : 6f);
+			foreach (string name in now.Keys.ToList()) now[name] = Td.Count(name + "(Clone)") - counted.GetValueOrDefault(name);
+			Assert.All(now, c => Assert.Equal(expected.GetValueOrDefault(c.Key), c.Value));
+			foreach (var c in now) counted[c.Key] = counted.GetValueOrDefault(c.Key) + c.Value;
+		}
+		Td.NoErrors();
+	}
 }
