@@ -481,4 +481,38 @@ public class Towers
 		}
 		Td.NoErrors();
 	}
+
+	// One shot (damage 12) of each kind of tower on the first of two enemies walking side by side: frost
+	// slows, fire burns a third more a second later, poison slows and ticks a quarter twice, 2 s apart;
+	// the _02 towers also hit every enemy near the target (frost a third, fire half twice, poison a quarter twice).
+	[Theory]
+	[InlineData("frost_01", 88f, 100f, true, false)]
+	[InlineData("fire_01", 84f, 100f, false, false)]
+	[InlineData("earth_01", 82f, 100f, true, false)]
+	[InlineData("frost_02", 84f, 96f, true, true)]
+	[InlineData("fire_02", 82f, 88f, false, false)]
+	[InlineData("earth_02", 82f, 94f, true, true)]
+	public void Frost_slows_fire_burns_and_poison_ticks(string kind, float targetHp, float neighbourHp, bool targetSlowed, bool neighbourSlowed)
+	{
+		Td.Reset(2, 1);
+		seguir_atirar_animar gun = Td.Tower(new GameObject("torre"), kind, 700f, 12f, 10f);
+		gun.transform.position = new Vector3(4f, 0f, 10f);
+		enemy_script[] walking = new[] { 0f, 1f, 30f }.Select(x =>
+		{
+			enemy_script e = Td.Enemy(new GameObject("enemy_" + x), 100f, 12, 1f, Td.Point("path", x, 100f));
+			e.enemy_holder.transform.position = new Vector3(x, 0f, 0f);
+			return e;
+		}).ToArray();
+		Engine.Run(10f);
+		Assert.All(walking, e => Assert.Equal(100f, e.vida_atual_enemy));
+		Engine.Run(6f);
+		Assert.Equal(walking[0].gameObject, gun.area_enemy_found);
+		Assert.Equal(targetHp, walking[0].vida_atual_enemy, 3);
+		Assert.Equal(neighbourHp, walking[1].vida_atual_enemy, 3);
+		Assert.Equal(100f, walking[2].vida_atual_enemy);
+		float unslowed = walking[2].transform.position.z;
+		Assert.Equal(targetSlowed, walking[0].transform.position.z < unslowed - 0.5f);
+		Assert.Equal(neighbourSlowed, walking[1].transform.position.z < unslowed - 0.5f);
+		Td.NoErrors();
+	}
 }
