@@ -68,9 +68,9 @@ public static class Td
 		return go;
 	}
 
-	// A tower (prefab or scene object): the clickable body with its panel (torre), the turning head with
-	// its mesh and muzzle, the two glows, the range area and, for the _02 towers, the area damage (these two
-	// triggers in the Ignore Raycast layer, 2, so that the mouse finds the tower itself).
+	// A tower (prefab or scene object): the clickable body with its panel (torre), the aiming head with its
+	// muzzle, the mesh turning after the head, the two glows, the range area and, for the _02 towers, the
+	// area damage (these two triggers in the Ignore Raycast layer, 2, so that the mouse finds the tower).
 	public static seguir_atirar_animar Tower(GameObject t, string kind, float price, float damage = 15f, float speed = 1f)
 	{
 		t.AddComponent<NetworkView>();
@@ -95,8 +95,9 @@ public static class Td
 		var gun = t.AddComponent<seguir_atirar_animar>();
 		typeof(seguir_atirar_animar).GetField(kind).SetValue(gun, true);
 		gun.torre_HOLDER = head;
-		gun.torre_mesh = Child(head, "torre_mesh");
+		gun.torre_mesh = Child(t, "torre_mesh");
 		gun.torre_mesh.AddComponent<Animation>();
+		gun.torre_mesh.AddComponent<prever_e_seguir_torre_rotacao>().target = head.transform;
 		gun.atirar_daqui = Child(head, "atirar_daqui", new Vector3(0f, 0f, 1f));
 		gun.torre_INFORMATION = t;
 		gun.missil = Engine.Prefab("missil");
@@ -266,6 +267,7 @@ public class Towers
 		Assert.Equal(100f / 1.5f - 15f, first.vida_atual_enemy, 3);
 		Assert.Equal(first.vida_atual_enemy / first.maxHp * 100f, first.HpBarTexture.pixelInset.width, 3);
 		Assert.True(Vector3.Angle(head.forward, first.transform.position - head.position) < 10f);
+		Assert.True(Quaternion.Angle(gun.torre_mesh.transform.rotation, head.rotation) < 10f);
 		prever_e_seguir_missil missil = Object.FindObjectsOfType<prever_e_seguir_missil>().Single();
 		Assert.Equal(first.transform, missil.target);
 		Assert.True(Vector3.Distance(missil.transform.position, first.transform.position) < 1f);
