@@ -54,7 +54,7 @@ public static class Td
 			for (int k = 0; k < 9; k++) typeof(spawn_point_torre).GetField(Prefabs[k]).SetValue(slot, prefabs[k]);
 			Scene.Fill(slot);
 			Object.Destroy(slot.torre_ativa);
-			slot.torre_ativa = null;
+			slot.torre_ativa = null; // empty in the inspector: it holds the tower bought
 			typeof(spawn_corrigir_bug).GetField("spawn_0" + (i + 1)).SetValue(fix, go);
 		}
 		return slots;
