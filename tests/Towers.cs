@@ -27,7 +27,7 @@ public static class Td
 		criar_conectar.players_conectados_static = players;
 		Cenario_01.pixels_atuais = 0f;
 		if (server) Network.InitializeServer(0, 25104);
-		GameObject camera = Scene.Camera();
+		GameObject camera = Scene.Camera("Main Camera");
 		camera.transform.position = new Vector3(0f, 30f, 0f);
 		camera.transform.rotation = Quaternion.Euler(90f, 0f, 0f);
 		var cenario = new GameObject("Cenario_01", typeof(AudioSource)).AddComponent<Cenario_01>();
@@ -107,7 +107,7 @@ public static class Td
 		var range = gun.area_gameobject.AddComponent<SphereCollider>();
 		range.radius = 12f;
 		range.isTrigger = true;
-		gun.area_gameobject.AddComponent<Alcance>().torre = gun;
+		gun.area_gameobject.AddComponent<area_torre>().torre = gun;
 		if (kind.EndsWith("_02"))
 		{
 			gun.aoe_damage = Child(t, "aoe_damage");
@@ -172,15 +172,6 @@ public static class Td
 	public static int Count(string name) { return Object.FindObjectsOfType(typeof(GameObject)).Count(o => o.name == name); }
 
 	public static void NoErrors() { Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Error")); }
-}
-
-// Stands in for the range script that neither part holds: the trigger around a tower
-// (seguir_atirar_animar.area_gameobject) hands the tower the first enemy inside and lets it go when it leaves.
-public class Alcance : MonoBehaviour
-{
-	public seguir_atirar_animar torre;
-	void OnTriggerStay(Collider c) { if (!torre.area_enemy_found && c.gameObject.tag == "enemy") torre.area_enemy_found = c.gameObject; }
-	void OnTriggerExit(Collider c) { if (c.gameObject == torre.area_enemy_found) torre.area_enemy_found = null; }
 }
 
 // The players' lives, as the game's interface listens for mensagem_menos_uma_vida.
