@@ -32,9 +32,9 @@ public class ficar_noite_cam : MonoBehaviour
     {
         if(pode_mudar_cor == true)
         {
-			// t comes from Time.time since load, not from when night starts. 6^(1/6) is about
-			// 1.35, so after the 3 s wait t is already past 1 and Lerp gives color2 at once.
-			float t = Mathf.Pow(Time.time, duration)/duration;
+			// t comes from Time.time since load, not from when night starts, and goes from 0 to 1
+			// and back every duration seconds.
+			float t = Mathf.PingPong(Time.time, duration)/duration;
 			
 			gameObject.GetComponent<Camera>().backgroundColor = Color.Lerp(color1, color2, t);
 		}
