@@ -69,9 +69,9 @@ public class Escolher_Mapa : MonoBehaviour
 		if (PlayerPrefs.GetFloat ("level_desbloqueado") != 0)
 		level_disponivel = PlayerPrefs.GetFloat ("level_desbloqueado");	
 		
-		// Points are saved as a float and cut to int here; a saved 0 leaves the field unchanged.
-		if (PlayerPrefs.GetFloat ("pontos_finais") != 0)
-		pontos_que_tenho = (int)PlayerPrefs.GetFloat ("pontos_finais");		
+		// Points are saved as an int (Vencer_Partida's SetInt); a saved 0 leaves the field unchanged.
+		if (PlayerPrefs.GetInt ("pontos_finais") != 0)
+		pontos_que_tenho = PlayerPrefs.GetInt ("pontos_finais");		
 		
 		
 		if (level_disponivel == 2)
