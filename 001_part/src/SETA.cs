@@ -271,7 +271,7 @@ public class SETA : MonoBehaviour {
 		{
 			arma_03_bullets_EXTRAS--;
 			arma_03_bullets_atual++;
-			Instantiate (arma_01_reload_sound, transform.position, transform.rotation);
+			Instantiate (arma_03_reload_sound, transform.position, transform.rotation);
 		}
 		if (RotateRight) 
 		{
