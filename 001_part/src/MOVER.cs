@@ -360,7 +360,7 @@ public class MOVER : MonoBehaviour{
 	public void ANIMACAO_MELLE_ATTACK_SKILL_01()
 	{
 	if
-	(!Player_Animar.GetComponent<Animation>().IsPlaying("skill_01") && 
+	(!Player_Animar.GetComponent<Animation>().IsPlaying("Attack") && 
 	!Player_Animar.GetComponent<Animation>().IsPlaying("skill_01"))			
 	Player_Animar.GetComponent<Animation>().Play("skill_01");		
 	}	
