@@ -33,6 +33,7 @@ public class Play
 		Engine.Frame();
 		Assert.Equal(1, zombie_spawn.zombies_killed);
 		Assert.Single(Arena.Named("Zombie_Ragdool(Clone)"));
+		Assert.Single(Arena.Named("loot(Clone)"));
 		Assert.False(hitter.Zombie_Animar.activeSelf);
 		Engine.Run(4.9f);
 		Assert.True(hitter.holder);
@@ -53,9 +54,8 @@ public class Play
 		var preset = (PLAYER_PRESET)Object.FindObjectOfType(typeof(PLAYER_PRESET));
 		Assert.Equal("Ana", preset.texto_01.GetComponent<GUIText>().text);
 		Assert.False(preset.texto_01.activeSelf);
-		Vector3 ground = new Vector3(8f, 0f, 6f), s = Arena.ScreenOf(ground);
-		Engine.MouseAt(s.x, s.y);
-		Engine.Hold("mouse 0");
+		var ground = new Vector3(8f, 0f, 6f);
+		Arena.HoldAt(ground);
 		Engine.Frame();
 		Assert.True((Arena.Marker.transform.position - (ground + Vector3.up)).magnitude < 0.2f);
 		Engine.Run(0.5f);
@@ -80,7 +80,7 @@ public class Play
 	[Fact]
 	public void J12_clicks_on_a_zombie_shoot_it_r_reloads_and_space_speeds_the_handgun_up()
 	{
-		Arena.Play(1, more: () => Arena.SpawnPoint(new Vector3(0f, 1f, 12f), Arena.ZombiePrefab("zombie_lento", 0.5f)));
+		Arena.Play(1, more: () => Arena.SpawnPoint(new Vector3(0f, 1f, 12f)));
 		monstro zombie = Arena.Risen().Single();
 		Engine.Press("r");
 		Engine.Frame();
@@ -142,9 +142,7 @@ public class Play
 		Assert.Equal(3, player.sede);
 		Engine.Press("e");
 		Engine.Frame();
-		Vector3 s = Arena.ScreenOf(new Vector3(14f, 0f, 0f));
-		Engine.MouseAt(s.x, s.y);
-		Engine.Hold("mouse 0");
+		Arena.HoldAt(new Vector3(14f, 0f, 0f));
 		Engine.Run(0.5f);
 		Assert.False(player.store || zone.pode_enviar_dano || Engine.Shows("[E] Open Racks"));
 		Engine.Run(0.5f);

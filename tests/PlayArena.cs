@@ -1,5 +1,5 @@
-// The zombie game's arena for J10–J13: the menu scene (level 1) with the class prefabs that criar_conectar
-// Network.Instantiates, a follow camera, the ground, spawn points and the zombie prefabs, as the scene holds them.
+// The zombie game's arena for J10–J13: the menu scene (level 1) with the class prefabs criar_conectar spawns, the follow
+// camera, the ground, the spawners and the zombie prefabs, as the scene holds them.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -19,6 +19,15 @@ public static class Arena
 		return prefab;
 	}
 
+	// Every unset GameObject field of a prefab's script holds a prefab named after it (ragdolls, effects, minions); the
+	// rest is filled as Scene.Fill does.
+	static void Wire(Component script)
+	{
+		foreach (var f in script.GetType().GetFields())
+			if (f.FieldType == typeof(GameObject) && f.GetValue(script) == null) f.SetValue(script, Engine.Prefab(f.Name));
+		Scene.Fill(script);
+	}
+
 	static GameObject Child(GameObject parent, string name, Vector3 local, params Type[] types)
 	{
 		var go = new GameObject(name, types);
@@ -27,9 +36,8 @@ public static class Arena
 		return go;
 	}
 
-	// A class prefab (1 handgun, 2 melee, 3 sniper): PLAYER_PRESET on the root; the walking body MOVER (tag Player,
-	// layer 30) with SKILLS, its name tags, muzzle and skill area; the marker SETA and the skill area (owner only);
-	// the model CHAR_01 that follows the body and renames itself MEU_CHAR_01 on its owner.
+	// A class prefab (1 handgun, 2 melee, 3 sniper): PLAYER_PRESET on the root; the body MOVER (tag Player, layer 30)
+	// with SKILLS, weapon, name tags and the skill area; the marker SETA; the model CHAR_01 that follows the body.
 	public static GameObject ClassPrefab(string name, int cls)
 	{
 		GameObject root = Engine.Prefab(name);
@@ -53,12 +61,9 @@ public static class Arena
 		skill.SetActive(false);
 		Child(root, "camera_follow_player", Vector3.zero, typeof(camera_follow_player)).GetComponent<camera_follow_player>().PlayerObject = body;
 
-		preset.objeto = Engine.Prefab("objeto");
-		preset.objeto.AddComponent<NetworkView>();
 		preset.seta_movimentadora = seta;
 		preset.skill_01 = skill;
 		preset.muzzle_point = Child(body, "muzzle_point", new Vector3(0f, 0f, 1f));
-		preset.muzzle_flash = Engine.Prefab("muzzle_flash");
 		preset.som_tiro_01 = Sound("som_tiro_01");
 		preset.som_tiro_02 = Sound("som_tiro_02");
 		preset.som_tiro_03 = Sound("som_tiro_03");
@@ -66,40 +71,30 @@ public static class Arena
 		preset.arma_atual.GetComponent<movimento_itens>().som_mirando = new AudioClip("som_mirando", 0.3f);
 		preset.texto_01 = Child(body, "texto_01", new Vector3(0f, 2f, 0f), typeof(GUIText));
 		preset.texto_02 = Child(body, "texto_02", new Vector3(0f, 2f, 0f), typeof(GUIText));
-		Scene.Fill(preset);
+		Wire(preset);
 
+		bool h = cls == 1, m = cls == 2, s = cls == 3;
 		var mover = body.GetComponent<MOVER>();
-		mover.HANDGUN_01 = cls == 1;
-		mover.MELEE_01 = cls == 2;
-		mover.SNIPER_01 = cls == 3;
+		mover.HANDGUN_01 = h; mover.MELEE_01 = m; mover.SNIPER_01 = s;
 		mover.MarkerTarget = seta.transform;
 		mover.Player_Animar = model;
 		mover.ponta_axe = axe;
 		mover.sangue_01_point = preset.muzzle_point;
-		foreach (string prefab in new[] { "ZOMBIE_PLAYER", "RAGDOLL_HANDGUN_01", "RAGDOLL_MELEE_01", "RAGDOLL_SNIPER_01", "RAGDOLL_HANDGUN_01_FALL", "RAGDOLL_MELEE_01_FALL", "RAGDOLL_SNIPER_01_FALL", "sangue_01", "som_loot", "credit_conceived", "som_botao_abrindo", "som_botao_fechando" })
-			typeof(MOVER).GetField(prefab).SetValue(mover, Engine.Prefab(prefab));
-		Scene.Fill(mover);
+		Wire(mover);
 		var skills = body.GetComponent<SKILLS>();
-		skills.handgun = cls == 1;
-		skills.melee = cls == 2;
-		skills.sniper = cls == 3;
+		skills.handgun = h; skills.melee = m; skills.sniper = s;
 		skills.area_aoe_object = skill;
 		skills.player_animar = model;
 		var aoe = skill.GetComponent<area_dmg_aoe_all>();
 		aoe.mover_obj = body;
-		aoe.HANDGUN_01 = cls == 1;
-		aoe.MELEE_01 = cls == 2;
-		aoe.SNIPER_01 = cls == 3;
+		aoe.HANDGUN_01 = h; aoe.MELEE_01 = m; aoe.SNIPER_01 = s;
 		var marker = seta.GetComponent<SETA>();
 		marker.PlayerObject = body;
 		marker.apenas_nessa_layer = 1 << Ground;
-		marker.arma_01_SETAR = cls == 1;
-		marker.arma_02_SETAR = cls == 2;
-		marker.arma_03_SETAR = cls == 3;
+		marker.arma_01_SETAR = h; marker.arma_02_SETAR = m; marker.arma_03_SETAR = s;
 		marker.arma_01_reload_sound = Sound("arma_01_reload");
-		marker.arma_02_reload_sound = Sound("arma_02_reload");
 		marker.arma_03_reload_sound = Sound("arma_03_reload");
-		Scene.Fill(marker);
+		Wire(marker);
 		model.GetComponent<CHAR_01>().target = body.transform;
 		return root;
 	}
@@ -126,29 +121,26 @@ public static class Arena
 		model.GetComponent<mandar_tocar_animacao>().mandar_esse_obj_tocar = body;
 		agent.GetComponent<area>().ZOMBIE_ANIMAR = body;
 		agent.GetComponent<nav_mesh_agent>().SEGUIDOR = agent.GetComponent<NavMeshAgent>();
-		var m = body.GetComponent<monstro>();
-		m.holder = holder;
-		m.area_radius = agent;
-		m.Zombie_Animar = model;
-		m.Zombie_Ragdool = Engine.Prefab("Zombie_Ragdool");
-		m.loot = new[] { Engine.Prefab("loot") };
-		m.zombie_01 = true;
-		m.velocidade_inicial = (int)speed;
-		m.velocidade_knockback = 0;
-		m.volume_sons = 1f;
-		m.walking_sounds = new[] { new AudioClip("walk_1", 1f), new AudioClip("walk_2", 1f), new AudioClip("walk_3", 1f) };
-		m.attacking_sounds = new[] { Sound("zombie_attack") };
-		m.BARRA_DE_VIDA_OBJ = Child(body, "BARRA_DE_VIDA_OBJ", Vector3.zero, typeof(GUITexture), typeof(GUIText));
-		m.sangue_01 = Engine.Prefab("sangue_zombie");
-		m.sangue_01_point = Child(body, "sangue_01_point", Vector3.up);
-		m.SKILL_POINT = Child(body, "SKILL_POINT", Vector3.zero);
-		m.skill_obj = Engine.Prefab("skill_obj");
-		Scene.Fill(m);
+		var z = body.GetComponent<monstro>();
+		z.holder = holder;
+		z.area_radius = agent;
+		z.Zombie_Animar = model;
+		z.loot = new[] { Engine.Prefab("loot") };
+		z.zombie_01 = true;
+		z.velocidade_inicial = (int)speed;
+		z.velocidade_knockback = 0;
+		z.volume_sons = 1f;
+		z.walking_sounds = new[] { new AudioClip("walk_1", 1f), new AudioClip("walk_2", 1f), new AudioClip("walk_3", 1f) };
+		z.attacking_sounds = new[] { Sound("zombie_attack") };
+		z.BARRA_DE_VIDA_OBJ = Child(body, "BARRA_DE_VIDA_OBJ", Vector3.zero, typeof(GUITexture), typeof(GUIText));
+		z.sangue_01_point = Child(body, "sangue_01_point", Vector3.up);
+		z.SKILL_POINT = Child(body, "SKILL_POINT", Vector3.zero);
+		Wire(z);
 		return holder;
 	}
 
-	// Level 1 as the start builds it, with the classes wired into criar_conectar and the arena around it: the main
-	// camera under its follow rig, a ground, two wave spawners (the first picks the boss points) and one spawn point.
+	// Level 1 as the start builds it, the classes wired into criar_conectar, and the arena: the main camera under its
+	// follow rig, the ground, the map with two wave spawners (the first picks the boss points), the common and boss zombies.
 	public static void Level()
 	{
 		Scene.Menu();
@@ -207,24 +199,18 @@ public static class Arena
 	{
 		criar_conectar.UltimoClique = 0f;
 		monstro.UltimoAnimAtaque = monstro.Ultimo_SKILL = monstro.Ultimo_STRAFE = monstro.Ultimo_INSTANCIAR_HIT_SOUND = 0f;
-		area.UltimoAumentarRadius = 0f;
-		SETA.UltimoAtaque = 0f;
-		MOVER.UltimoAnimAtaque = 0f;
-		MOVER.INVENTORY = false;
+		SETA.UltimoAtaque = MOVER.UltimoAnimAtaque = 0f;
+		DADOS_SERVIDOR.MINIMAP_TRUE = Cenario_01.menu = criar_conectar.estou_jogando = false;
 		DADOS_SERVIDOR.mostrar_comandos = true;
 		DADOS_SERVIDOR.map = 0;
-		criar_conectar.estou_jogando = false;
-		DADOS_SERVIDOR.MINIMAP_TRUE = false;
-		Cenario_01.menu = false;
 		camera_follow_player.ZoomLevel1 = true;
 		camera_follow_player.ZoomLevel2 = camera_follow_player.ZoomLevel3 = camera_follow_player.ZoomLevelReset = false;
 		camera_follow_player.GUIZoomLevel1 = camera_follow_player.GUIZoomLevel2 = camera_follow_player.GUIZoomLevel3 = camera_follow_player.GUIZoomLevelReset = false;
 	}
 
-	// The menu, a class picked on the profile (the default is melee), SAVE, then Single Player at a difficulty ("<" ">")
-	// or Multiplayer → Host Game, and Start Game: the server starts and criar_conectar Network.Instantiates the class
-	// prefab. Then what DADOS_SERVIDOR does there: it takes the map (1: MAPAS_E_SPAWN shows it) and "OK" closes its
-	// controls screen. more builds what else this test's scene holds.
+	// The menu: a class on the profile (melee by default), SAVE, Single Player at a difficulty or Multiplayer → Host Game,
+	// Start Game (the server starts, criar_conectar Network.Instantiates the class prefab); then what DADOS_SERVIDOR
+	// does: it takes map 1 (MAPAS_E_SPAWN shows it) and "OK" closes its controls screen. more adds to the scene.
 	public static MOVER Play(int cls, string name = null, int difficulty = 1, bool host = false, Action more = null)
 	{
 		FreshStatics();
@@ -247,9 +233,10 @@ public static class Arena
 		return (MOVER)UnityEngine.Object.FindObjectOfType(typeof(MOVER));
 	}
 
-	// A spawn point (spawn) kept filled by spawn_area_01 while this peer is the server.
-	public static void SpawnPoint(Vector3 at, GameObject prefab)
+	// A spawn point (spawn) kept filled by spawn_area_01 while this peer is the server; by default a slow zombie.
+	public static void SpawnPoint(Vector3 at, GameObject prefab = null)
 	{
+		prefab = prefab ?? ZombiePrefab("zombie_lento", 0.5f);
 		var point = new GameObject("spawn", typeof(spawn));
 		point.transform.position = at;
 		point.GetComponent<spawn>().monstro_modelo = prefab;
@@ -287,13 +274,30 @@ public static class Arena
 		return new Vector3((v.x / v.z / (tan * aspect) + 1f) * 0.5f * Screen.width, (v.y / v.z / tan + 1f) * 0.5f * Screen.height, 0f);
 	}
 
-	// The mouse over a world point, then mouse 0 pressed for one frame.
-	public static void ClickAt(Vector3 world)
+	// The mouse over a world point, a button held down there (Release lets it go).
+	public static void HoldAt(Vector3 world, string button = "mouse 0")
 	{
 		Vector3 s = ScreenOf(world);
 		Engine.MouseAt(s.x, s.y);
-		Engine.Press("mouse 0");
+		Engine.Hold(button);
+	}
+
+	// A click: mouse 0 pressed over a world point for one frame.
+	public static void ClickAt(Vector3 world)
+	{
+		HoldAt(world);
 		Engine.Frame();
+		Engine.Release("mouse 0");
+		Engine.Frame();
+	}
+
+	public static Animation Model { get { return ((MOVER)UnityEngine.Object.FindObjectOfType(typeof(MOVER))).Player_Animar.GetComponent<Animation>(); } }
+
+	// One zombie within the skill's reach and one beyond it.
+	public static void NearAndFar()
+	{
+		SpawnPoint(new Vector3(0f, 1f, 4f));
+		SpawnPoint(new Vector3(0f, 1f, 15f));
 	}
 
 	// What the rest of the scene would send to every object (DADOS_SERVIDOR's rounds and credits).

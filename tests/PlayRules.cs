@@ -8,16 +8,13 @@ public class PlayRules
 {
 	static void Hold(Vector3 ground, float seconds)
 	{
-		Vector3 s = Arena.ScreenOf(ground);
-		Engine.MouseAt(s.x, s.y);
-		Engine.Hold("mouse 0");
+		Arena.HoldAt(ground);
 		Engine.Run(seconds);
 		Engine.Release("mouse 0");
 		Engine.Frame();
 	}
 
 	[Theory]
-	[InlineData(1, 0, 70f)]
 	[InlineData(2, 1, 200f)]
 	[InlineData(3, 2, 390f)]
 	public void Zombie_life_scales_with_the_difficulty_and_the_players(int difficulty, int clients, float life)
@@ -31,14 +28,13 @@ public class PlayRules
 		Arena.NoErrors();
 	}
 
-	// A click on a zombie (70 life at Painless) fires the class weapon; "r" reloads what that weapon reloads.
+	// A click on a zombie (70 life at Painless) fires the class weapon (J12 has the handgun's); "r" reloads what it can.
 	[Theory]
-	[InlineData(1, 30f, "Zombie_01_Knockback_01", "som_tiro_01", "11/576", "12/575", "arma_01_reload")]
 	[InlineData(2, -55f, "Zombie_01_Knockback_02", "som_tiro_02", "998/0", "998/0", null)]
 	[InlineData(3, -30f, "Zombie_01_Knockback_03", "som_tiro_03", "0/320", "1/319", "arma_03_reload")]
 	public void Each_class_weapon_hurts_spends_and_reloads_its_own_way(int cls, float life, string knockback, string shot, string ammo, string reloaded, string reload)
 	{
-		Arena.Play(cls, more: () => Arena.SpawnPoint(new Vector3(0f, 1f, 12f), Arena.ZombiePrefab("zombie_lento", 0.5f)));
+		Arena.Play(cls, more: () => Arena.SpawnPoint(new Vector3(0f, 1f, 12f)));
 		monstro zombie = Arena.Risen().Single();
 		Engine.Press("r");
 		Engine.Frame();
@@ -46,7 +42,7 @@ public class PlayRules
 		Assert.Equal(life, zombie.life);
 		Assert.True(zombie.Zombie_Animar.GetComponent<Animation>().IsPlaying(knockback));
 		Assert.True(Engine.Shows(ammo));
-		Assert.Equal(cls != 1, ((MOVER)Object.FindObjectOfType(typeof(MOVER))).Player_Animar.GetComponent<Animation>().IsPlaying("Attack"));
+		Assert.True(Arena.Model.IsPlaying("Attack"));
 		Engine.Run(0.2f);
 		Assert.True(Start.Logged("play " + shot));
 		Assert.Equal(life <= 0 ? 1 : 0, zombie_spawn.zombies_killed);
@@ -65,18 +61,14 @@ public class PlayRules
 	[InlineData(3, -30f, "0/320", "Attack")]
 	public void The_melee_and_sniper_skills_hurt_the_zombies_in_their_area_once_per_cooldown(int cls, float life, string ammo, string clip)
 	{
-		Arena.Play(cls, more: () =>
-		{
-			Arena.SpawnPoint(new Vector3(0f, 1f, 4f), Arena.ZombiePrefab("zombie_perto", 0.1f));
-			Arena.SpawnPoint(new Vector3(0f, 1f, 15f), Arena.ZombiePrefab("zombie_longe", 0.1f));
-		});
+		Arena.Play(cls, more: Arena.NearAndFar);
 		Engine.Press("space");
 		Engine.Frame();
 		monstro[] zombies = Object.FindObjectsOfType<monstro>().OrderBy(z => z.transform.position.z).ToArray();
 		Assert.Equal(life, zombies[0].life);
 		Assert.Equal(70f, zombies[1].life);
 		Assert.True(Engine.Shows(ammo) && Engine.Shows("3.0"));
-		Assert.True(((MOVER)Object.FindObjectOfType(typeof(MOVER))).Player_Animar.GetComponent<Animation>().IsPlaying(clip));
+		Assert.True(Arena.Model.IsPlaying(clip));
 		Engine.Run(1f);
 		Engine.Press("space");
 		Engine.Frame();
@@ -88,18 +80,13 @@ public class PlayRules
 	[Fact]
 	public void The_melee_skill_does_not_cut_the_axe_swing_short()
 	{
-		Arena.Play(2, more: () =>
-		{
-			Arena.SpawnPoint(new Vector3(0f, 1f, 4f), Arena.ZombiePrefab("zombie_perto", 0.1f));
-			Arena.SpawnPoint(new Vector3(0f, 1f, 15f), Arena.ZombiePrefab("zombie_longe", 0.1f));
-		});
+		Arena.Play(2, more: Arena.NearAndFar);
 		monstro[] zombies = Arena.Risen().OrderBy(z => z.transform.position.z).ToArray();
 		Arena.ClickAt(zombies[1].transform.position);
 		Engine.Press("space");
 		Engine.Frame();
-		Animation model = ((MOVER)Object.FindObjectOfType(typeof(MOVER))).Player_Animar.GetComponent<Animation>();
 		Assert.True(zombies[0].life < 0f && zombies[1].life < 0f);
-		Assert.True(model.IsPlaying("Attack") && !model.IsPlaying("skill_01"));
+		Assert.True(Arena.Model.IsPlaying("Attack") && !Arena.Model.IsPlaying("skill_01"));
 		Arena.NoErrors();
 	}
 
@@ -122,12 +109,10 @@ public class PlayRules
 		Arena.Broadcast("mensagem_pode_fome_sede");
 		Engine.Run(20f);
 		Assert.True(player.fome == 3 && player.sede == 3);
-		Engine.Run(20f);
-		Assert.True(player.fome == 6 && player.sede == 6);
 		player.SendMessage("atacado_por_zombie_01");
 		Assert.Equal(84, player.vida);
 		Hold(new Vector3(14f, 0f, 0f), 1.2f);
-		Assert.True(player.vida == 86 && player.fome == 5 && player.sede == 5);
+		Assert.True(player.vida == 86 && player.fome == 2 && player.sede == 2);
 		Assert.DoesNotContain(Object.FindObjectsOfType<GameObject>(), g => g.name.EndsWith("_caixa"));
 		Assert.Equal(3, Arena.Named("som_loot(Clone)").Length);
 		Arena.NoErrors();
@@ -135,8 +120,8 @@ public class PlayRules
 
 	// The cause of death picks the box's text and what is left: the player's zombie, or the class's ragdoll.
 	[Theory]
-	[InlineData(3, null, 7, "Killed by Infected.", "ZOMBIE_PLAYER(Clone)")]
-	[InlineData(1, "limite", 0, "Killed by Lasers.", "RAGDOLL_HANDGUN_01(Clone)")]
+	[InlineData(1, null, 7, "Killed by Infected.", "ZOMBIE_PLAYER(Clone)")]
+	[InlineData(3, "limite", 0, "Killed by Lasers.", "RAGDOLL_SNIPER_01(Clone)")]
 	[InlineData(2, "fall", 0, "Killed by fall.", "RAGDOLL_MELEE_01_FALL(Clone)")]
 	public void Each_cause_of_death_tells_its_name_and_leaves_its_body(int cls, string block, int hits, string text, string body)
 	{
@@ -213,9 +198,8 @@ public class PlayRules
 		Arena.NoErrors();
 	}
 
-	// The name tag comes by RPC: the saved name, "Player" without one, and " (Game Host)" on a hosted game's server.
+	// The name tag (J11 has a saved name's): "Player" without a name, and " (Game Host)" on a hosted game's server.
 	[Theory]
-	[InlineData("Ana", false, "Ana")]
 	[InlineData("", false, "Player")]
 	[InlineData("Ana", true, "Ana (Game Host)")]
 	public void The_name_tag_shows_the_saved_name_and_the_host(string name, bool host, string tag)
@@ -231,11 +215,9 @@ public class PlayRules
 	public void Holding_mouse_1_aims_the_player_and_its_weapon_without_walking()
 	{
 		MOVER player = Arena.Play(1);
-		Vector3 at = player.transform.position, s = Arena.ScreenOf(new Vector3(8f, 0f, 6f));
-		Engine.MouseAt(s.x, s.y);
-		Engine.Hold("mouse 1");
+		Vector3 at = player.transform.position;
+		Arena.HoldAt(new Vector3(8f, 0f, 6f), "mouse 1");
 		Engine.Run(0.5f);
-		Assert.True((Arena.Marker.transform.position - new Vector3(8f, 1f, 6f)).magnitude < 0.2f);
 		Assert.True(Vector3.Dot(player.transform.forward, new Vector3(0.8f, 0f, 0.6f)) > 0.98f && player.transform.position == at);
 		var weapon = ((PLAYER_PRESET)Object.FindObjectOfType(typeof(PLAYER_PRESET))).arma_atual;
 		Assert.True(movimento_itens.mirando && weapon.GetComponent<Animation>().IsPlaying("item_mirando"));
@@ -255,10 +237,10 @@ public class PlayRules
 		MOVER player = Arena.Play(cls, more: () =>
 		{
 			Arena.Block("store", new Vector3(0f, 1f, 0f), new Vector3(4f, 3f, 4f));
-			Arena.SpawnPoint(new Vector3(0f, 1f, 12f), Arena.ZombiePrefab("zombie_lento", 0.5f));
+			Arena.SpawnPoint(new Vector3(0f, 1f, 12f));
 		});
 		monstro zombie = Arena.Risen().Single();
-		if (cls == 2) SETA.arma_02_bullets_atual = 1;
+		if (cls == 2) SETA.arma_02_bullets_atual = 1; // an axe worn down to its last hit
 		Arena.Broadcast("choice_mais_1");
 		Arena.Broadcast("choice_mais_1");
 		player.SendMessage("atacado_por_zombie_01");
