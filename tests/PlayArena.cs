@@ -148,8 +148,8 @@ public static class Arena
 		servidor.HANDGUN_01 = ClassPrefab("HANDGUN_01", 1);
 		servidor.MELEE_01 = ClassPrefab("MELEE_01", 2);
 		servidor.SNIPER_01 = ClassPrefab("SNIPER_01", 3);
-		GameObject camera = GameObject.Find("Main Camera");
-		camera.AddComponent<Animation>();
+		GameObject camera = Camera.main.gameObject;
+		if (!camera.GetComponent<Animation>()) camera.AddComponent<Animation>();
 		var rig = new GameObject("camera_rig").AddComponent<Prever_E_Seguir_camera>();
 		rig.transform.position = new Vector3(0f, 67.14107f, 0f);
 		camera.transform.parent = rig.transform;
