@@ -190,12 +190,6 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void StopCoroutines(MonoBehaviour owner, string name)
-		{
-			foreach (Coroutine co in coroutines.ToList())
-				if (co.owner == owner && (name == null || co.name == name)) { co.done = true; coroutines.Remove(co); }
-		}
-
 		internal static void Invoke(MonoBehaviour owner, string method, float time, float repeat) { invokes.Add((owner, method, Time.time + time, repeat)); }
 		internal static void CancelInvoke(MonoBehaviour owner, string method) { invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method)); }
 		internal static bool IsInvoking(MonoBehaviour owner, string method) { return invokes.Any(i => i.owner == owner && i.method == method); }
@@ -268,27 +262,20 @@ namespace UnityEngine
 		static float scale = 1f;
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
-		public static float unscaledDeltaTime { get { return Engine.Step; } }
-		public static float realtimeSinceStartup { get; private set; }
-		public static float timeSinceLevelLoad { get { return time; } }
-		public static float fixedDeltaTime = Engine.Step;
-		public static int frameCount { get { return Engine.frame; } }
 		public static float timeScale { get { return scale; } set { scale = value; } }
 
 		internal static void Advance(float step)
 		{
 			deltaTime = step * scale;
 			time += deltaTime;
-			realtimeSinceStartup += step;
 		}
 
-		internal static void Reset() { time = deltaTime = realtimeSinceStartup = 0f; scale = 1f; }
+		internal static void Reset() { time = deltaTime = 0f; scale = 1f; }
 	}
 
 	public static class Debug
 	{
 		public static void Log(object message) { Engine.Log.Add(message == null ? "Null" : message.ToString()); }
-		public static void LogWarning(object message) { Log("Warning: " + message); }
 		public static void LogError(object message) { Log("Error: " + message); }
 	}
 
@@ -316,9 +303,7 @@ namespace UnityEngine
 		public static bool GetMouseButtonDown(int button) { return GetKeyDown("mouse " + button); }
 		public static bool GetMouseButtonUp(int button) { return GetKeyUp("mouse " + button); }
 		public static float GetAxis(string name) { return Engine.axes.TryGetValue(name, out float v) ? v : 0f; }
-		public static float GetAxisRaw(string name) { return GetAxis(name); }
 		public static bool anyKey { get { return Engine.held.Count > 0; } }
-		public static bool anyKeyDown { get { return Engine.down.Count > 0; } }
 
 		internal static KeyCode PressedKey()
 		{
@@ -361,10 +346,6 @@ namespace UnityEngine
 	{
 		public static int loadedLevel { get; internal set; }
 		public static string loadedLevelName { get; internal set; }
-		public static bool isLoadingLevel { get { return Engine.pendingLevel != null; } }
-		public static bool isEditor { get { return false; } }
-		public static bool isWebPlayer { get { return false; } }
-		public static int levelCount { get { return 0; } }
 
 		public static void LoadLevel(int index) { Debug.Log("LoadLevel " + index); Engine.pendingLevel = index.ToString(); }
 		public static void LoadLevel(string name) { Debug.Log("LoadLevel " + name); Engine.pendingLevel = name; }
@@ -380,7 +361,6 @@ namespace UnityEngine
 
 		public static float GetStreamProgressForLevel(string name) { return 1f; }
 		public static float GetStreamProgressForLevel(int index) { return 1f; }
-		public static bool CanStreamedLevelBeLoaded(string name) { return true; }
 		public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
 		public static void Quit() { Debug.Log("Quit"); Engine.QuitRequested = true; }
 	}
@@ -401,14 +381,13 @@ namespace UnityEngine
 		public static void SetFloat(string key, float value) { store[key] = value; }
 		public static void SetString(string key, string value) { store[key] = value; }
 		public static bool HasKey(string key) { return store.ContainsKey(key); }
-		public static void DeleteKey(string key) { store.Remove(key); }
 		public static void DeleteAll() { store.Clear(); }
 		public static void Save() { }
 	}
 
 	public struct Resolution
 	{
-		public int width, height, refreshRate;
+		public int width, height;
 	}
 
 	public static class Screen
@@ -417,9 +396,7 @@ namespace UnityEngine
 		public static int height { get; private set; }
 		public static bool fullScreen { get; set; }
 		public static bool lockCursor { get; set; }
-		public static bool showCursor { get { return Cursor.visible; } set { Cursor.visible = value; } }
-		public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
-		public static Resolution[] resolutions { get { return new[] { currentResolution }; } }
+		public static Resolution currentResolution { get { return new Resolution { width = width, height = height }; } }
 
 		public static void SetResolution(int w, int h, bool full)
 		{
@@ -448,8 +425,6 @@ namespace UnityEngine
 		public static float value { get { return (float)random.NextDouble(); } }
 		public static int Range(int min, int max) { return max <= min ? min : random.Next(min, max); }
 		public static float Range(float min, float max) { return min + (max - min) * value; }
-		public static Vector3 insideUnitSphere { get { Vector3 v; do v = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f); return v; } }
-		public static Vector2 insideUnitCircle { get { Vector2 v; do v = new Vector2(Range(-1f, 1f), Range(-1f, 1f)); while (v.x * v.x + v.y * v.y > 1f); return v; } }
 		public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
 	}
 }

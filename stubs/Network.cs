@@ -34,7 +34,6 @@ namespace UnityEngine
 	public struct NetworkMessageInfo
 	{
 		public NetworkPlayer sender;
-		public double timestamp;
 	}
 
 	// The values a NetworkView's owner writes, read back in the same order.
@@ -42,7 +41,6 @@ namespace UnityEngine
 	{
 		readonly Queue<object> values = new Queue<object>();
 		public bool isWriting { get; internal set; } = true;
-		public bool isReading { get { return !isWriting; } }
 
 		void Serialize<T>(ref T value)
 		{
@@ -59,7 +57,6 @@ namespace UnityEngine
 		public string gameType, gameName, comment;
 		public int connectedPlayers, playerLimit, port;
 		public string[] ip;
-		public bool useNat;
 	}
 
 	public class Ping { }
@@ -101,7 +98,7 @@ namespace UnityEngine
 						ParameterInfo[] ps = m.GetParameters();
 						var values = new object[ps.Length];
 						for (int i = 0; i < ps.Length; i++)
-							values[i] = ps[i].ParameterType == typeof(NetworkMessageInfo) ? new NetworkMessageInfo { sender = Network.player, timestamp = Time.time } : Engine.Convert(i < args.Length ? args[i] : null, ps[i].ParameterType);
+							values[i] = ps[i].ParameterType == typeof(NetworkMessageInfo) ? new NetworkMessageInfo { sender = Network.player } : Engine.Convert(i < args.Length ? args[i] : null, ps[i].ParameterType);
 						found = true;
 						Engine.Call(mb, m, values);
 					}
@@ -254,7 +251,6 @@ namespace UnityEngine
 		public static void RequestHostList(string gameTypeName) { polled = Engine.servers.Concat(new[] { registered }).Where(h => h != null && h.gameType == gameTypeName).ToArray(); }
 		public static HostData[] PollHostList() { return polled; }
 		public static void ClearHostList() { polled = new HostData[0]; }
-		internal static HostData Registered { get { return registered; } }
 	}
 
 	public static partial class Engine

@@ -9,7 +9,6 @@ namespace UnityEngine
 {
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 	public enum Space { World, Self }
-	public enum HideFlags { None }
 
 	[AttributeUsage(AttributeTargets.Method)] public class RPC : Attribute { }
 	[AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
@@ -25,8 +24,6 @@ namespace UnityEngine
 		internal readonly int id = ++nextId;
 
 		public virtual string name { get { return objName; } set { objName = value; } }
-
-		public int GetInstanceID() { return id; }
 
 		public static implicit operator bool(Object o) { return !ReferenceEquals(o, null) && !o.destroyed; }
 
@@ -65,8 +62,6 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj) { Destroy(obj, 0f); }
 		public static void Destroy(Object obj, float t) { if (obj) Engine.ScheduleDestroy(obj, t); }
-		public static void DestroyImmediate(Object obj) { if (obj) obj.DestroyNow(); }
-		public static void DontDestroyOnLoad(Object obj) { }
 
 		internal virtual void DestroyNow() { destroyed = true; }
 
@@ -131,8 +126,6 @@ namespace UnityEngine
 			if (value && !was) WakeUp();
 		}
 
-		public bool CompareTag(string t) { return tag == t; }
-
 		internal void WakeUp()
 		{
 			if (!activeInHierarchy) return;
@@ -191,19 +184,12 @@ namespace UnityEngine
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
-		public void BroadcastMessage(string methodName, SendMessageOptions options)
-		{
-			SendMessage(methodName, options);
-			foreach (Transform child in transform.children.ToList()) child.gameObject.BroadcastMessage(methodName, options);
-		}
-
 		public static GameObject Find(string name)
 		{
 			foreach (GameObject go in Engine.Objects) if (go.name == name && go.activeInHierarchy) return go;
 			return null;
 		}
 
-		public static GameObject FindWithTag(string tag) { GameObject[] all = FindGameObjectsWithTag(tag); return all.Length > 0 ? all[0] : null; }
 		public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.Objects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray(); }
 
 		internal override void DestroyNow()
@@ -365,14 +351,9 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(string methodName)
 		{
 			MethodInfo m = Method(GetType(), methodName);
-			if (m == null) return null;
-			Coroutine co = StartCoroutine((IEnumerator)m.Invoke(this, null));
-			co.name = methodName;
-			return co;
+			return m == null ? null : StartCoroutine((IEnumerator)m.Invoke(this, null));
 		}
 
-		public void StopAllCoroutines() { Engine.StopCoroutines(this, null); }
-		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName); }
 		public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.Invoke(this, methodName, time, repeatRate); }
 		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
@@ -433,9 +414,6 @@ namespace UnityEngine
 			if (value != null) value.children.Add(this);
 		}
 
-		public Transform root { get { return parentValue == null ? this : parentValue.root; } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 
 		public Transform Find(string name)
@@ -449,10 +427,6 @@ namespace UnityEngine
 			return t;
 		}
 
-		public Transform FindChild(string name) { return Find(name); }
-		public bool IsChildOf(Transform other) { return this == other || (parentValue != null && parentValue.IsChildOf(other)); }
-		public void DetachChildren() { foreach (Transform c in children.ToList()) c.parent = null; }
-
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 
 		public Vector3 InverseTransformPoint(Vector3 p)
@@ -463,7 +437,6 @@ namespace UnityEngine
 
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 		public Vector3 TransformDirection(float x, float y, float z) { return TransformDirection(new Vector3(x, y, z)); }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 
 		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
@@ -482,12 +455,6 @@ namespace UnityEngine
 		}
 
 		public void Rotate(Vector3 axis, float angle) { localRotationValue = localRotationValue * Quaternion.AngleAxis(angle, axis); }
-		public void RotateAround(Vector3 point, Vector3 axis, float angle)
-		{
-			Quaternion q = Quaternion.AngleAxis(angle, axis);
-			position = point + q * (position - point);
-			rotation = q * rotation;
-		}
 
 		public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
 		public void LookAt(Transform target, Vector3 worldUp) { LookAt(target.position, worldUp); }
@@ -504,7 +471,6 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour owner;
 		internal IEnumerator routine;
-		internal string name;
 		internal object waitFor;
 		internal float resumeAt;
 		internal int startedFrame;

@@ -185,8 +185,6 @@ namespace UnityEngine
 
 		public void ResetPath() { hasPath = false; }
 
-		public float remainingDistance { get { return hasPath ? Flat(destination - transform.position).magnitude : 0f; } }
-
 		static Vector3 Flat(Vector3 v) { return new Vector3(v.x, 0f, v.z); }
 
 		internal void Step(float dt)

@@ -157,7 +157,7 @@ public class Cenario2
 			Assert.False(par.Value.activeSelf);
 			GameObject.Find("Sustos").SendMessage(par.Key);
 			Engine.Frame();
-			Assert.True(par.Value.activeSelf && par.Value.transform.GetChild(0).gameObject.activeSelf, par.Key);
+			Assert.True(par.Value.activeSelf && par.Value.transform.Find(par.Value.name + "_filho").gameObject.activeSelf, par.Key);
 		}
 		foreach (string lugar in new[] { "igreja", "celeiro", "corpos" })
 			foreach (string dono in new[] { "Sustos", "Ambiencias" })
