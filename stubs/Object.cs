@@ -362,7 +362,7 @@ namespace UnityEngine
 		public static void print(object message) { Debug.Log(message); }
 	}
 
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		Vector3 localPositionValue;
 		Quaternion localRotationValue = Quaternion.identity;
@@ -414,7 +414,6 @@ namespace UnityEngine
 			if (value != null) value.children.Add(this);
 		}
 
-		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 
 		public Transform Find(string name)
 		{
