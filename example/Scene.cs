@@ -61,6 +61,10 @@ public static class Scene
 		servidor.fade_azul = Engine.Prefab("fade_azul");
 		Fill(servidor);
 		Fill(new GameObject("OBJ_CUSTOMIZACAO_CHAR", typeof(AudioSource)).AddComponent<OBJ_CUSTOMIZACAO_CHAR>());
+		Fill(new GameObject("who_are_you").AddComponent<who_are_you>());
+		beta_build beta = Fill(new GameObject("beta_build").AddComponent<beta_build>());
+		beta.x = 520;
+		beta.z = 260;
 	}
 
 	static GameObject PlayerPrefab(string name)

@@ -109,6 +109,7 @@ public class Menus
 	public void J3_single_player_is_a_lone_unlisted_server_with_the_chosen_class()
 	{
 		MenuScene.Open();
+		Assert.Contains(Engine.Drawn, d => d.text.StartsWith("EARLY ACCESS BUILD"));
 		Start.Click(">");
 		MenuScene.Setup(host: false);
 		Start.Click(">");
