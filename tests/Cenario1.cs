@@ -26,7 +26,6 @@ static class Cena1
 
 	public static int Count(string name) { return ((GameObject[])Object.FindObjectsOfType(typeof(GameObject))).Count(g => g.name == name); }
 	public static int Played(string clip, string on) { return Engine.Log.Count(l => l == "play " + clip + " on " + on); }
-	public static void Clean() { Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Error")); }
 }
 
 public class Cenario1
@@ -83,7 +82,7 @@ public class Cenario1
 		Engine.Frame();
 		Assert.Equal(1, Cena1.Count("fade_esc(Clone)"));
 		Assert.True(Engine.Shows("Choose a place"));
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -105,7 +104,7 @@ public class Cenario1
 		Assert.Equal(new Rect(x + 40, Screen.height - 87 - 30, 600, 100), Engine.Drawn.Single(d => d.text == "Placed").rect);
 		for (int i = 0; i < 150; i++) { Engine.Frame(); Assert.False(Engine.Shows("Never")); }
 		Assert.True(Engine.Shows("After") && !GameObject.Find("curta"));
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -134,7 +133,7 @@ public class Cenario1
 		Assert.True(Cena1.Count("fade_rapido(Clone)") == 1 && Cena1.Count("fade_rapido_black(Clone)") == 0);
 		Engine.Run(2.1f);
 		Assert.True(proxima.activeSelf && !cam.activeSelf);
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	static readonly string[] armas = { "Arma_Marreta_01", "Arma_Besta_01", "Arma_Estilingue_01", "Arma_12_01" };
@@ -199,7 +198,7 @@ public class Cenario1
 			Assert.Equal(1, Cena1.Played(sons[k], "Main Camera"));
 		}
 		Assert.True(Engine.Shows("Inmysicty_Logo"));
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -227,7 +226,7 @@ public class Cenario1
 			if (chao && player.transform.position.y > 1f) saltos++;
 		}
 		Assert.Equal(4, saltos);
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -247,7 +246,7 @@ public class Cenario1
 			Assert.True(camera.transform.Find(armas[3]).gameObject.Get<Animation>().IsPlaying("Arma_12_Puxar"));
 			Assert.Equal(sons12, Cena1.Played("Escolheu_12", "Main Camera"));
 			Assert.True((bool)script.GetField("icone_armas").GetValue(camera.GetComponent(script)));
-			Cena1.Clean();
+			Start.NoErrors();
 		}
 		Engine.Reset();
 		Jogador(out GameObject cam, typeof(Player_Camera));
@@ -258,7 +257,7 @@ public class Cenario1
 		noAr.Get<Habilitar_noAr>().habilitar.SetActive(false);
 		noAr.SendMessage("noAr");
 		Assert.True(noAr.Get<Habilitar_noAr>().habilitar.activeSelf);
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -295,7 +294,7 @@ public class Cenario1
 		Assert.True(nao_mostrar_mira_se_tiver_ativo.nao_mostrar_mira_variavel);
 		Engine.Run(0.2f);
 		Assert.False(nao_mostrar_mira_se_tiver_ativo.nao_mostrar_mira_variavel);
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -311,7 +310,7 @@ public class Cenario1
 		Assert.InRange(Quaternion.Angle(marreta.rotation, camera.transform.rotation), 67.4f, 67.6f);
 		Engine.Run(1f);
 		Assert.True(Quaternion.Angle(marreta.rotation, camera.transform.rotation) < 0.1f && camera.transform.eulerAngles.y > 89.9f);
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	static GameObject Prop(string name, Type vida, Vector3 at)
@@ -347,7 +346,7 @@ public class Cenario1
 		lobo.SendMessage("ApplyDammage", 60);
 		Engine.Frame();
 		Assert.False(lobo);
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -372,7 +371,7 @@ public class Cenario1
 		quase.SendMessage("ApplyDammage", 99);
 		Engine.Frame();
 		Assert.True(!caixa && Cena1.Count("Caixa_Quebrada(Clone)") == 1 && !lobo && quase.Get<EnemyHealth>().Health == 1);
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	// The first-person camera with the hand cursor, at eye height looking down +z, and the mouse at the screen's centre.
@@ -435,7 +434,7 @@ public class Cenario1
 		camera.transform.rotation = Quaternion.identity;
 		Engine.Frame();
 		Assert.Equal("", rollover.text);
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -457,7 +456,7 @@ public class Cenario1
 		new GameObject("Rollover Text Display", typeof(GUIText));
 		Engine.Run(0.05f);
 		Assert.Equal("Placa_2", GameObject.Find("Rollover Text Display").Get<GUIText>().text);
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -493,7 +492,7 @@ public class Cenario1
 		Assert.True(!barreiras.Get<destruir_barreiras>().barreira_1 && barreiras && !obstaculo.Get<Desativar_Obstaculo>().obstaculos.activeSelf && !segurador.activeSelf);
 		obstaculo.SendMessage("Ativar_Obstaculos");
 		Assert.True(obstaculo.Get<Desativar_Obstaculo>().obstaculos.activeSelf);
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -522,7 +521,7 @@ public class Cenario1
 			pontos.SendMessage("Liberar_Chave_" + n);
 			for (int j = 0; j < 6; j++) Assert.Equal(ficam[n - 1].Contains(j + 1), marcas[j].activeSelf);
 		}
-		Cena1.Clean();
+		Start.NoErrors();
 	}
 
 	// Stands in for the scene's objective display, which no script of the program holds: it counts the objetivo_1 messages.

@@ -29,7 +29,6 @@ public class Cenario2
 		BlackWhite_01.ativar_preto = false;
 	}
 
-	static void SemErro() { Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Error")); }
 	static int Tocou(string clip, string objeto) { return Engine.Log.Count(l => l == "play " + clip + " on " + objeto); }
 	static Ouvinte NovoOuvinte() { return new GameObject("ouvinte", typeof(Ouvinte)).GetComponent<Ouvinte>(); }
 
@@ -88,7 +87,7 @@ public class Cenario2
 		Assert.Equal("textura_energia_7", Marcador());
 		Soltar("1");
 		Assert.Equal("textura_energia_8", Marcador());
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -104,7 +103,7 @@ public class Cenario2
 		for (int i = 0; i < 7; i++) Soltar("2");
 		Assert.Equal(0f, bateria.energia);
 		Assert.Equal("textura_energia_0", Marcador());
-		SemErro();
+		Start.NoErrors();
 	}
 
 	// ---- J24: scares, ambience, night ----
@@ -134,7 +133,7 @@ public class Cenario2
 		Color fundo = camera.GetComponent<Camera>().backgroundColor, ambiente = RenderSettings.ambientLight;
 		Assert.True(fundo.r + fundo.g + fundo.b == 0f && ambiente.r + ambiente.g + ambiente.b == 0f);
 		Assert.Equal(1, Tocou("audio_ativar", "Player(Clone)"));
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -167,7 +166,7 @@ public class Cenario2
 			}
 		susto.SendMessage("tocar_ambiente_cidade_em_chamas");
 		Assert.Equal(1, Tocou("som_cidade_em_chamas", "Sustos"));
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -201,7 +200,7 @@ public class Cenario2
 		Assert.False(tocar.amb_1.activeSelf);
 		Engine.Run(0.3f);
 		Assert.True(tocar.amb_1.activeSelf);
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -218,7 +217,7 @@ public class Cenario2
 		Assert.InRange(camera.backgroundColor.b, 0.18f, 0.22f);
 		Engine.Run(1.5f);
 		Assert.InRange(camera.backgroundColor.b, 0f, 0.01f);
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Theory]
@@ -234,7 +233,7 @@ public class Cenario2
 		Assert.Equal(!dentro, oclusao.objetos_casa.activeSelf);
 		Engine.Run(0.2f);
 		Assert.Equal(dentro, oclusao.objetos_casa.activeSelf);
-		SemErro();
+		Start.NoErrors();
 	}
 
 	// ---- J25: campfire ----
@@ -271,7 +270,7 @@ public class Cenario2
 		Assert.Equal(1, cobra.Vezes("ativar_camera_1_cinematic"));
 		Assert.Equal(1, cobra.Vezes("ativar_cobra"));
 		Assert.InRange(cobra.ouvidas.Last().quando - aceso, 4.9f, 5.1f);
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -290,7 +289,7 @@ public class Cenario2
 		Engine.Run(6f);
 		SoEstagio(estagios, 4);
 		Assert.Empty(cobra.ouvidas);
-		SemErro();
+		Start.NoErrors();
 	}
 
 	// ---- J26: world physics and living scenery ----
@@ -319,7 +318,7 @@ public class Cenario2
 		Engine.Run(2f);
 		Assert.False(caixa);
 		Assert.Equal(1, Tocou("splash_agua", "som_de_agua(Clone)"));
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -342,7 +341,7 @@ public class Cenario2
 		Engine.Run(1f);
 		Assert.Equal(2, Tocou("batida", "caixa_rapida"));
 		Assert.Equal(0, Tocou("batida", "caixa_lenta"));
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -371,7 +370,7 @@ public class Cenario2
 		Assert.Null(tabua.transform.parent);
 		Assert.True(tabua.transform.position.y < 1f);
 		Assert.NotNull(tabua.GetComponent<BoxCollider>());
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -405,7 +404,7 @@ public class Cenario2
 		Assert.Equal(1, Tocou("folhas", "planta_mover"));
 		Engine.Run(1.1f);
 		Assert.True(anim.IsPlaying("Mover_Planta_01"));
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -427,7 +426,7 @@ public class Cenario2
 			para.y = 0;
 			Assert.True(Vector3.Angle(placa.forward, para) < 0.1f && Mathf.Abs(placa.forward.y) < 1e-4f, placa.name);
 		}
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -449,7 +448,7 @@ public class Cenario2
 		Assert.True((pulo.velocity - new Vector3(-5, 10, 0)).magnitude < 0.01f);
 		Assert.InRange(gravidade.velocity.y, -20.5f, -19.5f);
 		Assert.InRange(reto.velocity.x, 58f, 61f);
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -470,7 +469,7 @@ public class Cenario2
 		Assert.Equal(19.5f, bala.transform.position.x, 3);
 		Assert.Equal(Vector3.zero, bala.velocity);
 		Assert.True(lenta.transform.position.x > 39f);
-		SemErro();
+		Start.NoErrors();
 	}
 
 	// ---- J27: day select and level unlock ----
@@ -532,7 +531,7 @@ public class Cenario2
 		Assert.Equal(1f, Time.timeScale);
 		Assert.True(Engine.Shows("Day IV") && !Engine.Shows("Day V"));
 		Assert.Equal(1512, Um<Escolher_Mapa>().pontos_que_tenho);
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -553,7 +552,7 @@ public class Cenario2
 		Engine.Run(1f);
 		Assert.Equal(new[] { "LoadLevel 1" }, Engine.Log.Where(l => l.StartsWith("LoadLevel")));
 		Assert.Equal(1, Tocou("som_teleport", "Escolher_Mapa"));
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -576,7 +575,7 @@ public class Cenario2
 		Assert.False(PlayerPrefs.HasKey("level_desbloqueado") || PlayerPrefs.HasKey("pontos_finais"));
 		Assert.Equal(0, Um<Escolher_Mapa>().pontos_que_tenho);
 		Assert.True(Engine.Shows("Day I") && !Engine.Shows("Day II"));
-		SemErro();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -604,6 +603,6 @@ public class Cenario2
 		Assert.Equal(10, PlayerPrefs.GetInt("pontos_finais"));
 		Assert.Single(Object.FindObjectsOfType(typeof(timescale)));
 		Assert.Equal(0.2f, Time.timeScale);
-		SemErro();
+		Start.NoErrors();
 	}
 }

@@ -35,7 +35,7 @@ public class Helpers
 		Assert.True(bala);
 		Engine.Run(3f);
 		Assert.False(bala);
-		Cena.SemErros();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -54,7 +54,7 @@ public class Helpers
 		aviso.SendMessage("desativar_em");
 		Engine.Run(2f);
 		Assert.True(aviso.gameObject.activeSelf);
-		Cena.SemErros();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -94,7 +94,7 @@ public class Helpers
 		Cena.Perto(new Vector3(0, 0, 9), Assert.Single(Cena.Copias("explosao")).transform.position, 0f);
 		Engine.Run(0.5f);
 		Assert.Equal(3, Cena.Copias("Heat").Length);
-		Cena.SemErros();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -128,7 +128,7 @@ public class Helpers
 		Cena.Perto(alvo.transform.position, seguidor.transform.position, 0.05f);
 		Cena.Perto(new Vector3(0, 3, 0), arma.transform.position, 0f);
 		Cena.Perto(new Vector3(0, 45, 0), placa.transform.localEulerAngles, 0.01f);
-		Cena.SemErros();
+		Start.NoErrors();
 	}
 
 	// What a client does with the scene's copies its server owns: no network destroy and no snap; the
@@ -154,7 +154,7 @@ public class Helpers
 		Assert.Single(Cena.Copias("explosao"));
 		Cena.Perto(Vector3.zero, sombra.transform.position, 0f);
 		Assert.Null(caixa.GetComponent<Rigidbody>());
-		Cena.SemErros();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -183,7 +183,7 @@ public class Helpers
 		Assert.True(vidro.color.g > 0.9f && vidro.color.r < 0.1f);
 		Engine.Run(1f);
 		Assert.True(vidro.color.r > 0.9f && vidro.color.g < 0.1f);
-		Cena.SemErros();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -210,7 +210,7 @@ public class Helpers
 		Engine.Run(0.2f);
 		Assert.Contains("play tema on radio", Engine.Log);
 		Assert.Equal(1f, vento.volume);
-		Cena.SemErros();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -245,6 +245,6 @@ public class Helpers
 		Assert.InRange(GUI.color.a, 0.9f, 1f);
 		Engine.Run(3.5f);
 		Assert.Equal(0f, GUI.color.a);
-		Cena.SemErros();
+		Start.NoErrors();
 	}
 }

@@ -106,7 +106,6 @@ public static class MatchArena
 
 	public static string Ready(int round) { return round == 10 ? "ready\nfor\nlast\nround" : "ready\nfor\nround\n*" + round; }
 	public static GameObject Clone(string name) { return GameObject.Find(name + "(Clone)"); }
-	public static void NoErrors() { Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Error")); }
 	public static int Credits() { return Object.FindObjectsOfType<MOVER>().Single().choices; }
 	public static T Find<T>() where T : Object { return (T)Object.FindObjectOfType(typeof(T)); }
 }
@@ -142,7 +141,7 @@ public class J8_Match
 		Assert.True(Engine.Shows("Congratulations\nYou have survived the tournament\n(+500 Rank Points)"));
 		Assert.Equal(800, PlayerPrefs.GetInt("RANK_POINTS_PREF"));
 		Assert.Equal(3, PlayerPrefs.GetInt("TOURNAMENTS_WON_PREF"));
-		MatchArena.NoErrors();
+		Start.NoErrors();
 	}
 
 	// Each band of zombie_spawn.zombies_killed shows its own ready button, gives one store credit when it is
@@ -172,7 +171,7 @@ public class J8_Match
 		Engine.Frame();
 		Assert.Equal(9, MatchArena.Credits());
 		Assert.True(d.win_dificuldade_1);
-		MatchArena.NoErrors();
+		Start.NoErrors();
 	}
 }
 
@@ -196,7 +195,7 @@ public class J8_Match_Rules
 			Start.Click("Main Menu");
 			Engine.Run(4);
 			Assert.True(Start.Logged("Disconnect") && Start.Logged("LoadLevel 1"));
-			MatchArena.NoErrors();
+			Start.NoErrors();
 		}
 	}
 
@@ -222,7 +221,7 @@ public class J8_Match_Rules
 		Assert.False(Engine.Shows(defeat));
 		Engine.Run(4);
 		Assert.True(Start.Logged("Disconnect") && Start.Logged("LoadLevel 1"));
-		MatchArena.NoErrors();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -260,7 +259,7 @@ public class J8_Match_Rules
 		Assert.False(Engine.Shows("Kick Players"));
 		Engine.Run(5.1f);
 		Assert.False(Engine.Shows("a player has joined the game.") || Engine.Shows("a player has left the game\n(difficulty has decreased)"));
-		MatchArena.NoErrors();
+		Start.NoErrors();
 	}
 
 	// A client that joins a running game gets the host's object with its buffered calls: the build, the start,
@@ -285,7 +284,7 @@ public class J8_Match_Rules
 		Engine.Run(6);
 		Assert.Equal(hostBuild != "1.0", Start.Logged("Disconnect"));
 		Assert.Equal(hostBuild != "1.0", Start.Logged("LoadLevel 1"));
-		MatchArena.NoErrors();
+		Start.NoErrors();
 	}
 }
 
@@ -328,7 +327,7 @@ public class J9_Arena
 		Assert.True(dance.IsPlaying("idle"));
 		Engine.Run(2.1f);
 		Assert.True(mapa.store_glow.activeSelf && mapa.store_glow2.activeSelf);
-		MatchArena.NoErrors();
+		Start.NoErrors();
 	}
 }
 
@@ -352,7 +351,7 @@ public class J14_Badges
 		Assert.Equal(3, ZOMBIES_KILLED_AND_BADGE.badge_level);
 		Assert.Equal(new[] { "EVENTO LEVEL UP 3" }, Engine.Log.Where(l => l.StartsWith("EVENTO")));
 		Assert.Equal(1, PlayerPrefs.GetInt("PREF_pode_efeito_level_3"));
-		MatchArena.NoErrors();
+		Start.NoErrors();
 	}
 
 	// The saved count gives the level and its title on the profile; offline no level message goes out.
@@ -382,7 +381,7 @@ public class J14_Badges
 		Assert.Equal(level, ZOMBIES_KILLED_AND_BADGE.badge_level);
 		Assert.True(Engine.Shows("Level " + level + "/10") && Engine.Shows(title));
 		Assert.False(Start.Logged("EVENTO"));
-		MatchArena.NoErrors();
+		Start.NoErrors();
 	}
 }
 
@@ -412,7 +411,7 @@ public class J15_Chat
 		Say("hello all");
 		Assert.Contains("Zed : hello all", Lines());
 		Assert.Equal("", MatchArena.Find<Chat>().EscreverMensagem);
-		MatchArena.NoErrors();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -428,7 +427,7 @@ public class J15_Chat
 		Engine.DisconnectClient(Engine.ConnectClient("10.0.0.2"));
 		Engine.Run(1.1f);
 		Assert.Equal("Player disconnected.", Lines().Last());
-		MatchArena.NoErrors();
+		Start.NoErrors();
 
 		MatchArena.Start();
 		Engine.AddServer("127.0.0.1", 25104, "redriskSolravik", "Host Server Name", "1.0");
@@ -438,7 +437,7 @@ public class J15_Chat
 		Engine.Press("mouse 0");
 		Engine.Run(1.1f);
 		Assert.Equal(new[] { "Player connected (Player)" }, Lines());
-		MatchArena.NoErrors();
+		Start.NoErrors();
 	}
 
 	// Each player's phrase box: at most 15 characters, sent to the TextMesh of its own player by Enviar;
@@ -465,7 +464,7 @@ public class J15_Chat
 			Assert.True(Engine.Shows("Salva!") && Start.Logged("play botao_02 on Player"));
 			Engine.Run(0.6f);
 			Assert.True(Engine.Shows("Defina-se em uma frase curta:"));
-			MatchArena.NoErrors();
+			Start.NoErrors();
 		}
 	}
 }

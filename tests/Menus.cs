@@ -69,7 +69,6 @@ static class MenuScene
 		Start.Click("Start Game");
 	}
 
-	public static void NoErrors() { Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Error")); }
 }
 
 public class Menus
@@ -102,7 +101,7 @@ public class Menus
 		Start.Click("Yes");
 		Assert.False(PlayerPrefs.HasKey("nome_player_salvo") || PlayerPrefs.HasKey("RANK_POINTS_PREF"));
 		Assert.True(Engine.Shows("Rank Points\n0") && Engine.Shows("Level 1/10"));
-		MenuScene.NoErrors();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -122,7 +121,7 @@ public class Menus
 		Assert.True(criar_conectar.estou_jogando && criar_conectar.SINGLEPLAYER_PARTIDA);
 		Assert.Equal(2, PlayerPrefs.GetInt("DIFFICULTY_PREF"));
 		Assert.False(Engine.Shows("Single Player") || Engine.Shows("Multiplayer") || Engine.Shows("Start Game"));
-		MenuScene.NoErrors();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -147,7 +146,7 @@ public class Menus
 		Assert.Equal(2, PlayerPrefs.GetInt("DIFFICULTY_PREF"));
 		Assert.NotNull(GameObject.Find("MELEE_01(Clone)"));
 		Assert.True(criar_conectar.estou_jogando && criar_conectar.MULTIPLAYER_PARTIDA);
-		MenuScene.NoErrors();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -170,7 +169,7 @@ public class Menus
 		Assert.NotNull(GameObject.Find("MELEE_01(Clone)"));
 		Assert.True(criar_conectar.estou_jogando);
 		Assert.False(Engine.Shows("Join Server") || Engine.Shows("Bob Server Name ( 2/3 )"));
-		MenuScene.NoErrors();
+		Start.NoErrors();
 	}
 
 	// Each map's rank-point gate, on both setup screens: one point short plays the error clip and starts nothing,
@@ -201,7 +200,7 @@ public class Menus
 				Assert.Equal(!open, Start.Logged("play som_botao_error"));
 				Assert.Equal(!open, Engine.Shows(name));
 				Assert.Equal(open && host, Start.Logged("RegisterHost"));
-				MenuScene.NoErrors();
+				Start.NoErrors();
 			}
 	}
 
@@ -226,7 +225,7 @@ public class Menus
 		Assert.True(Engine.Shows("Funny Red"));
 		MenuScene.Map(true, "<", 1);
 		Assert.True(Engine.Shows("Flesh Pieces"));
-		MenuScene.NoErrors();
+		Start.NoErrors();
 	}
 
 	// The build in the inspector is saved at Start and is what a listed host's comment must equal, exactly.
@@ -248,7 +247,7 @@ public class Menus
 		Assert.False(Start.Logged("Connect"));
 		Start.Click("New ( 1/3 )");
 		Assert.True(Start.Logged("Connect 10.0.0.7:25104") && criar_conectar.estou_jogando);
-		MenuScene.NoErrors();
+		Start.NoErrors();
 	}
 
 	// "Join Server" connects to the typed address: a server there joins at once; nobody there shows the failure
@@ -279,6 +278,6 @@ public class Menus
 		Assert.True(criar_conectar.estou_jogando);
 		Assert.NotNull(GameObject.Find("MELEE_01(Clone)"));
 		Assert.Equal("10.0.0.7", PlayerPrefs.GetString("ip_customizado_salvo"));
-		MenuScene.NoErrors();
+		Start.NoErrors();
 	}
 }

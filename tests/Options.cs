@@ -50,7 +50,6 @@ static class OptionsHelp
 	// Esc pressed and let go: the menu reads the button's release.
 	public static void Esc() { Engine.Press("esc"); Engine.Frame(); }
 
-	public static void Clean() { Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Error")); }
 }
 
 public class J1_Intro
@@ -86,7 +85,7 @@ public class J1_Intro
 		Assert.Equal(new[] { "LoadLevel 1" }, Engine.Log.Where(l => l.StartsWith("LoadLevel")));
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.True(Engine.Shows("SAVE"));
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 
 	[Theory]
@@ -110,7 +109,7 @@ public class J1_Intro
 		Engine.Run(1f);
 		Assert.Equal(new[] { "LoadLevel 3" }, Engine.Log.Where(l => l.StartsWith("LoadLevel")));
 		Assert.Equal(3, Application.loadedLevel);
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -127,7 +126,7 @@ public class J1_Intro
 		Assert.True(Engine.Shows("Loading..."));
 		Engine.Run(1.1f);
 		Assert.Equal(3, Application.loadedLevel);
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 
 	// The logo scene: the studio logo hidden for two seconds, the logos fading in over "Loading, Please wait",
@@ -158,7 +157,7 @@ public class J1_Intro
 		Engine.Frame();
 		Assert.Contains("LoadLevelAsync GAME_ZOMBIES_SCENE_01", Engine.Log);
 		Assert.Equal("GAME_ZOMBIES_SCENE_01", Application.loadedLevelName);
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -172,7 +171,7 @@ public class J1_Intro
 		Engine.Frame();
 		Assert.Same(screen.movTexture, screen.GetComponent<Renderer>().material.mainTexture);
 		Assert.True(screen.movTexture.isPlaying && movie.movie.isPlaying && loop.movTexture.isPlaying && loop.movTexture.loop);
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 }
 
@@ -209,7 +208,7 @@ public class J6_Options
 		Assert.NotSame(options, reloaded);
 		Assert.Equal("Zed", reloaded.Player_Name);
 		Assert.False(reloaded.music.activeSelf);
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -238,7 +237,7 @@ public class J6_Options
 			Assert.Equal(music, scene.music.activeSelf && Cenario_01.musica_on_off);
 		}
 		Assert.True(Start.Logged("MUSICA OFF") && Start.Logged("MUSICA ON"));
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -261,7 +260,7 @@ public class J6_Options
 		Scene.Object("wipe", typeof(deletar_player_prefs));
 		Engine.Frame();
 		Assert.False(PlayerPrefs.HasKey("String_qualidadeativada") || PlayerPrefs.HasKey("String_resolucaoativada"));
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -280,7 +279,7 @@ public class J6_Options
 		Start.Click("Back");
 		Assert.Equal(("High", "Full Screen", 3f), (PlayerPrefs.GetString("String_qualidadeativada"), PlayerPrefs.GetString("String_resolucaoativada"), PlayerPrefs.GetFloat("String_mouse_sensitivity")));
 		Assert.True(Engine.Shows("Video Settings"));
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -311,7 +310,7 @@ public class J6_Options
 		Assert.False(Start.Logged("LoadLevel"));
 		Engine.Run(4.1f);
 		Assert.True(Start.Logged("LoadLevel 1"));
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -337,7 +336,7 @@ public class J6_Options
 		Assert.False(Start.Logged("Quit"));
 		Engine.Run(0.2f);
 		Assert.Contains("Quit", Engine.Log);
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -356,7 +355,7 @@ public class J6_Options
 		OptionsHelp.Play();
 		Assert.False(menuEffects.Any(on) || on(typeof(Crease)));
 		Assert.Equal(scene.cor_ambiente_ingame, RenderSettings.ambientLight);
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 }
 
@@ -384,7 +383,7 @@ public class J7_MenuMusic
 		Assert.True(theme.IsPlaying(Fade));
 		OptionsHelp.Broadcast("FIELD_OF_VIEW_MENOR"); // DADOS_SERVIDOR's, as the match starts
 		Assert.Equal(25f, cam.fieldOfView);
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -402,7 +401,7 @@ public class J7_MenuMusic
 		Start.Click("OFF");
 		Assert.Equal(1, PlayerPrefs.GetInt("MUSICA_ON_PREFS"));
 		Assert.False(scene.music.activeSelf);
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -424,7 +423,7 @@ public class J7_MenuMusic
 			Assert.True(playing.GetComponent<AudioSource>().isPlaying);
 		}
 		Assert.InRange(Engine.Log.Count(l => l.StartsWith("play track_0")), 5, 11);
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -445,6 +444,6 @@ public class J7_MenuMusic
 		Assert.False(anim.IsPlaying("FIELD_OF_VIEW_END_GAME_ANIM"));
 		Engine.Run(0.2f);
 		Assert.True(anim.IsPlaying("FIELD_OF_VIEW_END_GAME_ANIM"));
-		OptionsHelp.Clean();
+		Start.NoErrors();
 	}
 }

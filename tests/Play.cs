@@ -40,7 +40,7 @@ public class Play
 		Engine.Run(0.2f);
 		Assert.False(hitter.holder);
 		Assert.Single(Object.FindObjectsOfType<monstro>(), z => z.holder == zombies.Single(o => o != hitter).holder);
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -74,7 +74,7 @@ public class Play
 		Engine.SetAxis("Mouse ScrollWheel", 0f);
 		Engine.Run(1f);
 		Assert.True(camera_follow_player.ZoomLevel2 && zoom.CameraHeight > 45f && zoom.transform.position.y == zoom.CameraHeight);
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -113,7 +113,7 @@ public class Play
 		Assert.Equal(0.1f, seta.FrequenciaAtacar);
 		Engine.Run(0.2f);
 		Assert.Equal(0.5f, seta.FrequenciaAtacar);
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -154,6 +154,6 @@ public class Play
 		Assert.True(Start.Logged("Disconnect"));
 		Engine.Run(5.1f);
 		Assert.True(Start.Logged("LoadLevel 1") && Engine.Shows("SAVE"));
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 }

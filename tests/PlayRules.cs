@@ -25,7 +25,7 @@ public class PlayRules
 		Engine.Run(13.1f);
 		Assert.All(Object.FindObjectsOfType<monstro>(), z => Assert.True(z.life == life && z.maxHp == life));
 		Assert.Equal(life.ToString("0") + " / " + life.ToString("0"), Object.FindObjectsOfType<monstro>()[0].BARRA_DE_VIDA_OBJ.GetComponent<GUIText>().text);
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 
 	// A click on a zombie (70 life at Painless) fires the class weapon (J12 has the handgun's); "r" reloads what it can.
@@ -52,7 +52,7 @@ public class PlayRules
 		Assert.True(Engine.Shows(reloaded));
 		Assert.Equal(reload != null, Start.Logged("play " + reload + " on " + reload + "(Clone)"));
 		Assert.Equal(reload != null, Engine.Log.Count(l => l.StartsWith("play arma_0")) == 1);
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 
 	// Space hurts every zombie inside the skill's area, spends a round (or the axe's wear) and waits 3 s.
@@ -74,7 +74,7 @@ public class PlayRules
 		Engine.Frame();
 		Assert.True(Engine.Shows(ammo) && !Engine.Shows("3.0"));
 		Assert.Equal(70f, zombies[1].life);
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -87,7 +87,7 @@ public class PlayRules
 		Engine.Frame();
 		Assert.True(zombies[0].life < 0f && zombies[1].life < 0f);
 		Assert.True(Arena.Model.IsPlaying("Attack") && !Arena.Model.IsPlaying("skill_01"));
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 
 	// Hunger and thirst rise by 3 every 20 s once the round allows it; the loot on the ground heals or feeds.
@@ -115,7 +115,7 @@ public class PlayRules
 		Assert.True(player.vida == 86 && player.fome == 2 && player.sede == 2);
 		Assert.DoesNotContain(Object.FindObjectsOfType<GameObject>(), g => g.name.EndsWith("_caixa"));
 		Assert.Equal(3, Arena.Named("som_loot(Clone)").Length);
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 
 	// The cause of death picks the box's text and what is left: the player's zombie, or the class's ragdoll.
@@ -137,7 +137,7 @@ public class PlayRules
 		Assert.Single(Arena.Named(body));
 		Assert.False(player.Player_Animar.activeSelf);
 		Assert.Single(Engine.Log, "Disconnect");
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 
 	// Wave 1: a common zombie at every spawner 13 s, 14 s and 24 s after WAVE_01, then boss 1 at the point the main
@@ -158,7 +158,7 @@ public class PlayRules
 		zombie_spawn point = Arena.Spawners[0].SPAWN_ESCOLHIDO_BOSS_01.GetComponent<zombie_spawn>();
 		Assert.True(point.PODE_SPAWN_BOSS_01);
 		Assert.Equal(point.transform.position, Arena.Named("zombie_boss(Clone)").Single().transform.position);
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 
 	// The boss casts its projectile (it hits once: -16 and a 4 s stun that stops walking), strafes after 10 s, shakes the
@@ -195,7 +195,7 @@ public class PlayRules
 		Engine.Run(3.1f);
 		Assert.Single(Arena.Named("zombie_boss(Clone)"));
 		Assert.False(player.gg);
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 
 	// The name tag (J11 has a saved name's): "Player" without a name, and " (Game Host)" on a hosted game's server.
@@ -208,7 +208,7 @@ public class PlayRules
 		var preset = (PLAYER_PRESET)Object.FindObjectOfType(typeof(PLAYER_PRESET));
 		Assert.Equal(tag, preset.texto_02.GetComponent<GUIText>().text);
 		Assert.Equal(host, Start.Logged("RegisterHost"));
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -225,7 +225,7 @@ public class PlayRules
 		Engine.Release("mouse 1");
 		Engine.Frame();
 		Assert.False(movimento_itens.mirando);
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 
 	// With credits at the racks: heal to the class's full health, then refill the ammo or repair a broken axe.
@@ -255,6 +255,6 @@ public class PlayRules
 		Start.Click(refill);
 		Engine.Frame();
 		Assert.True(player.vida == health && player.choices == 0 && Engine.Shows(full) && player.ponta_axe.activeSelf);
-		Arena.NoErrors();
+		Start.NoErrors();
 	}
 }

@@ -18,7 +18,6 @@ public static class Cena
 		Assert.True((esperado - atual).magnitude <= tolerancia, "expected " + esperado + ", got " + atual);
 	}
 
-	public static void SemErros() { Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Error")); }
 
 	// The clones Instantiate made of this prefab or object.
 	public static GameObject[] Copias(string nome)
@@ -70,7 +69,7 @@ public class Prototypes
 		}
 		Assert.Contains(pedido, Engine.Log);
 		if (pedido == "LoadLevel 0") Assert.True(Engine.Shows("Click"));
-		Cena.SemErros();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -104,7 +103,7 @@ public class Prototypes
 		Cena.Perto(new Vector3(3, 15, -10), adversario.transform.position, 0f);
 		Engine.Run(0.5f);
 		Assert.True(adversario.transform.position.z > -10f + 2 * 14f * 0.3f);
-		Cena.SemErros();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -129,7 +128,7 @@ public class Prototypes
 			// Torque of the axis' strength for each frame's physics step after the first.
 			Cena.Perto(direcao * (forca * 29f / 60f), casco.angularVelocity, 0.01f);
 		}
-		Cena.SemErros();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -163,7 +162,7 @@ public class Prototypes
 		Engine.Press("mouse 0");
 		Engine.Frame();
 		Assert.Equal(new[] { "play botao_som on texto_site", "OpenURL http://www.solravikgames.example" }, Engine.Log.Skip(Engine.Log.Count - 2));
-		Cena.SemErros();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -190,6 +189,6 @@ public class Prototypes
 		Engine.SetAxis("Vertical", 0f);
 		Engine.Frame();
 		Assert.Contains("LoadLevel 2", Engine.Log);
-		Cena.SemErros();
+		Start.NoErrors();
 	}
 }

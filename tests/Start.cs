@@ -25,6 +25,9 @@ public static class Start
 	}
 
 	public static bool Logged(string line) { return Engine.Log.Any(l => l.StartsWith(line)); }
+
+	// No script threw on the path the test drove (the engine logs an exception and goes on).
+	public static void NoErrors() { Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Error")); }
 }
 
 public class J0_Start
@@ -38,6 +41,6 @@ public class J0_Start
 		Start.Click("SAVE");
 		Assert.False(Engine.Shows("SAVE"));
 		Assert.True(Engine.Shows("Multiplayer") && Engine.Shows("Single Player") && Engine.Shows("Options"));
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Error"));
+		Start.NoErrors();
 	}
 }

@@ -171,7 +171,6 @@ public static class Td
 
 	public static int Count(string name) { return Object.FindObjectsOfType(typeof(GameObject)).Count(o => o.name == name); }
 
-	public static void NoErrors() { Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Error")); }
 }
 
 // The players' lives, as the game's interface listens for mensagem_menos_uma_vida.
@@ -223,7 +222,7 @@ public class Towers
 		Assert.Equal(0, Td.Count("frost_torre_basica(Clone)"));
 		Td.Click();
 		Assert.True(Engine.Shows("Cristallum - 700 eg"));
-		Td.NoErrors();
+		Start.NoErrors();
 	}
 
 	[Fact]
@@ -270,7 +269,7 @@ public class Towers
 		Assert.Empty(Object.FindObjectsOfType<enemy_script>());
 		Assert.Equal(812f, Cenario_01.pixels_atuais);
 		Assert.Equal(2, vidas.perdidas);
-		Td.NoErrors();
+		Start.NoErrors();
 	}
 
 	// Each of the nine buttons of a slot's menu: refused one energy short (the error sound, nothing spent),
@@ -303,7 +302,7 @@ public class Towers
 		Assert.Equal(0f, Cenario_01.pixels_atuais);
 		Assert.Equal(Td.Prefabs[k] + "(Clone)", slot.torre_ativa.name);
 		Assert.False(slot.selected || spawn_point_torre.selected_global);
-		Td.NoErrors();
+		Start.NoErrors();
 	}
 
 	// The upgrade tab (key 2) of a tower: each button is paid only with enough energy, the speed only while
@@ -333,7 +332,7 @@ public class Towers
 		Assert.False(Engine.Shows(label));
 		Engine.Run(0.3f);
 		Assert.True(Engine.Shows(label));
-		Td.NoErrors();
+		Start.NoErrors();
 	}
 
 	// One slot menu at a time: a selection left over from an earlier scene blocks every slot until
@@ -374,7 +373,7 @@ public class Towers
 		DADOS_SERVIDOR.VOCE_PERDEU = true;
 		Td.Click();
 		Assert.False(slots[1].selected || Engine.Shows("Cristallum - 700 eg"));
-		Td.NoErrors();
+		Start.NoErrors();
 	}
 
 	// A tower's panel: it opens 0.1 s after the click and blocks the slots; keys 1-4 switch its tabs at most
@@ -409,7 +408,7 @@ public class Towers
 		Assert.False(tower.torre_info || torre.torre_info_GLOBAL || tower.glow2.activeSelf);
 		Engine.Frame();
 		Assert.False(Engine.Shows("1 info"));
-		Td.NoErrors();
+		Start.NoErrors();
 	}
 
 	// An enemy's health on the server: Painless (1) divides it by 1.5, then 1 to 5 multiply it by 1, 1.5, 2
@@ -430,7 +429,7 @@ public class Towers
 		Assert.Equal(vida, e.vida_atual_enemy, 3);
 		Assert.Equal(vida, e.maxHp, 3);
 		Assert.Equal(100f, e.HpBarTexture.pixelInset.width, 3);
-		Td.NoErrors();
+		Start.NoErrors();
 	}
 
 	// Rounds 1-25 on the server: each sends its own wave once, 15 s after the round starts, one every 0.5 s
@@ -472,7 +471,7 @@ public class Towers
 			Assert.All(now, c => Assert.Equal(expected.GetValueOrDefault(c.Key), c.Value));
 			foreach (var c in now) counted[c.Key] = counted.GetValueOrDefault(c.Key) + c.Value;
 		}
-		Td.NoErrors();
+		Start.NoErrors();
 	}
 
 	// One shot (damage 12) of each kind of tower on the first of two enemies walking side by side: frost
@@ -506,6 +505,6 @@ public class Towers
 		float unslowed = walking[2].transform.position.z;
 		Assert.Equal(targetSlowed, walking[0].transform.position.z < unslowed - 0.5f);
 		Assert.Equal(neighbourSlowed, walking[1].transform.position.z < unslowed - 0.5f);
-		Td.NoErrors();
+		Start.NoErrors();
 	}
 }
