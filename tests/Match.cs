@@ -1,89 +1,14 @@
-// The zombie game's match (J8 match flow, J9 arena scenery, J14 kill count and badges, J15 chat) on level 1 as the
-// scene holds it: the menu of example/Scene.cs, named as the scripts find it, with the arena, the class prefabs of
-// the players and the host's network object that the server's own player puts on the network (PLAYER_PRESET.objeto).
+// The zombie game's match (J8 match flow, J9 arena scenery, J14 kill count and badges, J15 chat) on level 1 as
+// example/Scene.cs builds it: the menu and the arena, the class prefabs of the players and the host's network object
+// that the server's own player puts on the network (PLAYER_PRESET.objeto).
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public static class MatchArena
 {
-	public static GameObject Prefab(string name, params System.Type[] types)
-	{
-		GameObject prefab = Engine.Prefab(name);
-		foreach (System.Type t in types) prefab.AddComponent(t);
-		return prefab;
-	}
-
-	public static GameObject Child(GameObject parent, string name, params System.Type[] types)
-	{
-		var go = new GameObject(name, types);
-		go.transform.parent = parent.transform;
-		return go;
-	}
-
-	static T Add<T>(string name, params System.Type[] types) where T : Component
-	{
-		return Scene.Fill(new GameObject(name, types).AddComponent<T>());
-	}
-
-	public static void Level()
-	{
-		Scene.Menu();
-		var menu = (criar_conectar)Object.FindObjectOfType(typeof(criar_conectar));
-		GameObject dados = Prefab("DADOS_SERVIDOR", typeof(NetworkView), typeof(AudioSource));
-		var d = dados.AddComponent<DADOS_SERVIDOR>();
-		d.player_connected_obj = Prefab("player_connected_obj", typeof(player_connected_obj), typeof(Destruir));
-		d.player_dc_obj = Prefab("player_dc_obj", typeof(player_dc_obj), typeof(Destruir));
-		d.player_connected_obj.GetComponent<Destruir>().tempo = d.player_dc_obj.GetComponent<Destruir>().tempo = 5;
-		d.MINIMAP = new GameObject("MINIMAP");
-		Scene.Fill(d.MINIMAP.AddComponent<flecha_minimap>());
-		Scene.Fill(d);
-		foreach (GameObject player in new[] { menu.HANDGUN_01, menu.MELEE_01, menu.SNIPER_01 }) Player(player, dados);
-
-		var spawner = Add<zombie_spawn>("zombie_spawn");
-		spawner.MAIN_SPAWNER = spawner.SPAWN_COMUM = true;
-		spawner.SPAWN_POINT_BOSS = new[] { spawner.gameObject };
-		spawner.zombies_wave_1 = new[] { Prefab("zombie_01", typeof(NetworkView)) };
-		spawner.zombies_wave_2 = new[] { Prefab("zombie_02", typeof(NetworkView)) };
-		Add<MAPAS_E_SPAWN>("MAPAS_E_SPAWN");
-		Add<MAPA>("MAPA");
-		var striper = new GameObject("STRIPER").AddComponent<STRIPER>();
-		striper.striper = Child(striper.gameObject, "striper", typeof(Animation));
-		striper.animacao_dancando = "dancando";
-		striper.animacao_idle = "idle";
-		striper.girar_y = 90;
-		striper.posicao_inicial = striper.transform.position = new Vector3(0, 2, 0);
-		Add<modulos>("modulos", typeof(Animation)).transform.position = new Vector3(0, -40, 0);
-		Add<JAULA_LASER>("JAULA_LASER", typeof(Animation));
-		Add<ZOMBIES_KILLED_AND_BADGE>("ZOMBIES_KILLED_AND_BADGE", typeof(EVENTOS));
-	}
-
-	// A class prefab: the player with its name tags (PLAYER_PRESET), its body (MOVER) and the chat.
-	static void Player(GameObject player, GameObject dados)
-	{
-		player.AddComponent<AudioSource>();
-		var preset = player.AddComponent<PLAYER_PRESET>();
-		preset.objeto = dados;
-		preset.texto_01 = Child(player, "texto_01", typeof(GUIText));
-		preset.texto_02 = Child(player, "texto_02", typeof(GUIText));
-		Scene.Fill(preset);
-		var mover = player.AddComponent<MOVER>();
-		mover.Player_Animar = Child(player, "Player_Animar", typeof(Animation));
-		Scene.Fill(mover);
-		Scene.Fill(player.AddComponent<Chat>()).MostrarChatWindow = true;
-	}
-
-	// Level 1 after its first frame, with these prefs saved by earlier sessions.
-	public static void Start(params (string key, int value)[] prefs)
-	{
-		Engine.Reset();
-		foreach (var p in prefs) PlayerPrefs.SetInt(p.key, p.value);
-		criar_conectar.UltimoClique = Cenario_01.UltimoAbrirMenu = 0;
-		zombie_spawn.zombies_killed = 0;
-		Engine.RegisterLevel(1, "GAME_ZOMBIES_SCENE_01", Level);
-		Engine.LoadLevelNow(1);
-		Engine.Frame();
-	}
+	// Level 1 (example/Scene.cs) after its first frame, with these prefs saved by earlier sessions.
+	public static void Start(params (string key, int value)[] prefs) { Arena.Load(null, prefs); }
 
 	// SAVE on the profile, Single Player, Start Game: the host's network object shows the controls screen.
 	public static DADOS_SERVIDOR SinglePlayer(int mapClicks = 0)

@@ -77,10 +77,9 @@ public class Menus
 	public void J2_profile_names_the_player_picks_a_class_saves_and_resets_the_score()
 	{
 		MenuScene.Open(rank: 2500);
-		ZOMBIES_KILLED_AND_BADGE.badge_level = 4;
-		ZOMBIES_KILLED_AND_BADGE.zombies_killed = 150;
+		ZOMBIES_KILLED_AND_BADGE.zombies_killed = 100; // level 4 by the scene's ZOMBIES_KILLED_AND_BADGE (60–119 kills)
 		Engine.Run(0.5f);
-		Assert.True(Engine.Shows("Rank Points\n2500") && Engine.Shows("Level 4/10") && Engine.Shows("Thinker") && Engine.Shows("Infected Killed\n150"));
+		Assert.True(Engine.Shows("Rank Points\n2500") && Engine.Shows("Level 4/10") && Engine.Shows("Thinker") && Engine.Shows("Infected Killed\n100"));
 		Assert.True(Engine.Shows("Jason performs a 360 spin\ncausing damage in a circle"));
 		MenuScene.Type("Christopher Lee");
 		Start.Click("<");

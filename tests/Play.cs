@@ -1,4 +1,5 @@
-// J10–J13: zombie waves, click-to-move, shooting, survival, through the arena of PlayArena.cs.
+// J10–J13: zombie waves, click-to-move, shooting, survival, in the arena of level 1 (example/Scene.cs), the match
+// started from the menu as PlayArena.cs does.
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -11,8 +12,7 @@ public class Play
 	public void J10_a_wave_sends_zombies_that_chase_and_hit_the_player_then_die_of_weapon_damage()
 	{
 		MOVER player = Arena.Play(1);
-		Arena.Broadcast("WAVE_01");
-		Engine.Run(12.9f);
+		Arena.AfterWave(12.9f);
 		Assert.Empty(Object.FindObjectsOfType<monstro>());
 		Engine.Run(0.2f);
 		monstro[] zombies = Object.FindObjectsOfType<monstro>();
@@ -122,15 +122,16 @@ public class Play
 		TRIGGER_PLAYER_ATTACK zone = null;
 		MOVER player = Arena.Play(1, more: () =>
 		{
+			Arena.NoWaves();
 			Arena.Block("store", new Vector3(0f, 1f, 0f), new Vector3(4f, 3f, 4f));
 			zone = Arena.Block("TRIGGER_PLAYER_ATTACK", new Vector3(0f, 1f, 0f), new Vector3(4f, 3f, 4f)).AddComponent<TRIGGER_PLAYER_ATTACK>();
 			Arena.Block("limite", new Vector3(10f, 1f, 0f), new Vector3(1f, 3f, 9f));
 		});
 		Assert.True(player.store && zone.pode_enviar_dano && Engine.Shows("[E] Open Racks"));
-		Arena.Broadcast("mensagem_pode_fome_sede");
-		Engine.Run(21f);
+		Arena.FirstRound();
+		Engine.Run(20f);
 		Assert.True(player.fome == 3 && player.sede == 3);
-		Arena.Broadcast("choice_mais_1");
+		zombie_spawn.zombies_killed = 13; // the first round's kills: the host's object concedes a credit
 		Engine.Run(1.1f);
 		Assert.Single(Arena.Named("credit_conceived(Clone)"));
 		Engine.Press("e");

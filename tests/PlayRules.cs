@@ -21,8 +21,7 @@ public class PlayRules
 	{
 		Arena.Play(2, difficulty: difficulty);
 		for (int i = 0; i < clients; i++) Engine.ConnectClient("10.0.0." + (i + 2));
-		Arena.Broadcast("WAVE_01");
-		Engine.Run(13.1f);
+		Arena.AfterWave(13.1f);
 		Assert.All(Object.FindObjectsOfType<monstro>(), z => Assert.True(z.life == life && z.maxHp == life));
 		Assert.Equal(life.ToString("0") + " / " + life.ToString("0"), Object.FindObjectsOfType<monstro>()[0].BARRA_DE_VIDA_OBJ.GetComponent<GUIText>().text);
 		Start.NoErrors();
@@ -96,6 +95,7 @@ public class PlayRules
 	{
 		MOVER player = Arena.Play(1, more: () =>
 		{
+			Arena.NoWaves();
 			foreach (var loot in new[] { ("LOOT_HEALTH", 3f), ("LOOT_FOME", 6f), ("LOOT_SEDE", 9f) })
 			{
 				var root = new GameObject(loot.Item1 + "_caixa");
@@ -106,7 +106,7 @@ public class PlayRules
 		});
 		Engine.Run(21f);
 		Assert.True(player.fome == 0 && player.sede == 0);
-		Arena.Broadcast("mensagem_pode_fome_sede");
+		Start.Click(MatchArena.Ready(1));
 		Engine.Run(20f);
 		Assert.True(player.fome == 3 && player.sede == 3);
 		player.SendMessage("atacado_por_zombie_01");
@@ -146,15 +146,14 @@ public class PlayRules
 	public void Wave_1_spawns_three_commons_at_every_spawner_then_the_boss_at_its_point()
 	{
 		Arena.Play(2);
-		Arena.Broadcast("WAVE_01");
-		foreach (var step in new[] { (12.9f, 0), (0.2f, 2), (1f, 4), (10f, 6) })
+		foreach (var step in new[] { (12.9f, 0), (13.1f, 2), (14.1f, 4), (24.1f, 6) })
 		{
-			Engine.Run(step.Item1);
+			Arena.AfterWave(step.Item1);
 			Assert.Equal(step.Item2, Arena.Named("zombie_comum(Clone)").Length);
 		}
-		Engine.Run(9.8f);
+		Arena.AfterWave(33.9f);
 		Assert.Empty(Arena.Named("zombie_boss(Clone)"));
-		Engine.Run(0.2f);
+		Arena.AfterWave(34.1f);
 		zombie_spawn point = Arena.Spawners[0].SPAWN_ESCOLHIDO_BOSS_01.GetComponent<zombie_spawn>();
 		Assert.True(point.PODE_SPAWN_BOSS_01);
 		Assert.Equal(point.transform.position, Arena.Named("zombie_boss(Clone)").Single().transform.position);
@@ -239,10 +238,14 @@ public class PlayRules
 			Arena.Block("store", new Vector3(0f, 1f, 0f), new Vector3(4f, 3f, 4f));
 			Arena.SpawnPoint(new Vector3(0f, 1f, 12f));
 		});
+		Engine.Run(7f);
+		foreach (int kills in new[] { 13, 26 })
+		{
+			zombie_spawn.zombies_killed = kills; // a round's kills: the host's object concedes a credit
+			Engine.Frame();
+		}
 		monstro zombie = Arena.Risen().Single();
 		if (cls == 2) SETA.arma_02_bullets_atual = 1; // an axe worn down to its last hit
-		Arena.Broadcast("choice_mais_1");
-		Arena.Broadcast("choice_mais_1");
 		player.SendMessage("atacado_por_zombie_01");
 		Arena.ClickAt(zombie.transform.position);
 		Engine.Frame();
