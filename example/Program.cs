@@ -1,5 +1,5 @@
 // The start: the zombie game's menu (level 1) on the engine stand-in, driven by commands read from standard input:
-//   click <label>[#n, the n-th control with that label] | type <text> | key <key or button> | wait <seconds> | server <address> <build> <name…> | quit
+//   click <label as printed, " / " for a line break>[#n, the n-th control with that label] | type <text> | key <key or button> | wait <seconds> | server <address> <build> <name…> | quit
 using System;
 using System.Linq;
 using UnityEngine;
@@ -21,6 +21,7 @@ public static class Program
 			switch (words[0])
 			{
 				case "click":
+					arg = arg.Replace(" / ", "\n"); // a label as it is printed: " / " for its line breaks
 					int hash = arg.LastIndexOf('#');
 					if (hash > 0 && int.TryParse(arg.Substring(hash + 1), out int n)) Engine.Click(arg.Substring(0, hash), n);
 					else Engine.Click(arg);
