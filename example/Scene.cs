@@ -6,7 +6,7 @@ using UnityEngine;
 
 public static class Scene
 {
-	public const int Ground = 8; // the layer of the arena's floor, the only one the click-to-move marker's ray takes
+	const int Ground = 8; // the layer of the arena's floor, the only one the click-to-move marker's ray takes
 
 	// Each unset reference the inspector would hold gets a blank stand-in named after its field:
 	// an object (with the component the field asks for), a texture, skin, clip or material.
@@ -81,7 +81,9 @@ public static class Scene
 		var rig = new GameObject("camera_rig").AddComponent<Prever_E_Seguir_camera>();
 		rig.transform.position = new Vector3(0f, 67.14107f, 0f);
 		var offset = new Vector3(2.07f, -41.14f, -29.78f);
-		Child(rig.gameObject, camera, offset).transform.rotation = Quaternion.LookRotation(-(offset + Vector3.up * 66.64107f));
+		camera.transform.parent = rig.transform;
+		camera.transform.localPosition = offset;
+		camera.transform.rotation = Quaternion.LookRotation(-(offset + Vector3.up * 66.64107f));
 		camera.AddComponent<shake_camera>().ObjToShake = camera.transform;
 		var lateral = new GameObject("camera_lateral", typeof(Animation)).AddComponent<tremer_camera>();
 		lateral.ObjToShake = lateral.transform;
@@ -102,7 +104,7 @@ public static class Scene
 			s.SPAWN_COMUM = true;
 			s.zombies_wave_1 = common;
 			s.zombies_wave_2 = s.zombies_wave_3 = s.zombies_wave_4 = s.zombies_wave_5 = s.zombies_wave_5b = s.zombies_wave_6 = s.zombies_wave_7
-				= s.zombies_wave_8 = s.zombies_wave_9 = s.zombies_wave_10 = s.zombies_comuns = s.zombies_incocomuns = runner;
+				= s.zombies_wave_8 = s.zombies_wave_9 = s.zombies_wave_10 = runner;
 			s.zombie_boss_01 = s.zombie_boss_02 = s.zombie_boss_03 = s.zombie_boss_04 = s.zombie_boss_05 = s.zombie_boss_06 = s.zombie_boss_07
 				= s.zombie_boss_08 = s.zombie_boss_09 = s.zombie_boss_10 = boss;
 			return s;
@@ -257,7 +259,7 @@ public static class Scene
 	}
 
 	// A prefab: an object outside the scene that Instantiate copies in, holding these components.
-	public static GameObject Prefab(string name, params Type[] types)
+	static GameObject Prefab(string name, params Type[] types)
 	{
 		GameObject prefab = Engine.Prefab(name);
 		foreach (Type t in types) prefab.AddComponent(t);
@@ -274,11 +276,7 @@ public static class Scene
 
 	static GameObject Child(GameObject parent, string name, Vector3 local, params Type[] types)
 	{
-		return Child(parent, new GameObject(name, types), local);
-	}
-
-	static GameObject Child(GameObject parent, GameObject child, Vector3 local)
-	{
+		var child = new GameObject(name, types);
 		child.transform.parent = parent.transform;
 		child.transform.localPosition = local;
 		return child;
