@@ -1,4 +1,4 @@
-// The start: the zombie game's menu (level 1) on the engine stand-in, driven by commands read from standard input:
+// The start: the zombie game's level 1 (its menu and arena) on the engine stand-in, driven by commands read from standard input:
 //   click <label as printed, " / " for a line break>[#n, the n-th control with that label] | type <text> | key <key or button> | wait <seconds> | server <address> <build> <name…> | quit
 using System;
 using System.Linq;
