@@ -274,7 +274,8 @@ public static class Scene
 		return prefab;
 	}
 
-	static GameObject Child(GameObject parent, string name, Vector3 local, params Type[] types)
+	// A child object at this local position, holding these components.
+	public static GameObject Child(GameObject parent, string name, Vector3 local, params Type[] types)
 	{
 		var child = new GameObject(name, types);
 		child.transform.parent = parent.transform;

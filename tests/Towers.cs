@@ -60,14 +60,6 @@ public static class Td
 		return slots;
 	}
 
-	public static GameObject Child(GameObject parent, string name, Vector3 at = default(Vector3))
-	{
-		var go = new GameObject(name);
-		go.transform.parent = parent.transform;
-		go.transform.localPosition = at;
-		return go;
-	}
-
 	// A tower (prefab or scene object): the clickable body with its panel (torre), the aiming head with its
 	// muzzle, the mesh turning after the head, the two glows, the range area and, for the _02 towers, the
 	// area damage (these two triggers in the Ignore Raycast layer, 2, so that the mouse finds the tower).
@@ -76,8 +68,8 @@ public static class Td
 		t.AddComponent<NetworkView>();
 		t.AddComponent<AudioSource>();
 		t.AddComponent<BoxCollider>().size = new Vector3(3f, 8f, 3f);
-		GameObject head = Child(t, "torre_HOLDER", new Vector3(0f, 4f, 0f));
-		GameObject glow = Child(t, "glow"), glow2 = Child(t, "glow2");
+		GameObject head = Scene.Child(t, "torre_HOLDER", new Vector3(0f, 4f, 0f));
+		GameObject glow = Scene.Child(t, "glow", Vector3.zero), glow2 = Scene.Child(t, "glow2", Vector3.zero);
 		glow.SetActive(false);
 		glow2.SetActive(false);
 		var info = t.AddComponent<torre>();
@@ -95,14 +87,14 @@ public static class Td
 		var gun = t.AddComponent<seguir_atirar_animar>();
 		typeof(seguir_atirar_animar).GetField(kind).SetValue(gun, true);
 		gun.torre_HOLDER = head;
-		gun.torre_mesh = Child(t, "torre_mesh");
+		gun.torre_mesh = Scene.Child(t, "torre_mesh", Vector3.zero);
 		gun.torre_mesh.AddComponent<Animation>();
 		gun.torre_mesh.AddComponent<prever_e_seguir_torre_rotacao>().target = head.transform;
-		gun.atirar_daqui = Child(head, "atirar_daqui", new Vector3(0f, 0f, 1f));
+		gun.atirar_daqui = Scene.Child(head, "atirar_daqui", new Vector3(0f, 0f, 1f));
 		gun.torre_INFORMATION = t;
 		gun.missil = Engine.Prefab("missil");
 		gun.missil.AddComponent<prever_e_seguir_missil>();
-		gun.area_gameobject = Child(t, "area");
+		gun.area_gameobject = Scene.Child(t, "area", Vector3.zero);
 		gun.area_gameobject.layer = 2;
 		var range = gun.area_gameobject.AddComponent<SphereCollider>();
 		range.radius = 12f;
@@ -110,7 +102,7 @@ public static class Td
 		gun.area_gameobject.AddComponent<area_torre>().torre = gun;
 		if (kind.EndsWith("_02"))
 		{
-			gun.aoe_damage = Child(t, "aoe_damage");
+			gun.aoe_damage = Scene.Child(t, "aoe_damage", Vector3.zero);
 			gun.aoe_damage.layer = 2;
 			var aoe = gun.aoe_damage.AddComponent<area_dmg_aoe>();
 			var area = aoe.gameObject.AddComponent<SphereCollider>();
@@ -131,12 +123,12 @@ public static class Td
 		var mover = holder.AddComponent<WaypointMover>();
 		mover.waypoints = path;
 		mover.speed = speed;
-		GameObject body = Child(holder, "enemy");
+		GameObject body = Scene.Child(holder, "enemy", Vector3.zero);
 		body.tag = "enemy";
 		body.AddComponent<NetworkView>();
 		body.AddComponent<SphereCollider>();
 		body.AddComponent<Rigidbody>().isKinematic = true;
-		GameObject bar = Child(body, "hp_bar");
+		GameObject bar = Scene.Child(body, "hp_bar", Vector3.zero);
 		var texture = bar.AddComponent<GUITexture>();
 		texture.pixelInset = new Rect(0f, 0f, 100f, 8f);
 		bar.AddComponent<hp_bar_enemy>();
