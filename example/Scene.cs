@@ -202,7 +202,7 @@ public static class Scene
 	}
 
 	// A zombie as the spawners' prefabs hold it: the holder (NetworkView) with the agent that seeks a player (area,
-	// nav_mesh_agent, its wide trigger on Ignore Raycast), the body monstro (tag zombie_01) and its model.
+	// nav_mesh_agent, its wide trigger on Ignore Raycast), the body monstro (tag zombie_01) with its rise clip, and its model.
 	public static GameObject Zombie(string name, float speed)
 	{
 		GameObject holder = Prefab(name, typeof(NetworkView));
@@ -214,6 +214,10 @@ public static class Scene
 		GameObject body = Child(agent, "zombie_01", Vector3.zero, typeof(NetworkView), typeof(SphereCollider), typeof(AudioSource), typeof(Animation), typeof(monstro));
 		body.tag = "zombie_01";
 		body.GetComponent<AudioSource>().clip = new AudioClip("zombie_run", 1f);
+		// Its rise clip plays as it comes on and ends by letting it take damage (an animated property of monstro).
+		var rise = new AnimationClip { name = "Zombie_01_Rise" };
+		rise.SetCurve("", typeof(monstro), "pode_levar_dano", new AnimationCurve(new Keyframe(0f, 0f, 0f, float.PositiveInfinity), new Keyframe(1f, 1f)));
+		body.GetComponent<Animation>().clip = rise;
 		GameObject model = Child(body, "Zombie_Animar", Vector3.zero, typeof(Animation), typeof(velocidade_animacoes_especificasstart), typeof(mandar_tocar_animacao));
 		var speeds = model.GetComponent<velocidade_animacoes_especificasstart>();
 		speeds.anim_2 = "Zombie_01_RunCycle";

@@ -96,6 +96,8 @@ namespace UnityEngine
 			Each(mb => { if (mb.started) mb.Receive("Update", null); });
 			RunInvokes();
 			RunCoroutines(false);
+			foreach (GameObject go in Objects.ToList())
+				if (go.activeInHierarchy) foreach (Animation a in go.GetComponents<Animation>()) if (a.enabled) a.Sample();
 			Each(mb => { if (mb.started) mb.Receive("LateUpdate", null); });
 			DrawGui();
 			RunCoroutines(true);

@@ -1,4 +1,4 @@
-// Engine stand-in: audio, legacy Animation, renderers, cameras, lights, GUI elements and render/quality settings,
+// Engine stand-in: audio, legacy Animation (clips sampled onto fields), renderers, cameras, lights, GUI elements and render/quality settings,
 // each keeping the values set on it; the clips played are logged.
 using System;
 using System.Collections.Generic;
@@ -53,6 +53,7 @@ namespace UnityEngine
 		public WrapMode wrapMode;
 		internal float startedAt;
 		internal bool playing;
+		internal AnimationClip clip;
 
 		public bool isPlaying
 		{
@@ -65,15 +66,84 @@ namespace UnityEngine
 		}
 	}
 
-	// Legacy animation: a state plays for its length (1 s unless set), for ever when it loops.
+	public struct Keyframe
+	{
+		public float time, value, inTangent, outTangent;
+		public Keyframe(float time, float value) : this(time, value, 0f, 0f) { }
+		public Keyframe(float time, float value, float inTangent, float outTangent) { this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent; }
+	}
+
+	// A curve through its keys: straight between two keys, held after a key whose out tangent is infinite (a step).
+	public class AnimationCurve
+	{
+		public Keyframe[] keys;
+		public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
+
+		public float Evaluate(float time)
+		{
+			int i = Array.FindIndex(keys, k => k.time > time);
+			if (i < 0) return keys[keys.Length - 1].value;
+			if (i == 0 || float.IsInfinity(keys[i - 1].outTangent)) return keys[Math.Max(i - 1, 0)].value;
+			Keyframe a = keys[i - 1], b = keys[i];
+			return a.value + (b.value - a.value) * (time - a.time) / (b.time - a.time);
+		}
+	}
+
+	// A clip's curves write a field of a component on the animated object (or the child at the relative path);
+	// a bool field takes value != 0. The clip lasts until its last key.
+	public class AnimationClip : Object
+	{
+		readonly List<(string path, Type type, string property, AnimationCurve curve)> curves = new List<(string, Type, string, AnimationCurve)>();
+		public float length { get; private set; }
+
+		public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve)
+		{
+			curves.Add((relativePath, type, propertyName, curve));
+			length = Math.Max(length, curve.keys[curve.keys.Length - 1].time);
+		}
+
+		internal void Sample(Transform root, float time)
+		{
+			foreach (var c in curves)
+			{
+				Component target = (c.path == "" ? root : root.Find(c.path))?.GetComponent(c.type);
+				System.Reflection.FieldInfo f = c.type.GetField(c.property);
+				float v = c.curve.Evaluate(time);
+				if (target) f.SetValue(target, f.FieldType == typeof(bool) ? (object)(v != 0f) : v);
+			}
+		}
+	}
+
+	// Legacy animation: a state plays for its length (1 s unless set), for ever when it loops. The default clip plays
+	// when the object comes on (playAutomatically); a playing state's clip is sampled each frame, once more at its end.
 	public class Animation : Behaviour
 	{
+		public AnimationClip clip;
+		public bool playAutomatically = true;
+
+		internal override void Wake()
+		{
+			if (playAutomatically && clip) { this[clip.name].clip = clip; this[clip.name].length = clip.length; Play(clip.name); }
+			awoken = true;
+		}
+
+		internal void Sample()
+		{
+			foreach (AnimationState s in states.Where(s => s.playing && s.clip))
+			{
+				float t = (Time.time - s.startedAt) * s.speed;
+				if (s.wrapMode == WrapMode.Loop) t %= s.length;
+				else if (t >= s.length) { t = s.length; s.playing = false; }
+				s.clip.Sample(transform, t);
+			}
+		}
+
 		internal sealed class States : List<AnimationState>, ICloneable
 		{
 			public object Clone()
 			{
 				var copy = new States();
-				foreach (AnimationState s in this) copy.Add(new AnimationState { name = s.name, length = s.length, speed = s.speed, wrapMode = s.wrapMode });
+				foreach (AnimationState s in this) copy.Add(new AnimationState { name = s.name, length = s.length, speed = s.speed, wrapMode = s.wrapMode, clip = s.clip });
 				return copy;
 			}
 		}

@@ -81,7 +81,7 @@ public class Play
 	public void J12_clicks_on_a_zombie_shoot_it_r_reloads_and_space_speeds_the_handgun_up()
 	{
 		Arena.Play(1, more: () => Arena.SpawnPoint(new Vector3(0f, 1f, 12f)));
-		monstro zombie = Arena.Risen().Single();
+		monstro zombie = Object.FindObjectsOfType<monstro>().Single();
 		Engine.Press("r");
 		Engine.Frame();
 		Assert.False(Start.Logged("play arma_01_reload"));

@@ -94,15 +94,6 @@ public static class Arena
 		return block;
 	}
 
-	// The zombies standing: their rise clip ends by setting monstro.pode_levar_dano (an animated property; no script
-	// sets it), which SETA needs before a click can hurt them.
-	public static monstro[] Risen()
-	{
-		monstro[] all = UnityEngine.Object.FindObjectsOfType<monstro>();
-		foreach (monstro m in all) m.pode_levar_dano = true;
-		return all;
-	}
-
 	public static SETA Marker { get { return (SETA)UnityEngine.Object.FindObjectOfType(typeof(SETA)); } }
 
 	// Where the main camera shows a world point on the screen (pixels from the bottom left).

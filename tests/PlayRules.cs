@@ -34,7 +34,7 @@ public class PlayRules
 	public void Each_class_weapon_hurts_spends_and_reloads_its_own_way(int cls, float life, string knockback, string shot, string ammo, string reloaded, string reload)
 	{
 		Arena.Play(cls, more: () => Arena.SpawnPoint(new Vector3(0f, 1f, 12f)));
-		monstro zombie = Arena.Risen().Single();
+		monstro zombie = Object.FindObjectsOfType<monstro>().Single();
 		Engine.Press("r");
 		Engine.Frame();
 		Arena.ClickAt(zombie.transform.position);
@@ -51,6 +51,23 @@ public class PlayRules
 		Assert.True(Engine.Shows(reloaded));
 		Assert.Equal(reload != null, Start.Logged("play " + reload + " on " + reload + "(Clone)"));
 		Assert.Equal(reload != null, Engine.Log.Count(l => l.StartsWith("play arma_0")) == 1);
+		Start.NoErrors();
+	}
+
+	// A zombie of a wave takes no shot while its rise clip plays (its first second), and the handgun's round once it stands.
+	[Fact]
+	public void A_zombie_still_rising_takes_no_shot()
+	{
+		Arena.Play(1);
+		Arena.FirstRound();
+		for (int i = 0; i < 1200 && Object.FindObjectsOfType<monstro>().Length == 0; i++) Engine.Frame();
+		monstro zombie = Object.FindObjectsOfType<monstro>()[0];
+		Engine.Run(0.5f);
+		Arena.ClickAt(zombie.transform.position);
+		Assert.True(SETA.arma_01_bullets_atual == 12 && zombie.life == 70f);
+		Engine.Run(0.5f);
+		Arena.ClickAt(zombie.transform.position);
+		Assert.True(SETA.arma_01_bullets_atual == 11 && zombie.life == 30f);
 		Start.NoErrors();
 	}
 
@@ -80,7 +97,7 @@ public class PlayRules
 	public void The_melee_skill_does_not_cut_the_axe_swing_short()
 	{
 		Arena.Play(2, more: Arena.NearAndFar);
-		monstro[] zombies = Arena.Risen().OrderBy(z => z.transform.position.z).ToArray();
+		monstro[] zombies = Object.FindObjectsOfType<monstro>().OrderBy(z => z.transform.position.z).ToArray();
 		Arena.ClickAt(zombies[1].transform.position);
 		Engine.Press("space");
 		Engine.Frame();
@@ -244,7 +261,7 @@ public class PlayRules
 			zombie_spawn.zombies_killed = kills; // a round's kills: the host's object concedes a credit
 			Engine.Frame();
 		}
-		monstro zombie = Arena.Risen().Single();
+		monstro zombie = Object.FindObjectsOfType<monstro>().Single();
 		if (cls == 2) SETA.arma_02_bullets_atual = 1; // an axe worn down to its last hit
 		player.SendMessage("atacado_por_zombie_01");
 		Arena.ClickAt(zombie.transform.position);
