@@ -71,6 +71,22 @@ public class PlayRules
 		Start.NoErrors();
 	}
 
+	// A zombie on the server before any player is on the map looks for one each frame without failing.
+	[Fact]
+	public void A_zombie_with_no_player_to_chase_waits_for_one()
+	{
+		Engine.Reset();
+		Arena.SpawnPoint(new Vector3(0f, 1f, 12f));
+		Network.InitializeServer(0, 25104, false);
+		Engine.Run(1f);
+		area zombie = Arena.Find<area>();
+		Assert.True(zombie && !zombie.PLAYER_FOUND);
+		var player = new GameObject("MOVER") { tag = "Player" };
+		Engine.Frame();
+		Assert.Same(player, zombie.PLAYER_FOUND);
+		Start.NoErrors();
+	}
+
 	// Space hurts every zombie inside the skill's area, spends a round (or the axe's wear) and waits 3 s.
 	[Theory]
 	[InlineData(2, -55f, "998/0", "skill_01")]
