@@ -71,6 +71,27 @@ public class PlayRules
 		Start.NoErrors();
 	}
 
+	// On a client, a common zombie's hit on the host's player is sent on to its owner, whose copy alone loses the
+	// health: here it bleeds and keeps its 100.
+	[Fact]
+	public void A_zombie_hit_on_another_players_copy_is_sent_on_to_its_owner()
+	{
+		MatchArena.Start();
+		Engine.AddServer("127.0.0.1", 25104, "redriskSolravik", "Host Server Name", "1.0");
+		Start.Click("SAVE");
+		Start.Click("Multiplayer");
+		Start.Click("Join Server");
+		var host = (GameObject)Object.Instantiate(MatchArena.Find<criar_conectar>().HANDGUN_01);
+		MOVER other = host.GetComponentInChildren<MOVER>();
+		Engine.Frame();
+		other.SendMessage("atacado_por_zombie_01");
+		Engine.Frame();
+		Assert.True(Network.isClient && !other.GetComponent<NetworkView>().isMine);
+		Assert.Single(Arena.Named("sangue_01(Clone)"));
+		Assert.Equal(100, other.vida);
+		Start.NoErrors();
+	}
+
 	// A zombie on the server before any player is on the map looks for one each frame without failing.
 	[Fact]
 	public void A_zombie_with_no_player_to_chase_waits_for_one()

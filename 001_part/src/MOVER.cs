@@ -816,6 +816,12 @@ public class MOVER : MonoBehaviour{
 		SERVER_atacado_por_zombie_01();
         gameObject.GetComponent<NetworkView>().RPC("RPC_instanciar_sangue_humano",RPCMode.All);	
 		}
+		
+		if(!GetComponent<NetworkView>().isMine)
+		{
+        gameObject.GetComponent<NetworkView>().RPC("RPC_atacado_por_zombie_01",RPCMode.All);		
+        gameObject.GetComponent<NetworkView>().RPC("RPC_instanciar_sangue_humano",RPCMode.All);	
+		}
 	}
 	
 	public void SERVER_atacado_por_zombie_01()
