@@ -28,14 +28,13 @@ public static class Cena
 
 public class Prototypes
 {
-	// Level 0: the title menu as its scene holds it, "Click" already shown (pressioneEnter set in the inspector).
+	// Level 0: the title menu as its scene holds it.
 	static MenuInicial Title()
 	{
 		Engine.Reset();
 		Engine.RegisterLevel(0, "MenuInicial", () =>
 		{
 			MenuInicial m = Scene.Fill(new GameObject("MenuInicial", typeof(AudioSource)).AddComponent<MenuInicial>());
-			m.pressioneEnter = true;
 			m.guiDepth = 3;
 		});
 		Engine.LoadLevelNow(0);
@@ -54,7 +53,8 @@ public class Prototypes
 	public void J28_the_title_menu_leads_to_credits_options_the_maps_back_and_quit(string botao, string mapa, string pedido)
 	{
 		MenuInicial menu = Title();
-		Assert.False(Engine.Shows("Play"));
+		Assert.False(Engine.Shows("Play") || Engine.Shows("Click"));
+		Engine.Run(1.6f);
 		Start.Click("Click");
 		Assert.Contains("play sombotao on MenuInicial", Engine.Log);
 		Assert.True(Engine.Shows("Credits") && Engine.Shows("Play") && Engine.Shows("Options") && Engine.Shows("Exit Game"));
@@ -68,7 +68,7 @@ public class Prototypes
 			Assert.Equal(mapa != "Back", menu.loading);
 		}
 		Assert.Contains(pedido, Engine.Log);
-		if (pedido == "LoadLevel 0") Assert.True(Engine.Shows("Click"));
+		if (pedido == "LoadLevel 0") { Engine.Run(1.6f); Assert.True(Engine.Shows("Click")); }
 		Start.NoErrors();
 	}
 

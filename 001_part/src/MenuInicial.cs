@@ -127,6 +127,10 @@ public class MenuInicial : MonoBehaviour {
 		pressioneEnter = true;
 	}
 	
+	public void Start () {
+		Main ();
+	}
+	
 	public void Main () {
 		StartCoroutine(umsegundo ());
 	}
