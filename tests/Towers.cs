@@ -499,4 +499,27 @@ public class Towers
 		Assert.Equal(neighbourSlowed, walking[1].transform.position.z < unslowed - 0.5f);
 		Start.NoErrors();
 	}
+
+	// A shot lands on the enemy it was fired at, though that one walks out of range before the hit and the
+	// tower turns to the one behind it: frost hits and slows it, poison hits it and ticks it twice.
+	[Theory]
+	[InlineData("frost_01", 88f)]
+	[InlineData("earth_01", 82f)]
+	public void A_shot_hurts_the_enemy_it_was_fired_at_after_the_tower_turns_away(string kind, float firstHp)
+	{
+		Td.Reset(2, 1);
+		seguir_atirar_animar gun = Td.Tower(new GameObject("torre"), kind, 700f, 12f, 10f);
+		enemy_script[] line = new[] { -8f, -16f }.Select(z =>
+		{
+			enemy_script e = Td.Enemy(new GameObject("enemy"), 100f, 12, 2f, Td.Point("path", 0f, 1000f));
+			e.enemy_holder.transform.position = new Vector3(0f, 0f, z);
+			return e;
+		}).ToArray();
+		Engine.Run(10.3f);
+		Assert.Equal(line[1].gameObject, gun.area_enemy_found);
+		Engine.Run(5f);
+		Assert.Equal(firstHp, line[0].vida_atual_enemy, 3);
+		Assert.Equal(100f, line[1].vida_atual_enemy);
+		Start.NoErrors();
+	}
 }

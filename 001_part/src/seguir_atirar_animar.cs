@@ -120,36 +120,37 @@ public class seguir_atirar_animar : MonoBehaviour
 			{
                 missil_instanciado.GetComponent<prever_e_seguir_missil>().target = area_enemy_found.transform;
             }
-           	// Damage lands after segundos_para_dar_dano, so the target is checked again after the
-           	// wait in case it was destroyed.
+           	// Damage lands after segundos_para_dar_dano on the enemy the missile was fired at, so
+           	// that enemy is checked again after the wait in case it was destroyed.
+           	GameObject missil_enemy = area_enemy_found;
            	yield return new WaitForSeconds(segundos_para_dar_dano);
-			if (area_enemy_found) 
+			if (missil_enemy) 
 			{	
 				if (frost_01 == enemy_found)
 				{
-					area_enemy_found.GetComponent<enemy_script>().vida_atual_enemy = area_enemy_found.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
-					area_enemy_found.GetComponent<enemy_script>().slowed_by_frost_01();
+					missil_enemy.GetComponent<enemy_script>().vida_atual_enemy = missil_enemy.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
+					missil_enemy.GetComponent<enemy_script>().slowed_by_frost_01();
 				
 				}
 				if (frost_02 == enemy_found)
 				{					
-					area_enemy_found.GetComponent<enemy_script>().vida_atual_enemy = area_enemy_found.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
+					missil_enemy.GetComponent<enemy_script>().vida_atual_enemy = missil_enemy.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
 					aoe_damage.GetComponent<area_dmg_aoe>().dar_dano();					
-					area_enemy_found.GetComponent<enemy_script>().slowed_by_frost_01();
+					missil_enemy.GetComponent<enemy_script>().slowed_by_frost_01();
 				}
 				if (frost_03 == enemy_found)
 				{					
 					aoe_damage.GetComponent<area_dmg_aoe_all>().dar_dano();					
-					area_enemy_found.GetComponent<enemy_script>().slowed_by_frost_01();
+					missil_enemy.GetComponent<enemy_script>().slowed_by_frost_01();
 				}
 
 
 				if (fire_01 == enemy_found)
 				{
-					area_enemy_found.GetComponent<enemy_script>().vida_atual_enemy = area_enemy_found.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
+					missil_enemy.GetComponent<enemy_script>().vida_atual_enemy = missil_enemy.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
 					// The target is kept in a local so the burn tick still hits this enemy if the
 					// tower switches target during the wait.
-					GameObject burn_enemy = area_enemy_found;
+					GameObject burn_enemy = missil_enemy;
 					yield return new WaitForSeconds(1);
 					if (burn_enemy) {
 						// Burn tick deals a third of base damage, e.g. 30 damage gives 10 one
@@ -160,7 +161,7 @@ public class seguir_atirar_animar : MonoBehaviour
 				}
 				if (fire_02 == enemy_found)
 				{
-					area_enemy_found.GetComponent<enemy_script>().vida_atual_enemy = area_enemy_found.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage/2;
+					missil_enemy.GetComponent<enemy_script>().vida_atual_enemy = missil_enemy.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage/2;
 					aoe_damage.GetComponent<area_dmg_aoe>().dar_dano();
 					yield return new WaitForSeconds(1);
 					aoe_damage.GetComponent<area_dmg_aoe>().dar_dano();
@@ -176,23 +177,23 @@ public class seguir_atirar_animar : MonoBehaviour
 
 				if (earth_01 == enemy_found)
 				{
-					area_enemy_found.GetComponent<enemy_script>().vida_atual_enemy = area_enemy_found.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
-					area_enemy_found.GetComponent<enemy_script>().slowed_by_poison_01();
+					missil_enemy.GetComponent<enemy_script>().vida_atual_enemy = missil_enemy.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
+					missil_enemy.GetComponent<enemy_script>().slowed_by_poison_01();
 					
-					  GameObject poison_enemy = area_enemy_found;
+					  GameObject poison_enemy = missil_enemy;
 						yield return new WaitForSeconds(2);
 						// Skips the tick if the enemy died during the two-second wait.
 						if (poison_enemy) {
 						// Poison ticks deal a quarter of base damage, e.g. 40 gives 10 per tick.
 						poison_enemy.GetComponent<enemy_script>().vida_atual_enemy = poison_enemy.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage/4;						
-						StartCoroutine(Poison_Tick_02());
+						StartCoroutine(Poison_Tick_02(poison_enemy));
 					}
 				}
 				
 					if (earth_02 == enemy_found)
 					{
-						area_enemy_found.GetComponent<enemy_script>().vida_atual_enemy = area_enemy_found.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
-						area_enemy_found.GetComponent<enemy_script>().slowed_by_poison_01();
+						missil_enemy.GetComponent<enemy_script>().vida_atual_enemy = missil_enemy.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
+						missil_enemy.GetComponent<enemy_script>().slowed_by_poison_01();
 						yield return new WaitForSeconds(2);
 						aoe_damage.GetComponent<area_dmg_aoe>().dar_dano();
 						StartCoroutine(poison_tick_02_em_aoe());
@@ -214,13 +215,10 @@ public class seguir_atirar_animar : MonoBehaviour
 			}
 		}
 	}
-	IEnumerator Poison_Tick_02 ()
+	IEnumerator Poison_Tick_02 (GameObject poison_enemy2)
 	{
 		if(Network.isServer)/// SERVER ==  HOST ESTILO
 		{
-			// Takes whatever enemy is current when this starts, which need not be the one first
-			// poisoned.
-			GameObject poison_enemy2 = area_enemy_found;
 			yield return new WaitForSeconds(2);
 			if (poison_enemy2) {
 				poison_enemy2.GetComponent<enemy_script>().vida_atual_enemy = poison_enemy2.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage/4;						
