@@ -279,6 +279,19 @@ public class J14_Badges
 		Start.NoErrors();
 	}
 
+	// A saved count past several levels whose messages are still pending: each passed level's go out once the
+	// session starts, in order.
+	[Fact]
+	public void Levels_passed_before_a_session_send_their_messages_when_it_starts()
+	{
+		MatchArena.Start(("PREF_ZOMBIES_KILLED", 45));
+		MatchArena.SinglePlayer();
+		Engine.Frame();
+		Assert.Equal(new[] { "EVENTO LEVEL UP 1", "EVENTO LEVEL UP 2", "EVENTO LEVEL UP 3" }, Engine.Log.Where(l => l.StartsWith("EVENTO")));
+		Assert.Equal(3, ZOMBIES_KILLED_AND_BADGE.badge_level);
+		Start.NoErrors();
+	}
+
 	// The saved count gives the level and its title on the profile; offline no level message goes out.
 	[Theory]
 	[InlineData(9, 1, "Survivor")]

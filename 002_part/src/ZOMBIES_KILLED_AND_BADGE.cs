@@ -67,10 +67,10 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
        // below assign it again. It therefore trails the kill count by one frame.
        badge_level_DB = badge_level;
 
-        // The ranges below are disjoint, so exactly one branch runs per frame. Thresholds: 10, 30,
-        // 60, 120, 300, 600, 1000, 1500, 2000. For example, 45 kills gives level 3 and 2000 or
-        // more gives 10. A negative count also lands here at level 1.
-        if ( zombies_killed < 10) 
+        // Each branch runs from its threshold up, in order, so the last one reached sets the level
+        // and every level passed sends its messages. Thresholds: 0, 10, 30, 60, 120, 300, 600,
+        // 1000, 1500, 2000. For example, 45 kills gives level 3 and 2000 or more gives 10.
+        if ( zombies_killed >= 0) 
         {
             badge_level = 1;
 
@@ -108,7 +108,7 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 
         }
 
-        if ( zombies_killed >= 10 && zombies_killed < 30 ) 
+        if ( zombies_killed >= 10 ) 
         {
             badge_level = 2;
 
@@ -134,7 +134,7 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 			}
         }
 
-        if ( zombies_killed >= 30 && zombies_killed < 60 ) 
+        if ( zombies_killed >= 30 ) 
         {
             badge_level = 3;
 
@@ -161,7 +161,7 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 
         }
 
-        if ( zombies_killed >= 60 && zombies_killed < 120 ) 
+        if ( zombies_killed >= 60 ) 
         {
             badge_level = 4;
 
@@ -187,7 +187,7 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 			}
         }
 
-        if ( zombies_killed >= 120 && zombies_killed < 300 ) 
+        if ( zombies_killed >= 120 ) 
         {
             badge_level = 5;
 
@@ -214,7 +214,7 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 
         }
 
-        if ( zombies_killed >= 300 && zombies_killed < 600 ) 
+        if ( zombies_killed >= 300 ) 
         {
             badge_level = 6;
 
@@ -241,7 +241,7 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 
         }
         
-        if ( zombies_killed >= 600 && zombies_killed < 1000 ) 
+        if ( zombies_killed >= 600 ) 
         {
             badge_level = 7;
 
@@ -268,7 +268,7 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 
         }
 
-        if ( zombies_killed >= 1000 && zombies_killed < 1500 ) 
+        if ( zombies_killed >= 1000 ) 
         {
             badge_level = 8;
 
@@ -295,7 +295,7 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
            
         }
 
-        if ( zombies_killed >= 1500 && zombies_killed < 2000 ) 
+        if ( zombies_killed >= 1500 ) 
         {
             badge_level = 9;
 
