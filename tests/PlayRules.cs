@@ -71,10 +71,8 @@ public class PlayRules
 		Start.NoErrors();
 	}
 
-	// On a client, a common zombie's hit on the host's player is sent on to its owner, whose copy alone loses the
-	// health: here it bleeds and keeps its 100.
-	[Fact]
-	public void A_zombie_hit_on_another_players_copy_is_sent_on_to_its_owner()
+	// A client joined to the host's game, and the host's player as it comes to this client (not its own).
+	static GameObject HostsPlayerOnAClient()
 	{
 		MatchArena.Start();
 		Engine.AddServer("127.0.0.1", 25104, "redriskSolravik", "Host Server Name", "1.0");
@@ -82,8 +80,16 @@ public class PlayRules
 		Start.Click("Multiplayer");
 		Start.Click("Join Server");
 		var host = (GameObject)Object.Instantiate(MatchArena.Find<criar_conectar>().HANDGUN_01);
-		MOVER other = host.GetComponentInChildren<MOVER>();
 		Engine.Frame();
+		return host;
+	}
+
+	// On a client, a common zombie's hit on the host's player is sent on to its owner, whose copy alone loses the
+	// health: here it bleeds and keeps its 100.
+	[Fact]
+	public void A_zombie_hit_on_another_players_copy_is_sent_on_to_its_owner()
+	{
+		MOVER other = HostsPlayerOnAClient().GetComponentInChildren<MOVER>();
 		other.SendMessage("atacado_por_zombie_01");
 		Engine.Frame();
 		Assert.True(Network.isClient && !other.GetComponent<NetworkView>().isMine);
@@ -261,6 +267,17 @@ public class PlayRules
 		var preset = (PLAYER_PRESET)Object.FindObjectOfType(typeof(PLAYER_PRESET));
 		Assert.Equal(tag, preset.texto_02.GetComponent<GUIText>().text);
 		Assert.Equal(host, Start.Logged("RegisterHost"));
+		Start.NoErrors();
+	}
+
+	// The name another player's copy receives from its owner is the one it keeps and logs.
+	[Fact]
+	public void Another_players_copy_keeps_the_name_its_owner_sends()
+	{
+		GameObject host = HostsPlayerOnAClient();
+		host.GetComponent<NetworkView>().RPC("Player_Online", RPCMode.All, "Zed");
+		Assert.Equal("Zed", host.GetComponent<enviar_nome_player>().Player_Name);
+		Assert.Equal("Zed", Engine.Log.Last());
 		Start.NoErrors();
 	}
 

@@ -40,9 +40,8 @@ public class enviar_nome_player : MonoBehaviour
 	[RPC]
 	public virtual void Player_Online (String nome_final)
 	{
-		// The received argument is replaced by this copy's own Player_Name, so the log shows the
-		// receiver's value.
-		nome_final = Player_Name;
+		// This copy keeps the name its owner sent, and logs it.
+		Player_Name = nome_final;
 		
 		Debug.Log(nome_final);
 	}
