@@ -463,7 +463,9 @@ public class Cenario2
 		lenta.transform.position = new Vector3(0, 0, 20);
 		Parede("muro", new Vector3(20, 0, 10), Vector3.one);
 		Parede("muro_2", new Vector3(20, 0, 20), Vector3.one);
-		Engine.Run(2f);
+		Engine.Run(0.1f);
+		Assert.InRange(bala.transform.position.x, 5f, 7f);
+		Engine.Run(1.9f);
 		Assert.Equal(Vector3.zero, parado.transform.position);
 		Assert.True((limitado.velocity - new Vector3(6, 0, 8)).magnitude < 0.01f);
 		Assert.Equal(19.5f, bala.transform.position.x, 3);

@@ -12,9 +12,9 @@ public void Update ()
 
 	oldPos = transform.position;
 
-	// Adds the whole velocity, so the ray covers one second of travel: at 40 units/s it is 40
-	// units long.
-	newPos = oldPos + GetComponent<Rigidbody>().velocity;
+	// The ray covers this frame's travel: at 40 units/s and 60 frames a second it is 2/3 of a
+	// unit long.
+	newPos = oldPos + GetComponent<Rigidbody>().velocity * Time.deltaTime;
 
 	Vector3 delta = newPos - oldPos;
 	float dist = delta.magnitude;
