@@ -114,7 +114,10 @@ public class Helpers
 		arma.nome = "mao";
 		var placa = new GameObject("placa").AddComponent<manter_rotacao>();
 		placa.rot_y = 45f;
+		var inclinado = new GameObject("inclinado").AddComponent<ficar_rotacionado>();
+		inclinado.transform.localEulerAngles = new Vector3(0, 20, 0);
 		Engine.Run(1f);
+		Cena.Perto(new Vector3(300, 20, 0), inclinado.transform.localEulerAngles, 0.01f);
 		Cena.Perto(alvo.transform.position, sombra.transform.position, 0f);
 		Assert.True(sombra.transform.rotation == alvo.transform.rotation);
 		Cena.Perto(Vector3.zero, seguidor.transform.position, 0f);

@@ -8,10 +8,10 @@ public class ficar_rotacionado : MonoBehaviour
 	
     public virtual void Update ()
     {
-		Quaternion rotacao = transform.localRotation;
-		// This writes the raw quaternion x component, not an angle in degrees.
+		Vector3 rotacao = transform.localEulerAngles;
+		// Holds the local x angle at 300 degrees, keeping the other two.
 		rotacao.x = 300;
-		transform.localRotation = rotacao;	
+		transform.localEulerAngles = rotacao;	
 	}
 	
     public virtual void Main ()
