@@ -41,9 +41,9 @@ public class shake_camera : MonoBehaviour
 		{
 			// SmoothDamp keeps its velocity in the fields between frames; resetting them would
 			// make the return jerk.
-			float posx = Mathf.SmoothDamp(transform.localPosition.x, posicao_inicial_camera.x, ref xVelocity, smoothTime);  
-			float posy = Mathf.SmoothDamp(transform.localPosition.y, posicao_inicial_camera.y, ref yVelocity, smoothTime);  
-			float posz = Mathf.SmoothDamp(transform.localPosition.z, posicao_inicial_camera.z, ref zVelocity, smoothTime);
+			float posx = Mathf.SmoothDamp(ObjToShake.transform.localPosition.x, posicao_inicial_camera.x, ref xVelocity, smoothTime);  
+			float posy = Mathf.SmoothDamp(ObjToShake.transform.localPosition.y, posicao_inicial_camera.y, ref yVelocity, smoothTime);  
+			float posz = Mathf.SmoothDamp(ObjToShake.transform.localPosition.z, posicao_inicial_camera.z, ref zVelocity, smoothTime);
 			
 			ObjToShake.transform.localPosition = new Vector3 (posx, posy, posz);
 		}

@@ -35,11 +35,11 @@ public class tremer_camera : MonoBehaviour
 		}
 		else
 		{
-			// Reads this transform but writes ObjToShake. The velocity fields carry SmoothDamp
+			// Eases ObjToShake back from where it stands. The velocity fields carry SmoothDamp
 			// state between frames.
-			var newPosX = Mathf.SmoothDamp(transform.localPosition.x, posicao_inicial_camera.x, ref xVelocity, smoothTime);
-			var newPosY = Mathf.SmoothDamp(transform.localPosition.y, posicao_inicial_camera.y, ref yVelocity, smoothTime);
-			var newPosZ = Mathf.SmoothDamp(transform.localPosition.z, posicao_inicial_camera.z, ref zVelocity, smoothTime);
+			var newPosX = Mathf.SmoothDamp(ObjToShake.transform.localPosition.x, posicao_inicial_camera.x, ref xVelocity, smoothTime);
+			var newPosY = Mathf.SmoothDamp(ObjToShake.transform.localPosition.y, posicao_inicial_camera.y, ref yVelocity, smoothTime);
+			var newPosZ = Mathf.SmoothDamp(ObjToShake.transform.localPosition.z, posicao_inicial_camera.z, ref zVelocity, smoothTime);
 			
 			ObjToShake.transform.localPosition = new Vector3(newPosX,newPosY,newPosZ);
 		}
