@@ -39,9 +39,9 @@ public class Player_Chat : MonoBehaviour
                 // RPCMode.All also runs PlayerEscrito locally, so the sender's own TextMesh
                 // updates in the same call that reaches every peer.
                 GetComponent<NetworkView>().RPC("PlayerEscrito", RPCMode.All, new object[] { transform.position, transform.rotation, Player_Escrevendo });
-                // Only the server is asked to play the confirmation sound, after a 0.6 second
+                // Every peer, the sender too, plays the confirmation sound after a 0.6 second
                 // delay.
-                GetComponent<NetworkView>().RPC("SomEnviouMensagem", RPCMode.Server, new object[] { transform.position, transform.rotation });
+                GetComponent<NetworkView>().RPC("SomEnviouMensagem", RPCMode.All, new object[] { transform.position, transform.rotation });
                 // The broadcast lets other scripts on this object react to a send, and
                 // DontRequireReceiver stops an error when nothing on the object handles it.
                 gameObject.SendMessage("umsegundo", SendMessageOptions.DontRequireReceiver);

@@ -40,8 +40,8 @@ public class Player_Chat1 : MonoBehaviour
                 // RPCMode.All also runs PlayerEscrito here, so the local text is set once more to
                 // the same value.
                 GetComponent<NetworkView>().RPC("PlayerEscrito", RPCMode.All, new object[] { transform.position, transform.rotation, Player_Escrevendo });
-                // The confirmation sound is requested only from the server, not from every peer.
-                GetComponent<NetworkView>().RPC("SomEnviouMensagem", RPCMode.Server, new object[] { transform.position, transform.rotation });
+                // The confirmation sound is played by every peer, the sender too.
+                GetComponent<NetworkView>().RPC("SomEnviouMensagem", RPCMode.All, new object[] { transform.position, transform.rotation });
                 gameObject.SendMessage("umsegundo", SendMessageOptions.DontRequireReceiver);
                 StartCoroutine_Auto(umsegundo());
             }
