@@ -897,6 +897,7 @@ public partial class monstro : MonoBehaviour
         bool flag = true;
         this.strafe_ativado = true;
         this.Zombie_Animar.GetComponent<Animation>().CrossFade("Zombie_01_RunCycle", 0.5f);
+        bool diminuir_antes = this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO;
         if (this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO == flag)
         {
             this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO = false;
@@ -905,8 +906,8 @@ public partial class monstro : MonoBehaviour
         this.StartCoroutine_Auto(((velocidade_animacoes_especificasstart) this.Zombie_Animar.GetComponent(typeof(velocidade_animacoes_especificasstart))).STRAFE_SPELL_MONSTER());
         yield return new WaitForSeconds(this.skill_strafe_duracao);
         this.strafe_ativado = false;
-        // Always sets the flag back to true, even if it was false before the strafe began.
-        this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO = true;
+        // Gives the flag back as it was before the strafe began.
+        this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO = diminuir_antes;
         ((NavMeshAgent) this.area_radius.gameObject.GetComponent(typeof(NavMeshAgent))).speed = (float) this.velocidade_inicial;
     }
 }
