@@ -55,11 +55,14 @@ public class MAPA : MonoBehaviour
         logo.active = false;
         pode_dar_som_ROUND_ONLINE = true;
         // The flags flip before the wait, so Update cannot start a second coroutine during the 3
-        // s. If the round goes online during the wait, the glows still turn on afterwards.
+        // s. If the round goes online during the wait, the glows stay off.
         pode_dar_som_ROUND_OFFLINE = false;
         yield return new WaitForSeconds(3);
+        if (ROUND_ONLINE == 0)
+        {
         store_glow.active = true;
         store_glow2.active = true;
+        }
     }
 
     public virtual void PODE_LIGAR_LUZES_CENARIO()
