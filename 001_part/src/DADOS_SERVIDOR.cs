@@ -205,9 +205,9 @@ public class DADOS_SERVIDOR : MonoBehaviour {
        
         if (cheats == true)
         {
-            // This writes the pref only. RANK_POINTS is read back from the pref a few lines below,
+            // Adds to the saved points. RANK_POINTS is read back from the pref a few lines below,
             // so the extra 10000 shows up in this session as well.
-            PlayerPrefs.SetInt("RANK_POINTS_PREF", RANK_POINTS + 10000);
+            PlayerPrefs.SetInt("RANK_POINTS_PREF", PlayerPrefs.GetInt("RANK_POINTS_PREF", 0) + 10000);
             Debug.Log("CHEATS ON");
         }
 
