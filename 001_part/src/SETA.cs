@@ -102,9 +102,9 @@ public class SETA : MonoBehaviour {
 		// reserve rounds remain.
 		if (((arma_01_bullets_atual <= 11) && (arma_01 == arq) && Input.GetButtonUp ("r") && (arma_01_bullets_EXTRAS > 0))) 
 		{
-			// When the reserve holds 12 or fewer, the whole reserve is added to the magazine, so
-			// the magazine can end above 12; for example 10 in the magazine and 5 in reserve gives
-			// 15 and 0.
+			// When the reserve holds 12 or fewer, the whole reserve is added to the magazine and
+			// what passes 12 goes back to the reserve; for example 10 in the magazine and 5 in
+			// reserve gives 12 and 3.
 			if ((arma_01_bullets_EXTRAS == 1)) 
 			{
 				arma_01_bullets_EXTRAS--;
@@ -176,6 +176,11 @@ public class SETA : MonoBehaviour {
 				arma_01_bullets_EXTRAS -= 12;
 				arma_01_bullets_atual += 12;
 				Instantiate (arma_01_reload_sound, transform.position, transform.rotation);
+			}
+			if ((arma_01_bullets_atual > 12)) 
+			{
+				arma_01_bullets_EXTRAS += arma_01_bullets_atual - 12;
+				arma_01_bullets_atual = 12;
 			}
 			// With more than 12 in reserve the magazine is topped up to exactly 12; for example 7
 			// in the magazine takes 5, leaving a reserve of 575 from 580.
