@@ -501,7 +501,7 @@ public class Towers
 	}
 
 	// A shot lands on the enemy it was fired at, though that one walks out of range before the hit and the
-	// tower turns to the one behind it: frost hits and slows it, poison hits it and ticks it twice.
+	// tower turns to the one behind it: frost hits it, poison hits it and ticks it twice.
 	[Theory]
 	[InlineData("frost_01", 88f)]
 	[InlineData("earth_01", 82f)]
