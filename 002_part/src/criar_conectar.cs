@@ -1291,10 +1291,6 @@ public class criar_conectar : MonoBehaviour
         desconectou_sevidor = false;
     }
 
-    public virtual void Main()
-    {
-    }
-
     /// <summary>
     /// Seconds an empty server list reads as "Finding servers..." before "No servers found.".
     /// </summary>
