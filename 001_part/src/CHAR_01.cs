@@ -74,8 +74,4 @@ public class CHAR_01 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -129,8 +129,4 @@ public class Cenario_01_Camera : MonoBehaviour
 		this.Arma_Estilingue_01.SetActiveRecursively(false);
 		this.icone_armas = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

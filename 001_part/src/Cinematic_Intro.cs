@@ -10,6 +10,4 @@ public class Cinematic_Intro: MonoBehaviour {
 		
 	}
 	
-	void  Main () {}
-	
 }

@@ -8,6 +8,4 @@ public class CrossHairAdmins : MonoBehaviour
 	public Component cross_1 ;
 	public Component cross_2 ;
 	
-	
-	void  Main () {}
 }

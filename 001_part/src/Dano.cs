@@ -21,8 +21,4 @@ public class Dano : MonoBehaviour
     {
         UnityEngine.Object.Destroy(gameObject);
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -24,8 +24,4 @@ public class Desativar_Em_Final : MonoBehaviour
     }
 
     public float segs;
-
-    public virtual void Main()
-    {
-    }
 }

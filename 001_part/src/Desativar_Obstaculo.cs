@@ -22,8 +22,4 @@ public class Desativar_Obstaculo : MonoBehaviour
     }
 
     public GameObject obstaculos;
-
-    public virtual void Main()
-    {
-    }
 }

@@ -14,8 +14,4 @@ public class Destruir : MonoBehaviour
     }
 
     public float tempo;
-
-    public virtual void Main()
-    {
-    }
 }

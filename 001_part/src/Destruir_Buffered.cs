@@ -21,8 +21,4 @@ public class Destruir_Buffered : MonoBehaviour
     {
         UnityEngine.Object.Destroy(gameObject);
     }
-
-    public virtual void Main()
-    {
-    }
 }

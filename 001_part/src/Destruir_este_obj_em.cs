@@ -20,8 +20,4 @@ public class Destruir_este_obj_em : MonoBehaviour
     }
 
     public float segs;
-
-    public virtual void Main()
-    {
-    }
 }

@@ -38,8 +38,4 @@ public class ENCOSTAR_CENARIO_3 : MonoBehaviour
     public GameObject reverb;
     public AudioClip audio_ativar;
     public GameObject musica_1;
-
-    public virtual void Main()
-    {
-    }
 }

@@ -60,8 +60,4 @@ public class EVENTOS : MonoBehaviour
     public virtual void OnGUI()
     {
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -15,8 +15,4 @@ public class EVENTO_PEGOU_DENTES : MonoBehaviour
     }
 
     public GameObject lanterna;
-
-    public virtual void Main()
-    {
-    }
 }

@@ -23,8 +23,4 @@ public class Emitir_Particula : MonoBehaviour
     }
 
     public GameObject menu_coisas;
-
-    public virtual void Main()
-    {
-    }
 }

@@ -26,8 +26,4 @@ public class EnemyHealth : MonoBehaviour
     }
 
     public int Health;
-
-    public virtual void Main()
-    {
-    }
 }

@@ -24,8 +24,4 @@ public class Esc : MonoBehaviour
 
     public bool esc;
     public GameObject fade;
-
-    public virtual void Main()
-    {
-    }
 }

@@ -32,8 +32,4 @@ public class Esc_cinematic : MonoBehaviour
 
     public bool esc;
     public GameObject fade;
-
-    public virtual void Main()
-    {
-    }
 }

@@ -53,7 +53,4 @@ public class Fade_IN_WHITE : MonoBehaviour
         alpha = 0;
         fadeIn();
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -19,8 +19,4 @@ public class Faixas : MonoBehaviour
     {
         Screen.lockCursor = true;
     }
-
-    public virtual void Main()
-    {
-    }
 }

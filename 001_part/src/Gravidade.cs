@@ -14,7 +14,4 @@ public class Gravidade : MonoBehaviour
         // Applies gravidade along world Y on every physics step; negative values pull down.
         GetComponent<Rigidbody>().AddForce(0, gravidade, 0);
     }
-    public virtual void Main()
-    {
-    }
 }

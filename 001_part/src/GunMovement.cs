@@ -30,7 +30,4 @@ public class GunMovement : MonoBehaviour
         curRot = Quaternion.Slerp(curRot, targetRot, speed * Time.deltaTime);
         transform.rotation = curRot;
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -12,7 +12,4 @@ public class Habilitar_noAr : MonoBehaviour
     {
         habilitar.SetActiveRecursively(true);
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -23,7 +23,4 @@ public class HeatWave_Segs : MonoBehaviour
             UltimaAnimacao = ((float)(Time.time));
         }
     }
-    public virtual void Main()
-    {
-    }
 }

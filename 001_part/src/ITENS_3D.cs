@@ -73,7 +73,4 @@ public class ITENS_3D : MonoBehaviour
     {
         chave_3d.SetActiveRecursively(true);
     }
-    public virtual void Main()
-    {
-    }
 }

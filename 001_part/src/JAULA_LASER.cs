@@ -44,7 +44,4 @@ public class JAULA_LASER : MonoBehaviour
             transform.position = ccc;
         }
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -17,7 +17,4 @@ public class LIMITAR_RESOLUCAO : MonoBehaviour
         //tenteação de fazer jogo mais leve
         Screen.SetResolution(1280 * 1, 800 * 1, true);
     }
-    public virtual void Main()
-    {
-    }
 }

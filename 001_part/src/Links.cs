@@ -92,7 +92,4 @@ public class Links : MonoBehaviour
                 Foto = foto10;
         }
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -16,7 +16,4 @@ public class Load_Level_Em : MonoBehaviour
         yield return new WaitForSeconds(tempo);
         Application.LoadLevel(((int)(level)));
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -29,7 +29,4 @@ public class Load_Level_MaisLoad : MonoBehaviour
         if(loading == bbb)
             GUI.Label(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 25 + 200, 200, 50), "Loading...");
     }
-    public virtual void Main()
-    {
-    }
 }

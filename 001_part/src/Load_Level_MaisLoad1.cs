@@ -47,7 +47,4 @@ public class Load_Level_MaisLoad1 : MonoBehaviour
         yield return new WaitForSeconds(1);
         Application.LoadLevel(((int)(level)));
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -69,7 +69,4 @@ public class MAPA : MonoBehaviour
     {
         var_PODE_LIGAR_LUZES_CENARIO = true;
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -146,7 +146,4 @@ public class MAPAS_E_SPAWN : MonoBehaviour
             }
         }
     }
-    public virtual void Main()
-    {
-    }
 }

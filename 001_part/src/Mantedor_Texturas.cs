@@ -22,7 +22,4 @@ public class Mantedor_Texturas : MonoBehaviour
     public virtual void Start()
     {
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -20,7 +20,4 @@ public class MasterServer : MonoBehaviour
     public virtual void Update()
     {
     }
-    public virtual void Main()
-    {
-    }
 }

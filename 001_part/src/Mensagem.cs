@@ -21,7 +21,4 @@ public class Mensagem : MonoBehaviour
         GUI.skin = skinPlacar;
         GUI.Box(new Rect(Screen.width / 2 - 100, 302, 200, 50), mensagem);
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -8,6 +8,4 @@ public class Mostrar_Cursor : MonoBehaviour {
 		Screen.lockCursor = false;
 		
 	}
-	public void Main () {
-	}
 }

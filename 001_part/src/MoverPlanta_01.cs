@@ -11,7 +11,4 @@ public class MoverPlanta_01 : MonoBehaviour {
 			GetComponent<AudioSource>().PlayOneShot( SomPlanta_01, 0.8f );
 		}	
 	}
-	
-	public void Main () {	
-	}
 }

@@ -28,6 +28,4 @@ targetYRotation = Mathf.SmoothDamp(targetYRotation, ((MouseLookScript)cameraObje
  
 transform.rotation = Quaternion.Euler(targetXRotation, targetYRotation, 0);
 }
-public void Main () {
-}
 }

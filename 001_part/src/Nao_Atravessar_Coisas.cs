@@ -34,6 +34,4 @@ public void Update ()
 		}
 	}
 }
-public void Main () {
-}
 }

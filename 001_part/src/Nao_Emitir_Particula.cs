@@ -11,6 +11,4 @@ public void Update () {
 		
 	
 }
-public void Main () {
-}
 }

@@ -116,6 +116,4 @@ public IEnumerator RPC_TIRO_03() {
   	muzzle_instanciada.transform.parent = muzzle_point.transform;
   	Instantiate( som_tiro_03, muzzle_point.transform.position, muzzle_point.transform.rotation );
 }
-public void Main () {
-}
 }

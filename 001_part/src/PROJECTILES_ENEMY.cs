@@ -31,6 +31,4 @@ public void OnTriggerStay ( Collider trigger ){
 	  	} 
 	}
 }
-public void Main () {
-}
 }

@@ -112,6 +112,4 @@ public void noAr(){
 	Arma_Estilingue_01.SetActiveRecursively(false);
 	icone_armas = true;
 }
-public void Main () {
-}
 }

@@ -53,6 +53,4 @@ public void Tirar_Logo(){
 public void MostrarLogoMenu(){
 	logo = true;
 }
-public void Main () {
-}
 }

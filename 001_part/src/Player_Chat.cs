@@ -76,8 +76,4 @@ public class Player_Chat : MonoBehaviour
         yield return new WaitForSeconds(0.6f);
         GetComponent<AudioSource>().PlayOneShot(botao_02);
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -43,8 +43,4 @@ public class Player_CustomCursor : MonoBehaviour
         cursorImageFalse = false;
         Screen.lockCursor = true;
     }
-
-    public virtual void Main()
-    {
-    }
 }

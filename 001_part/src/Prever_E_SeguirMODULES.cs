@@ -43,8 +43,4 @@ public class Prever_E_SeguirMODULES : MonoBehaviour
             transform.rotation = Quaternion.Slerp(transform.rotation, target.transform.rotation, Time.deltaTime * 3);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

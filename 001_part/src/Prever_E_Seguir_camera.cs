@@ -50,8 +50,4 @@ public class Prever_E_Seguir_camera : MonoBehaviour
             transform.position = posicao;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -32,8 +32,4 @@ public class Prever_E_Seguir_escala : MonoBehaviour
             transform.localScale = new Vector3(x, y, z);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

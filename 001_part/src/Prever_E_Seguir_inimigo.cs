@@ -32,8 +32,4 @@ public class Prever_E_Seguir_inimigo : MonoBehaviour
             transform.rotation = Quaternion.Slerp(transform.rotation, target.transform.rotation, Time.deltaTime * 3);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

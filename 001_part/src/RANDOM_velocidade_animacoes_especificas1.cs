@@ -45,8 +45,4 @@ public class RANDOM_velocidade_animacoes_especificas1 : MonoBehaviour
             GetComponent<Animation>()[anim_3].speed = UnityEngine.Random.Range(velocidade_5, velocidade_6);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -20,8 +20,4 @@ public class RENOMEAR_SE_NETMINHA : MonoBehaviour
             gameObject.name = nome;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -494,8 +494,4 @@ public class SETA : MonoBehaviour {
 		}
 		yield break;
 	}
-
-	public virtual void Main (  ) 
-	{
-	}
 }

@@ -211,8 +211,4 @@ public class SKILLS : MonoBehaviour
             }
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

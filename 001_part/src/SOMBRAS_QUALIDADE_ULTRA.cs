@@ -12,8 +12,4 @@ public class SOMBRAS_QUALIDADE_ULTRA : MonoBehaviour
     public virtual void Update()
     {
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -55,8 +55,4 @@ public class STRIPER : MonoBehaviour
             }
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

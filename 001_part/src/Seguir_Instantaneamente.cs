@@ -24,8 +24,4 @@ public class Seguir_Instantaneamente : MonoBehaviour
             transform.rotation = target.rotation;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

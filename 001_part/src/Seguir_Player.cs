@@ -23,8 +23,4 @@ public class Seguir_Player : MonoBehaviour
             GetComponent<Rigidbody>().freezeRotation = true;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -9,7 +9,4 @@ public class Solravik_Games_Script : MonoBehaviour {
 	public void OnGUI (){
 		GUI.DrawTexture( new Rect( Screen.width/2-textura.width/2, Screen.height/2 - textura.height/2 - 10, textura.width, textura.height ), textura );
 	}
-	
-	public void Main () {	
-	}
 }

@@ -22,8 +22,4 @@ public class Travar_Axis : MonoBehaviour
 		rotation.x = single;
 		this.transform.rotation = rotation;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

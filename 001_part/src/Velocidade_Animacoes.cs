@@ -18,8 +18,4 @@ public class Velocidade_Animacoes : MonoBehaviour
 		// name.
 		this.GetComponent<Animation>()["zombie_01_parado_final"].speed = this.velocidade_animacao;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -21,8 +21,4 @@ public class Velocidade_Animacoes1_FINAL : MonoBehaviour
 		// must name a clip on this object's Animation.
 		this.GetComponent<Animation>()[this.anim].speed = this.velocidade_animacao;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -21,8 +21,4 @@ public class Velocidade_Animacoes_START : MonoBehaviour
 		// clip.
 		this.GetComponent<Animation>()[this.anim].speed = this.velocidade_animacao;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

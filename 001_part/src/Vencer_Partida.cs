@@ -167,8 +167,4 @@ public class Vencer_Partida : MonoBehaviour
 	{
 		this.mostrar_placar = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

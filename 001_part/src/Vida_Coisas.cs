@@ -67,10 +67,6 @@ public class Vida_Coisas : MonoBehaviour
 		this.vidaPlayer -= 300;
 	}
 
-	public virtual void Main()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Spawns the replacement 3 units above, then removes this object; Destroy takes effect at

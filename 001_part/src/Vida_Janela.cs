@@ -67,10 +67,6 @@ public class Vida_Janela : MonoBehaviour
 		this.vidaPlayer -= 300;
 	}
 
-	public virtual void Main()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if ((float)this.vidaPlayer <= 0)

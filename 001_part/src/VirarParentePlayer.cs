@@ -10,10 +10,6 @@ public class VirarParentePlayer : MonoBehaviour
 	{
 	}
 
-	public virtual void Main()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Looks up the player by name every frame; the object is re-parented each frame and fails

@@ -13,8 +13,4 @@ public class abaixar_volume : MonoBehaviour
 		// Plays the default clip of the Animation component.
 		this.GetComponent<Animation>().Play();
 	}
-
-	public virtual void Main()
-	{
-	}
 }

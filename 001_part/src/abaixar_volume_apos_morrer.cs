@@ -14,8 +14,4 @@ public class abaixar_volume_apos_morrer : MonoBehaviour
 		this.GetComponent<Animation>().Play("abaixar_volume_musica_1");
 		Debug.Log("abaixar vol ");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

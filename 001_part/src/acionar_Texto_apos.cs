@@ -22,8 +22,4 @@ public class acionar_Texto_apos : MonoBehaviour
 		yield return new WaitForSeconds(this.segs_1);
 		this.texto_1.SetActiveRecursively(true);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -14,10 +14,6 @@ public class add_force_start_up : MonoBehaviour
 	{
 	}
 
-	public virtual void Main()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.rb = this.GetComponent<Rigidbody>();

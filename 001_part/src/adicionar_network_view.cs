@@ -8,10 +8,6 @@ public class adicionar_network_view : MonoBehaviour
 	{
 	}
 
-	public virtual void Main()
-	{
-	}
-
 	public virtual void Start()
 	{
 		bool isServer = Network.isServer;

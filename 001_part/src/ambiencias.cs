@@ -16,10 +16,6 @@ public class ambiencias : MonoBehaviour
 		this.ambiencia_vento_arvores_01.active = true;
 	}
 
-	public virtual void Main()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Starts silent until abaixar_volume_agora is received.

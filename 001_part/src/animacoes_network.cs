@@ -7,8 +7,4 @@ public class animacoes_network : MonoBehaviour
 	public animacoes_network()
 	{
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -57,10 +57,6 @@ public class area : MonoBehaviour
 		}
 	}
 
-	public virtual void Main()
-	{
-	}
-
 	public virtual void OnTriggerExit(Collider PLAYER_COLLIDER)
 	{
 		if (Network.isServer)

@@ -102,10 +102,6 @@ public class area_dmg_aoe : MonoBehaviour
 		}
 	}
 
-	public virtual void Main()
-	{
-	}
-
 	public virtual void OnTriggerExit(Collider enemy_collider)
 	{
 		// Frees a slot when its enemy leaves, letting OnTriggerStay fill it again.

@@ -175,8 +175,4 @@ public class camera_follow_player : MonoBehaviour {
 		GoZoomLevel1();
 		yield break;
 	}
-
-	public virtual void Main (  ) 
-	{
-	}
 }

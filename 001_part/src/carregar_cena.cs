@@ -18,9 +18,4 @@ public class carregar_cena : MonoBehaviour
             Application.LoadLevel(2);
         }
     }
-
-	
-    public virtual void Main ()
-    {
-    }
 }

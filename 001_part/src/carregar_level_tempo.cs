@@ -33,8 +33,4 @@ public class carregar_level_tempo : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

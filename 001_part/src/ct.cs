@@ -37,8 +37,4 @@ public class ct : MonoBehaviour
 
     public float segs;
     public bool pode;
-
-    public virtual void Main()
-    {
-    }
 }

@@ -229,8 +229,4 @@ public class enemy_script : MonoBehaviour
 			maxHp = maxHp_serializado;
 		}
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -20,8 +20,4 @@ public class enviar_mensagem : MonoBehaviour
     public virtual void Update ()
     {
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -24,8 +24,4 @@ public class enviar_mensagemCUSTOM : MonoBehaviour
             objects[i].SendMessage(msg, SendMessageOptions.DontRequireReceiver);
         }
     }
-	
-    public virtual void Main ()
-    {
-    }
 }

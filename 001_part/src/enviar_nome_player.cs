@@ -45,8 +45,4 @@ public class enviar_nome_player : MonoBehaviour
 		
 		Debug.Log(nome_final);
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

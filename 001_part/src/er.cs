@@ -40,7 +40,4 @@ public class er : MonoBehaviour
         yield return new WaitForSeconds(4);
         GetComponent<Animation>().Play("FIELD_OF_VIEW_END_GAME_ANIM");
     }
-    public virtual void Main()
-    {
-    }
 }

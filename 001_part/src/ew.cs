@@ -9,8 +9,4 @@ public void Start ()
 	// Starts the assigned movie once at start, and nothing here stops it.
 	movie.Play() ;
 }
-
-public void Main () {
-	
-}
 }

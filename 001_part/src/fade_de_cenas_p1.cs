@@ -56,8 +56,4 @@ public class fade_de_cenas_p1 : MonoBehaviour
 		Instantiate(fade_parte_2);
         Destroy(gameObject);
     }
-
-    public virtual void Main ()
-    {
-    }
 }

@@ -48,8 +48,4 @@ public class fade_de_cenas_p2 : MonoBehaviour
 		
 		fadeIn();
     }
-
-    public virtual void Main ()
-    {
-    }
 }

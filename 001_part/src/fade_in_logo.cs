@@ -58,8 +58,4 @@ public class fade_in_logo : MonoBehaviour
 		
 		fadeIn();
     }
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -39,8 +39,4 @@ public class ficar_noite_cam : MonoBehaviour
 			gameObject.GetComponent<Camera>().backgroundColor = Color.Lerp(color1, color2, t);
 		}
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

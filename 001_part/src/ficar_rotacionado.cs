@@ -13,8 +13,4 @@ public class ficar_rotacionado : MonoBehaviour
 		rotacao.x = 300;
 		transform.localEulerAngles = rotacao;	
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -15,8 +15,4 @@ public class flecha_minimap : MonoBehaviour
     public virtual void Update ()
     {
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -14,8 +14,4 @@ public class flecha_player_tamanho : MonoBehaviour
 			transform.localScale = new Vector3(5,5,5);
 		}	
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -11,9 +11,4 @@ public class hp_bar_enemy : MonoBehaviour
 
 
 	}
-
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -15,8 +15,4 @@ public class instanciar_obj : MonoBehaviour
 	{
 		UnityEngine.Object.Instantiate(obj,transform.position,transform.rotation);
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

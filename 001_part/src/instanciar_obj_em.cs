@@ -22,8 +22,4 @@ public class instanciar_obj_em : MonoBehaviour
     public virtual void Update ()
     {
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -25,8 +25,4 @@ public class instanciar_objeto_atacar : MonoBehaviour
 		
 		
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

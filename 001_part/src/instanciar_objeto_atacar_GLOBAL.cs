@@ -28,8 +28,4 @@ public class instanciar_objeto_atacar_GLOBAL : MonoBehaviour
 		}
 
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -20,8 +20,4 @@ public class instanciar_sangue_anim : MonoBehaviour
 		
 		Instantiate(sangue, transform.position, transform.rotation);
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -16,8 +16,4 @@ public class intanciar_objeto_random : MonoBehaviour
 		
 		Instantiate(passos_default[random], transform.position, transform.rotation);
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -16,10 +16,4 @@ public class intanciar_objeto_randomStartQUATERNION : MonoBehaviour
 		
 		Instantiate(passos_default[random], transform.position, transform.rotation);
 	}
-
-
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -15,8 +15,4 @@ public class intanciar_objeto_random_SONS : MonoBehaviour
 		
 		Instantiate(passos_default[random], transform.position, transform.rotation);
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

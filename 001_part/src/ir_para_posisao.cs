@@ -27,8 +27,4 @@ public class ir_para_posisao : MonoBehaviour
 		
 		transform.localPosition = PxP;
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -14,8 +14,4 @@ public class ir_reto : MonoBehaviour
 		// The force is applied once per frame, so the total push grows with frame count.
 		GetComponent<Rigidbody>().AddForce(forca_x,forca_y,forca_z);
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

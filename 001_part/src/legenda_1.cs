@@ -55,8 +55,4 @@ public class legenda_1 : MonoBehaviour
         
         legenda_ativa = true;
     }    
-    
-    public virtual void Main ()
-    {
-    }
 }

@@ -44,8 +44,4 @@ public class legenda_2 : MonoBehaviour
     yield return new WaitForSeconds (ativar_legenda_em);
     legenda_ativa = true;   	
     }
-    
-    public void Main ()
-    {
-    }
 }

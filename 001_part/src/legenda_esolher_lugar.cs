@@ -43,8 +43,4 @@ public class legenda_esolher_lugar : MonoBehaviour
     yield return new WaitForSeconds (ativar_legenda_em);
     legenda_ativa = true;   	
     }
-    
-    public void Main ()
-    {
-    }
 }

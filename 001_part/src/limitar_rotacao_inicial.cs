@@ -25,8 +25,4 @@ public class limitar_rotacao_inicial : MonoBehaviour
     rotation.z  = rot_z_temp;
     this.transform.localRotation  = rotation;
 	}
-    
-    public void Main ()
-    {
-    }
 }

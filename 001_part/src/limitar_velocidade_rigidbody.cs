@@ -24,8 +24,4 @@ public class limitar_velocidade_rigidbody : MonoBehaviour
             GetComponent<Rigidbody>().velocity = velocity;
         }
 	}
-    
-    public void Main ()
-    {
-    }
 }

@@ -11,8 +11,4 @@ public class limites_layer : MonoBehaviour
 	{
 	this.gameObject.layer = layer_itens;
 	}
-    
-    public void Main ()
-    {
-    }
 }

@@ -13,8 +13,4 @@ public class loadinOBJ : MonoBehaviour
 	GUI.DrawTexture (new Rect(Screen.width /2 - 250 + 4 , Screen.height /2 + 1 , 512 ,100),text_loading);
 
 	}
-    
-    public void Main ()
-    {
-    }
 }

@@ -12,8 +12,4 @@ public class lock_cursor_start : MonoBehaviour
 	Screen.lockCursor = trava;
 	
 	}
-    
-    public void Main ()
-    {
-    }
 }

@@ -16,8 +16,4 @@ public class logo_script : MonoBehaviour
 		
 	
 	}
-    
-    public void Main ()
-    {
-    }
 }

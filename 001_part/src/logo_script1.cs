@@ -16,8 +16,4 @@ public class logo_script1 : MonoBehaviour
 		
 	
 	}
-    
-    public void Main ()
-    {
-    }
 }

@@ -12,8 +12,4 @@ public class loop_animacao : MonoBehaviour
     this.GetComponent<Animation>().wrapMode = WrapMode.Loop;
 
 	}
-    
-    public void Main ()
-    {
-    }
 }

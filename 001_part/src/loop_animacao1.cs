@@ -12,8 +12,4 @@ public class loop_animacao1 : MonoBehaviour
     this.GetComponent<Animation>().wrapMode = WrapMode.Loop;
 	
 	}
-    
-    public void Main ()
-    {
-    }
 }

@@ -26,8 +26,4 @@ public class loop_animacao2 : MonoBehaviour
 	this.GetComponent<Animation>().wrapMode = WrapMode.Loop;
 
     }
-    
-    public void Main ()
-    {
-    }
 }

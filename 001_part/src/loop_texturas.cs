@@ -19,8 +19,4 @@ public class loop_texturas : MonoBehaviour
     textureCounter = (textureCounter + 1) % textures.Length;    
     GetComponent<Renderer>().material.mainTexture = textures[textureCounter];
     }
-    
-    public void Main ()
-    {
-    }
 }

@@ -7,8 +7,4 @@ public class lr : MonoBehaviour
 	{
 	((GUITexture) GetComponent(typeof(GUITexture))).pixelInset = new Rect(50,  (Screen.height-150), 800, 450);
 	}
-    
-    public void Main ()
-    {
-    }
 }

@@ -11,8 +11,4 @@ public class mandar_tocar_animacao : MonoBehaviour
 	{
 	((monstro) mandar_esse_obj_tocar.GetComponent(typeof(monstro))).tocar_som_ataque_random();
 	}
-    
-    public void Main ()
-    {
-    }
 }

@@ -28,8 +28,4 @@ public class manter_rotacao : MonoBehaviour
     this.transform.localEulerAngles  = rotation;
 
 	}
-    
-    public void Main ()
-    {
-    }
 }

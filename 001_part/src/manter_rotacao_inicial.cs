@@ -13,8 +13,4 @@ public class manter_rotacao_inicial : MonoBehaviour
 	public void Update ()
 	{
 	}
-    
-    public void Main ()
-    {
-    }
 }

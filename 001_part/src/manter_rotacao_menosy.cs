@@ -20,8 +20,4 @@ public class manter_rotacao_menosy : MonoBehaviour
     rotation.z  = rot_z_temp;
     this.transform.rotation  = rotation;
 	}
-    
-    public void Main ()
-    {
-    }
 }

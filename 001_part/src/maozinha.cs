@@ -37,8 +37,4 @@ public class maozinha : MonoBehaviour
 	}
 	}
 	}
-    
-    public void Main ()
-    {
-    }
 }

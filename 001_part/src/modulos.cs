@@ -48,8 +48,4 @@ public class modulos : MonoBehaviour
 	
 		
 	}
-    
-    public void Main ()
-    {
-    }
 }

@@ -9,8 +9,4 @@ public class morrer_destruir : MonoBehaviour
         GameObject.Destroy(this.gameObject);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -9,8 +9,4 @@ public class mostrar_qualidade_ativa : MonoBehaviour
         GUI.Box(new Rect(10, 10, 100, 50), string.Empty + QualitySettings.currentLevel);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

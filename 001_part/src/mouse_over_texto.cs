@@ -12,8 +12,4 @@ public class mouse_over_texto : MonoBehaviour
         Application.OpenURL("http://www.solravikgames.example");
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

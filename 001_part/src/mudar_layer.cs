@@ -15,8 +15,4 @@ public class mudar_layer : MonoBehaviour
         this.gameObject.layer = layer_desejada;
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -26,8 +26,4 @@ public class musica_menu : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

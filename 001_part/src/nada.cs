@@ -13,8 +13,4 @@ public class nada : MonoBehaviour
     {
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

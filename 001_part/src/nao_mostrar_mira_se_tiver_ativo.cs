@@ -24,8 +24,4 @@ public class nao_mostrar_mira_se_tiver_ativo : MonoBehaviour
         nao_mostrar_mira_variavel = false;
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

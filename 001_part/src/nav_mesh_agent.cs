@@ -32,8 +32,4 @@ public class nav_mesh_agent : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -33,8 +33,4 @@ public class nave : MonoBehaviour
         caixa.AddTorque(Input.GetAxis("rotacao") * transform.forward * -80);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -17,8 +17,4 @@ public class nome_random : MonoBehaviour
     {
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -17,8 +17,4 @@ public class once_animacao : MonoBehaviour
         GetComponent<Animation>().wrapMode = WrapMode.Once;
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -8,8 +8,4 @@ public class parar_rigid : MonoBehaviour
         GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 0);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

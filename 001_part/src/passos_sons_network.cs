@@ -12,8 +12,4 @@ public class passos_sons_network : MonoBehaviour
         GameObject.Instantiate(passos_default[numero_aleatorio], this.transform.position, this.transform.rotation);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

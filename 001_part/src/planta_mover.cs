@@ -35,8 +35,4 @@ public class planta_mover : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -12,9 +12,5 @@ public class play_video_intro : MonoBehaviour
         movTexture.Play();
     }
 
-    public virtual void Main()
-    {
-    }
-
 
 }

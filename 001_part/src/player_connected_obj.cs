@@ -11,8 +11,4 @@ public class player_connected_obj : MonoBehaviour
         GUI.Box(new Rect(10, (Screen.height / 2) - 50, 400, 100), "a player has joined the game.");
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -11,8 +11,4 @@ public class player_dc_obj : MonoBehaviour
         GUI.Box(new Rect(10, ((Screen.height / 2) - 50) + 10 + 100, 400, 100), "a player has left the game\n(difficulty has decreased)");
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

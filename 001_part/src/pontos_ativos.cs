@@ -80,8 +80,4 @@ public class pontos_ativos : MonoBehaviour
         ponto_6.SetActiveRecursively(false);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

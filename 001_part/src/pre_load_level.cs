@@ -44,8 +44,4 @@ public class pre_load_level : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

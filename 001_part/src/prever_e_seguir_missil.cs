@@ -38,8 +38,4 @@ public class prever_e_seguir_missil : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

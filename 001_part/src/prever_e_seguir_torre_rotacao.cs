@@ -29,8 +29,4 @@ public class prever_e_seguir_torre_rotacao : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -38,8 +38,4 @@ public class prever_posicao : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

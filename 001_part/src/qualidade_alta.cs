@@ -9,8 +9,4 @@ public class qualidade_alta : MonoBehaviour
         QualitySettings.currentLevel = QualityLevel.Good;
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

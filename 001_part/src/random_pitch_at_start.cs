@@ -10,8 +10,4 @@ public class random_pitch_at_start : MonoBehaviour
         ((AudioSource)this.GetComponent(typeof(AudioSource))).pitch = UnityEngine.Random.Range(1.9f, 2.2f);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -19,8 +19,4 @@ public class random_pitch_at_start_CUSTOM : MonoBehaviour
         ((AudioSource)this.GetComponent(typeof(AudioSource))).pitch = UnityEngine.Random.Range(valor_1, valor_2);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

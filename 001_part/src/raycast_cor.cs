@@ -41,8 +41,4 @@ public class raycast_cor : MonoBehaviour
 
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

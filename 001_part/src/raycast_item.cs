@@ -55,8 +55,4 @@ public class raycast_item : MonoBehaviour
         GetComponent<AudioSource>().PlayOneShot(som_gaveta_03);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

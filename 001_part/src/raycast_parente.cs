@@ -40,8 +40,4 @@ public class raycast_parente : MonoBehaviour
 
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -19,8 +19,4 @@ public class reiniciar_cursor_mouse : MonoBehaviour
         Cursor.SetCursor(cursorTexture, hotSpot, cursorMode);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

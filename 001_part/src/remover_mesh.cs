@@ -9,8 +9,4 @@ public class remover_mesh : MonoBehaviour
         GameObject.Destroy(((MeshRenderer)this.gameObject.GetComponent(typeof(MeshRenderer))));
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

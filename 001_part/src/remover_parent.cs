@@ -8,8 +8,4 @@ public class remover_parent : MonoBehaviour
         this.transform.parent = null;
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

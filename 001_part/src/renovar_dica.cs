@@ -8,8 +8,4 @@ public class renovar_dica : MonoBehaviour
         GetComponent<Animation>().Play();
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

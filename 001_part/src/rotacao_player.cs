@@ -17,8 +17,4 @@ public class rotacao_player : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

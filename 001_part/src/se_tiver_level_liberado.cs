@@ -15,8 +15,4 @@ public class SE_TIVER_LEVEL_LIBERADO : MonoBehaviour
     public virtual void Update()
     {
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -79,11 +79,4 @@ public class tocar_audio_animacao : MonoBehaviour
 	{
 		GetComponent<AudioSource>().PlayOneShot(audio_10);
 	}
-
-	/// <summary>
-	/// Empty entry point; Unity never calls Main.
-	/// </summary>
-	public virtual void Main()
-	{
-	}
 }

@@ -28,8 +28,4 @@ public class tocar_audio_apos_awake : MonoBehaviour
 		yield return new WaitForSeconds(segs_awake);
 		GetComponent<AudioSource>().Play();
 	}
-
-	public virtual void Main()
-	{
-	}
 }

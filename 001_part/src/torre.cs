@@ -583,8 +583,4 @@ public class torre : MonoBehaviour
 			skill_level = skill_level2;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

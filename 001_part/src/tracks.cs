@@ -51,8 +51,4 @@ public class tracks : MonoBehaviour
 		tocar_musica_random();
 		pode_tocar_nova_musica = false;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

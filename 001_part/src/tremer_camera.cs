@@ -69,8 +69,4 @@ public class tremer_camera : MonoBehaviour
 		GetComponent<Animation>().Play("hit_efeito");
 		Debug.Log("EFEITO CAM");
 	}
-	
-    public virtual void Main ()
-    {
-    }
 }

@@ -49,8 +49,4 @@ public class trigger_oclusao_objeto : MonoBehaviour
 		yield return new WaitForSeconds(segundos_para_inciar_oclusao);
 		PODE_OCLUDIR = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

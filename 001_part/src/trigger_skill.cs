@@ -22,8 +22,4 @@ public class trigger_skill : MonoBehaviour
 	public virtual void Update()
 	{
 	}
-
-	public virtual void Main()
-	{
-	}
 }

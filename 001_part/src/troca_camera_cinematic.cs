@@ -51,8 +51,4 @@ public class troca_camera_cinematic : MonoBehaviour
 		proxima_cam.SetActiveRecursively(true);
 		gameObject.SetActiveRecursively(false);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -62,8 +62,4 @@ public class velocidade_animacoes_especificas : MonoBehaviour
 			GetComponent<Animation>()[anim_5].speed = velocidade_5;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -919,7 +919,4 @@ public class zombie_spawn : MonoBehaviour
 			Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 		}
 	}
-	public virtual void Main()
-	{
-	}
 }
