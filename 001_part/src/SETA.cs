@@ -447,7 +447,6 @@ public class SETA : MonoBehaviour {
 		FrequenciaAtacar = FrequenciaAtacar_diminuida;
 		yield return new WaitForSeconds (3f);
 		FrequenciaAtacar = FrequenciaAtacar_inicial;
-		yield break;
 	}
 
 	/// <summary>
@@ -464,17 +463,12 @@ public class SETA : MonoBehaviour {
 	/// </summary>
 	public virtual IEnumerator stun_player (  ) 
 	{
-		bool wtf = true;
-		if ((stuned == wtf)) 
-		{
-		}
 		if ((!stuned)) 
 		{
 			stuned = true;
 			yield return new WaitForSeconds (4f);
 			stuned = false;
 		}
-		yield break;
 	}
 
 	/// <summary>
@@ -482,16 +476,11 @@ public class SETA : MonoBehaviour {
 	/// </summary>
 	public virtual IEnumerator poison_player (  ) 
 	{
-		bool wtf = true;
-		if ((poisoned == wtf)) 
-		{
-		}
 		if ((!poisoned)) 
 		{
 			poisoned = true;
 			yield return new WaitForSeconds (1f);
 			poisoned = false;
 		}
-		yield break;
 	}
 }
