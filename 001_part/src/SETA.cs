@@ -92,7 +92,6 @@ public class SETA : MonoBehaviour {
 
 	public virtual void Update (  ) 
 	{
-		bool arq = true;
 		// The static weapon flags are copied from the inspector fields every frame, so setting the
 		// statics from elsewhere lasts only until the next Update.
 		arma_01 = arma_01_SETAR;
@@ -100,7 +99,7 @@ public class SETA : MonoBehaviour {
 		arma_03 = arma_03_SETAR;
 		// Weapon 1 reloads on releasing "r" when the magazine is below its 12-round capacity and
 		// reserve rounds remain.
-		if (((arma_01_bullets_atual <= 11) && (arma_01 == arq) && Input.GetButtonUp ("r") && (arma_01_bullets_EXTRAS > 0))) 
+		if ((arma_01_bullets_atual <= 11) && arma_01 && Input.GetButtonUp ("r") && (arma_01_bullets_EXTRAS > 0)) 
 		{
 			// When the reserve holds 12 or fewer, the whole reserve is added to the magazine and
 			// what passes 12 goes back to the reserve; for example 10 in the magazine and 5 in
@@ -262,17 +261,17 @@ public class SETA : MonoBehaviour {
 		}
 		// Weapon 2 never reloads; its magazine reaching 0 sets quebrou_axe on MOVER, and any count
 		// of 1 or more clears it.
-		if (((arma_02_bullets_atual == 0) && (arma_02 == arq))) 
+		if ((arma_02_bullets_atual == 0) && arma_02) 
 		{
 			PlayerObject.GetComponent<MOVER>().quebrou_axe = 1;
 		}
-		if (((arma_02_bullets_atual >= 1) && (arma_02 == arq))) 
+		if ((arma_02_bullets_atual >= 1) && arma_02) 
 		{
 			PlayerObject.GetComponent<MOVER>().quebrou_axe = 0;
 		}
 		// Weapon 3 holds one round and reloads only when empty, taking one round from the reserve
 		// per "r" release.
-		if (((arma_03_bullets_atual <= 0) && (arma_03 == arq) && Input.GetButtonUp ("r") && (arma_03_bullets_EXTRAS > 0))) 
+		if ((arma_03_bullets_atual <= 0) && arma_03 && Input.GetButtonUp ("r") && (arma_03_bullets_EXTRAS > 0)) 
 		{
 			arma_03_bullets_EXTRAS--;
 			arma_03_bullets_atual++;
@@ -367,7 +366,7 @@ public class SETA : MonoBehaviour {
 						// All three weapons share UltimoAtaque, so a shot is allowed only once
 						// more than FrequenciaAtacar seconds have passed since any weapon last
 						// fired; weapons 1 and 3 also need Animacao_A at 0.
-						if ((PlayerObject.GetComponent<MOVER>().Animacao_A == 0 && (hitGround.collider.gameObject.tag == "zombie_01" && arma_01_bullets_atual > 0 && arma_01 == arq && (hitGround.collider.gameObject.GetComponent<monstro>().pode_levar_dano == arq && !(Time.time <= FrequenciaAtacar + UltimoAtaque)))))
+						if (PlayerObject.GetComponent<MOVER>().Animacao_A == 0 && (hitGround.collider.gameObject.tag == "zombie_01" && arma_01_bullets_atual > 0 && arma_01 && (hitGround.collider.gameObject.GetComponent<monstro>().pode_levar_dano && !(Time.time <= FrequenciaAtacar + UltimoAtaque))))
 						{
 							hitGround.collider.gameObject.SendMessage("aplicar_dano_arma_01");
 							PlayerObject.GetComponent<MOVER>().FUNCAO_ANIMACAO_ATACANDO();
@@ -381,7 +380,7 @@ public class SETA : MonoBehaviour {
 							}
 							// The reload prompt is broadcast at most once per instance; the flag
 							// is never set back to true in this class.
-							if (pode_mandar_mensagem_PRESS_R_TO_RELOAD == arq)
+							if (pode_mandar_mensagem_PRESS_R_TO_RELOAD)
 							{
 								foreach (GameObject sceneObject in (GameObject[])FindObjectsOfType(typeof(GameObject)))
 								{
@@ -393,7 +392,7 @@ public class SETA : MonoBehaviour {
 							UltimoAtaque = Time.time;
 						}
 						// Weapon 2 fires without checking Animacao_A.
-						if ((hitGround.collider.gameObject.tag == "zombie_01" && arma_02_bullets_atual > 0 && arma_02 == arq && (hitGround.collider.gameObject.GetComponent<monstro>().pode_levar_dano == arq && !(Time.time <= FrequenciaAtacar + UltimoAtaque))))
+						if (hitGround.collider.gameObject.tag == "zombie_01" && arma_02_bullets_atual > 0 && arma_02 && (hitGround.collider.gameObject.GetComponent<monstro>().pode_levar_dano && !(Time.time <= FrequenciaAtacar + UltimoAtaque)))
 						{
 							hitGround.collider.gameObject.SendMessage("aplicar_dano_arma_02");
 							PlayerObject.GetComponent<MOVER>().FUNCAO_ANIMACAO_ATACANDO();
@@ -408,7 +407,7 @@ public class SETA : MonoBehaviour {
 							arma_02_bullets_atual--;
 							UltimoAtaque = Time.time;
 						}
-						if ((PlayerObject.GetComponent<MOVER>().Animacao_A == 0 && (hitGround.collider.gameObject.tag == "zombie_01" && arma_03_bullets_atual > 0 && arma_03 == arq && (hitGround.collider.gameObject.GetComponent<monstro>().pode_levar_dano == arq && !(Time.time <= FrequenciaAtacar + UltimoAtaque)))))
+						if (PlayerObject.GetComponent<MOVER>().Animacao_A == 0 && (hitGround.collider.gameObject.tag == "zombie_01" && arma_03_bullets_atual > 0 && arma_03 && (hitGround.collider.gameObject.GetComponent<monstro>().pode_levar_dano && !(Time.time <= FrequenciaAtacar + UltimoAtaque))))
 						{
 							hitGround.collider.gameObject.SendMessage("aplicar_dano_arma_03");
 							PlayerObject.GetComponent<MOVER>().FUNCAO_ANIMACAO_ATACANDO();
@@ -420,7 +419,7 @@ public class SETA : MonoBehaviour {
 							{
 								sceneObject.SendMessage ("ativar_camera_shake_01", SendMessageOptions.DontRequireReceiver);
 							}
-							if (pode_mandar_mensagem_PRESS_R_TO_RELOAD == arq)
+							if (pode_mandar_mensagem_PRESS_R_TO_RELOAD)
 							{
 								foreach (GameObject sceneObject in (GameObject[])FindObjectsOfType(typeof(GameObject)))
 								{
