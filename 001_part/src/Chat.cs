@@ -102,12 +102,11 @@ public class Chat : MonoBehaviour
 	{
 		
 		
-		bool ActivButton = true;
 		GUI.skin = skin; //!mudar o skin no sentido de utilizar o Gui do botão do jogo
 		//! place and set value of input field
 		GUI.SetNextControlName("EspacoDoChat");	
 		
-		if (showChat == ActivButton){
+		if (showChat){
 			
 			if (Input.GetKey(KeyCode.Mouse0) == false && 
 				Input.GetKey(KeyCode.Mouse1) == false   &&
@@ -183,7 +182,7 @@ public class Chat : MonoBehaviour
 		
 		//! Ativa e desativa o chatwindow 
 		
-		if (MostrarChatWindow == ActivButton) {
+		if (MostrarChatWindow) {
 			
 			nomeFeito = EscreverNome;
 			
