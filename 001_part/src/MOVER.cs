@@ -500,31 +500,31 @@ public class MOVER : MonoBehaviour{
 	/// </summary>
 	public void OnSerializeNetworkView(BitStream stream, NetworkMessageInfo info)
 	{
-		int i = 0;
+		int axe_quebrado = 0;
 		
 		if (stream.isWriting)
 		{
 	
-		int player_vida;
-    	// The local variable's name aside, this carries the animation state, not health.
-    	player_vida = Animacao_A;	    		
-		stream.Serialize(ref player_vida);		
+		int animacao_enviada;
+    	// This carries the animation state.
+    	animacao_enviada = Animacao_A;	    		
+		stream.Serialize(ref animacao_enviada);		
 		
-		i = quebrou_axe;
-		stream.Serialize(ref i);	
+		axe_quebrado = quebrou_axe;
+		stream.Serialize(ref axe_quebrado);	
 
 		}
 			
 		else
 		{
 
-		int receivevida = 0;
-		stream.Serialize(ref receivevida);
+		int animacao_recebida = 0;
+		stream.Serialize(ref animacao_recebida);
 		// Remote copies take their Idle or RunCycle choice in Update from this received value.
-		Animacao_A = receivevida;		
+		Animacao_A = animacao_recebida;		
 
-		stream.Serialize(ref i);
-		quebrou_axe = i;
+		stream.Serialize(ref axe_quebrado);
+		quebrou_axe = axe_quebrado;
 
 		}
 	}	
