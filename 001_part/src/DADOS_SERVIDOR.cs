@@ -1663,7 +1663,7 @@ public class DADOS_SERVIDOR : MonoBehaviour {
 		// exact order the writer sends them: round, partida_encerrada, map, dificuldade_host,
 		// wave, STRIPERS_ON, DIFFICULTY_BUFFERED. Adding, removing or reordering one field on only
 		// one side shifts every later value on the receiving end.
-		int placeholderRound=0, placeholderPartida=0, placeholderMapa=0, placeholderDificuldade=2;
+		int round_serialize=0, partida_encerrada_serialize=0, map_serialize=0, dificuldade_host_serialize=2;
         int wave_serialize = 0;
 
         int STRIPERS_ON_serialize = 0;
@@ -1675,17 +1675,17 @@ public class DADOS_SERVIDOR : MonoBehaviour {
 		// own copies.
 		if(stream.isWriting)
 		{
-			placeholderRound = round;
-			stream.Serialize (ref placeholderRound);
+			round_serialize = round;
+			stream.Serialize (ref round_serialize);
 			
-			placeholderPartida = partida_encerrada;
-			stream.Serialize (ref placeholderPartida);
+			partida_encerrada_serialize = partida_encerrada;
+			stream.Serialize (ref partida_encerrada_serialize);
 			
-			placeholderMapa = map;
-			stream.Serialize (ref placeholderMapa);
+			map_serialize = map;
+			stream.Serialize (ref map_serialize);
 
-			placeholderDificuldade = dificuldade_host;
-			stream.Serialize (ref placeholderDificuldade);
+			dificuldade_host_serialize = dificuldade_host;
+			stream.Serialize (ref dificuldade_host_serialize);
 
             wave_serialize = wave;
             stream.Serialize(ref wave_serialize);
@@ -1701,17 +1701,17 @@ public class DADOS_SERVIDOR : MonoBehaviour {
 		{
 			// Each value is read into a local first and then copied to the field, because static
 			// and instance fields are both overwritten from the stream here.
-			stream.Serialize(ref placeholderRound);
-			round = placeholderRound;
+			stream.Serialize(ref round_serialize);
+			round = round_serialize;
 			
-			stream.Serialize(ref placeholderPartida);
-			partida_encerrada = placeholderPartida;
+			stream.Serialize(ref partida_encerrada_serialize);
+			partida_encerrada = partida_encerrada_serialize;
 
-			stream.Serialize(ref placeholderMapa);
-			map= placeholderMapa;
+			stream.Serialize(ref map_serialize);
+			map= map_serialize;
 
-			stream.Serialize(ref placeholderDificuldade);
-			dificuldade_host = placeholderDificuldade;
+			stream.Serialize(ref dificuldade_host_serialize);
+			dificuldade_host = dificuldade_host_serialize;
 
             stream.Serialize(ref wave_serialize);
             wave = wave_serialize;
