@@ -81,8 +81,6 @@ public class zombie_spawn : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Start()
 	{
-		bool _;
-		_ = true;
 		// The static kill counter is shared by every spawner in the scene. It is reset here on
 		// clients as well as on the host, because this line sits outside the isServer check.
 		zombies_killed = 0;
@@ -106,7 +104,7 @@ public class zombie_spawn : MonoBehaviour
 			// Only the spawner with MAIN_SPAWNER ticked picks boss points. If more than one is
 			// ticked, each one makes its own picks, and the flags add up across spawners. If none
 			// is ticked, no boss flag is ever set, and every boss step below spawns nothing.
-			if (MAIN_SPAWNER == _)
+			if (MAIN_SPAWNER)
 			{
 				// Each boss gets its own independent Random.Range pick over the whole array, so
 				// two or more bosses can land on the same point, and that point then holds several
@@ -154,11 +152,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_01_PARTE_01()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				// Every array used with Random.Range must be non-empty; with no prefabs in it the
 				// index is out of range and the call throws. Each spawn uses this object's own
@@ -171,11 +167,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_01_PARTE_02()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
@@ -185,11 +179,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_01_PARTE_03()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
@@ -201,9 +193,7 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual void WAVE_01_PARTE_04()
 	{
-		bool _;
-		_ = true;
-		if (Network.isServer && PODE_SPAWN_BOSS_01 == _)
+		if (Network.isServer && PODE_SPAWN_BOSS_01)
 		{
 			Network.Instantiate(zombie_boss_01, transform.position, transform.rotation, 0);
 		}
@@ -218,11 +208,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_02_PARTE_01()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_2[UnityEngine.Random.Range(0, zombies_wave_2.Length)], transform.position, transform.rotation, 0);
 			}
@@ -232,11 +220,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_02_PARTE_02()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_2[UnityEngine.Random.Range(0, zombies_wave_2.Length)], transform.position, transform.rotation, 0);
 			}
@@ -246,11 +232,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_02_PARTE_03()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_2[UnityEngine.Random.Range(0, zombies_wave_2.Length)], transform.position, transform.rotation, 0);
 			}
@@ -260,9 +244,7 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual void WAVE_02_PARTE_04()
 	{
-		bool _;
-		_ = true;
-		if (Network.isServer && PODE_SPAWN_BOSS_02 == _)
+		if (Network.isServer && PODE_SPAWN_BOSS_02)
 		{
 			Network.Instantiate(zombie_boss_02, transform.position, transform.rotation, 0);
 		}
@@ -279,11 +261,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_03_PARTE_00()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (PODE_SPAWN_BOSS_03 == _)
+			if (PODE_SPAWN_BOSS_03)
 			{
 				Network.Instantiate(zombie_boss_03, transform.position, transform.rotation, 0);
 			}
@@ -293,17 +273,15 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_03_PARTE_01()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
 			// This reuses the wave 1 flag, so the point chosen for boss 1 spawns zombie_boss_01
 			// again in wave 3.
-			if (PODE_SPAWN_BOSS_01 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				Network.Instantiate(zombie_boss_01, transform.position, transform.rotation, 0);
 			}
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_3[UnityEngine.Random.Range(0, zombies_wave_3.Length)], transform.position, transform.rotation, 0);
 			}
@@ -313,11 +291,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_03_PARTE_02()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_3[UnityEngine.Random.Range(0, zombies_wave_3.Length)], transform.position, transform.rotation, 0);
 			}
@@ -327,11 +303,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_03_PARTE_03()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_3[UnityEngine.Random.Range(0, zombies_wave_3.Length)], transform.position, transform.rotation, 0);
 			}
@@ -341,9 +315,7 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual void WAVE_03_PARTE_04()
 	{
-		bool _;
-		_ = true;
-		if (Network.isServer && PODE_SPAWN_BOSS_03 == _)
+		if (Network.isServer && PODE_SPAWN_BOSS_03)
 		{
 			Network.Instantiate(zombie_boss_03, transform.position, transform.rotation, 0);
 		}
@@ -358,11 +330,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_04_PARTE_01()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_4[UnityEngine.Random.Range(0, zombies_wave_4.Length)], transform.position, transform.rotation, 0);
 			}
@@ -372,11 +342,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_04_PARTE_02()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_4[UnityEngine.Random.Range(0, zombies_wave_4.Length)], transform.position, transform.rotation, 0);
 				Network.Instantiate(zombies_wave_4[UnityEngine.Random.Range(0, zombies_wave_4.Length)], transform.position, transform.rotation, 0);
@@ -388,11 +356,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_04_PARTE_03()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_4[UnityEngine.Random.Range(0, zombies_wave_4.Length)], transform.position, transform.rotation, 0);
 				Network.Instantiate(zombies_wave_4[UnityEngine.Random.Range(0, zombies_wave_4.Length)], transform.position, transform.rotation, 0);
@@ -408,19 +374,17 @@ public class zombie_spawn : MonoBehaviour
 	/// </summary>
 	public virtual void WAVE_04_PARTE_04()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (PODE_SPAWN_BOSS_01 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				Network.Instantiate(zombie_boss_04, transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_02 == _)
+			if (PODE_SPAWN_BOSS_02)
 			{
 				Network.Instantiate(zombie_boss_04, transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_04 == _)
+			if (PODE_SPAWN_BOSS_04)
 			{
 				Network.Instantiate(zombie_boss_04, transform.position, transform.rotation, 0);
 			}
@@ -436,11 +400,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_05_PARTE_01()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				// Common spawns in wave 5 draw from zombies_wave_5b. zombies_wave_5 is used only
 				// for the extras at boss points.
@@ -448,15 +410,15 @@ public class zombie_spawn : MonoBehaviour
 			}
 			// The boss 1 point spawns zombie_boss_03 here, not a common zombie, while the points
 			// for bosses 2 and 3 each add one zombies_wave_5 enemy.
-			if (PODE_SPAWN_BOSS_01 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				Network.Instantiate(zombie_boss_03, transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_02 == _)
+			if (PODE_SPAWN_BOSS_02)
 			{
 				Network.Instantiate(zombies_wave_5[UnityEngine.Random.Range(0, zombies_wave_5.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_03 == _)
+			if (PODE_SPAWN_BOSS_03)
 			{
 				Network.Instantiate(zombies_wave_5[UnityEngine.Random.Range(0, zombies_wave_5.Length)], transform.position, transform.rotation, 0);
 			}
@@ -466,23 +428,21 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_05_PARTE_02()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_5b[UnityEngine.Random.Range(0, zombies_wave_5b.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_01 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				Network.Instantiate(zombies_wave_5[UnityEngine.Random.Range(0, zombies_wave_5.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_02 == _)
+			if (PODE_SPAWN_BOSS_02)
 			{
 				Network.Instantiate(zombies_wave_5[UnityEngine.Random.Range(0, zombies_wave_5.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_03 == _)
+			if (PODE_SPAWN_BOSS_03)
 			{
 				Network.Instantiate(zombies_wave_5[UnityEngine.Random.Range(0, zombies_wave_5.Length)], transform.position, transform.rotation, 0);
 			}
@@ -492,23 +452,21 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_05_PARTE_03()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_5b[UnityEngine.Random.Range(0, zombies_wave_5b.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_01 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				Network.Instantiate(zombies_wave_5[UnityEngine.Random.Range(0, zombies_wave_5.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_02 == _)
+			if (PODE_SPAWN_BOSS_02)
 			{
 				Network.Instantiate(zombies_wave_5[UnityEngine.Random.Range(0, zombies_wave_5.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_03 == _)
+			if (PODE_SPAWN_BOSS_03)
 			{
 				Network.Instantiate(zombies_wave_5[UnityEngine.Random.Range(0, zombies_wave_5.Length)], transform.position, transform.rotation, 0);
 			}
@@ -518,11 +476,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual void WAVE_05_PARTE_04()
 	{
-		bool _;
-		_ = true;
 		// The boss 5 point releases zombie_boss_05 together with twelve zombies_wave_4 enemies,
 		// all in the same frame.
-		if (Network.isServer && PODE_SPAWN_BOSS_05 == _)
+		if (Network.isServer && PODE_SPAWN_BOSS_05)
 		{
 			Network.Instantiate(zombie_boss_05, transform.position, transform.rotation, 0);
 			Network.Instantiate(zombies_wave_4[UnityEngine.Random.Range(0, zombies_wave_4.Length)], transform.position, transform.rotation, 0);
@@ -553,9 +509,7 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual void WAVE_06_PARTE_01()
 	{
-		bool _;
-		_ = true;
-		if (Network.isServer && PODE_SPAWN_BOSS_06 == _)
+		if (Network.isServer && PODE_SPAWN_BOSS_06)
 		{
 			Network.Instantiate(zombie_boss_06, transform.position, transform.rotation, 0);
 		}
@@ -570,25 +524,23 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_07_PARTE_01()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
 			// Wave 7 has no SPAWN_COMUM step, so only points holding a flag for boss 1, 2, 3 or 4
 			// spawn anything in it.
-			if (PODE_SPAWN_BOSS_01 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				Network.Instantiate(zombies_wave_7[UnityEngine.Random.Range(0, zombies_wave_7.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_02 == _)
+			if (PODE_SPAWN_BOSS_02)
 			{
 				Network.Instantiate(zombies_wave_7[UnityEngine.Random.Range(0, zombies_wave_7.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_03 == _)
+			if (PODE_SPAWN_BOSS_03)
 			{
 				Network.Instantiate(zombies_wave_7[UnityEngine.Random.Range(0, zombies_wave_7.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_04 == _)
+			if (PODE_SPAWN_BOSS_04)
 			{
 				Network.Instantiate(zombies_wave_7[UnityEngine.Random.Range(0, zombies_wave_7.Length)], transform.position, transform.rotation, 0);
 			}
@@ -598,20 +550,18 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_07_PARTE_02()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (PODE_SPAWN_BOSS_01 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				// The boss 1 point spawns zombie_boss_04 here in wave 7.
 				Network.Instantiate(zombie_boss_04, transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_02 == _)
+			if (PODE_SPAWN_BOSS_02)
 			{
 				Network.Instantiate(zombies_wave_5[UnityEngine.Random.Range(0, zombies_wave_5.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_03 == _)
+			if (PODE_SPAWN_BOSS_03)
 			{
 				Network.Instantiate(zombies_wave_5[UnityEngine.Random.Range(0, zombies_wave_5.Length)], transform.position, transform.rotation, 0);
 			}
@@ -621,23 +571,21 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_07_PARTE_03()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (PODE_SPAWN_BOSS_01 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				Network.Instantiate(zombies_wave_7[UnityEngine.Random.Range(0, zombies_wave_7.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_02 == _)
+			if (PODE_SPAWN_BOSS_02)
 			{
 				Network.Instantiate(zombies_wave_7[UnityEngine.Random.Range(0, zombies_wave_7.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_03 == _)
+			if (PODE_SPAWN_BOSS_03)
 			{
 				Network.Instantiate(zombies_wave_7[UnityEngine.Random.Range(0, zombies_wave_7.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_04 == _)
+			if (PODE_SPAWN_BOSS_04)
 			{
 				Network.Instantiate(zombies_wave_7[UnityEngine.Random.Range(0, zombies_wave_7.Length)], transform.position, transform.rotation, 0);
 			}
@@ -647,9 +595,7 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual void WAVE_07_PARTE_04()
 	{
-		bool _;
-		_ = true;
-		if (Network.isServer && PODE_SPAWN_BOSS_07 == _)
+		if (Network.isServer && PODE_SPAWN_BOSS_07)
 		{
 			Network.Instantiate(zombie_boss_07, transform.position, transform.rotation, 0);
 		}
@@ -664,9 +610,7 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual void WAVE_08_PARTE_01()
 	{
-		bool _;
-		_ = true;
-		if (Network.isServer && PODE_SPAWN_BOSS_08 == _)
+		if (Network.isServer && PODE_SPAWN_BOSS_08)
 		{
 			Network.Instantiate(zombie_boss_08, transform.position, transform.rotation, 0);
 		}
@@ -686,27 +630,25 @@ public class zombie_spawn : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator WAVE_09_PARTE_01()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_01 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_02 == _)
+			if (PODE_SPAWN_BOSS_02)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_03 == _)
+			if (PODE_SPAWN_BOSS_03)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_04 == _)
+			if (PODE_SPAWN_BOSS_04)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
@@ -716,27 +658,25 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_09_PARTE_02()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_01 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_02 == _)
+			if (PODE_SPAWN_BOSS_02)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_03 == _)
+			if (PODE_SPAWN_BOSS_03)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_04 == _)
+			if (PODE_SPAWN_BOSS_04)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
@@ -746,27 +686,25 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_09_PARTE_03()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_01 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_02 == _)
+			if (PODE_SPAWN_BOSS_02)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_03 == _)
+			if (PODE_SPAWN_BOSS_03)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_04 == _)
+			if (PODE_SPAWN_BOSS_04)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
@@ -776,27 +714,25 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_09_PARTE_04()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_01 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_02 == _)
+			if (PODE_SPAWN_BOSS_02)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_03 == _)
+			if (PODE_SPAWN_BOSS_03)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_04 == _)
+			if (PODE_SPAWN_BOSS_04)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
@@ -807,30 +743,28 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_09_PARTE_05()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_01 == _)
-			{
-				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
-				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
-			}
-			if (PODE_SPAWN_BOSS_02 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_03 == _)
+			if (PODE_SPAWN_BOSS_02)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_04 == _)
+			if (PODE_SPAWN_BOSS_03)
+			{
+				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
+				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
+			}
+			if (PODE_SPAWN_BOSS_04)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
@@ -841,30 +775,28 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual void WAVE_09_PARTE_06()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (SPAWN_COMUM == _)
+			if (SPAWN_COMUM)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_01 == _)
-			{
-				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
-				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
-			}
-			if (PODE_SPAWN_BOSS_02 == _)
+			if (PODE_SPAWN_BOSS_01)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_03 == _)
+			if (PODE_SPAWN_BOSS_02)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			}
-			if (PODE_SPAWN_BOSS_04 == _)
+			if (PODE_SPAWN_BOSS_03)
+			{
+				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
+				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
+			}
+			if (PODE_SPAWN_BOSS_04)
 			{
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 				Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
@@ -884,11 +816,9 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual IEnumerator WAVE_10_PARTE_05()
 	{
-		bool _;
-		_ = true;
 		if (Network.isServer)
 		{
-			if (PODE_SPAWN_BOSS_10 == _)
+			if (PODE_SPAWN_BOSS_10)
 			{
 				Network.Instantiate(zombie_boss_10, transform.position, transform.rotation, 0);
 			}
@@ -898,12 +828,10 @@ public class zombie_spawn : MonoBehaviour
 	}
 	public virtual void WAVE_10_PARTE_06()
 	{
-		bool _;
-		_ = true;
 		// Only the point holding the boss 10 flag releases these twelve wave-1 zombies, 25 seconds
 		// after boss 10 appears. If that point holds the flag for boss 10, this check passes even
 		// though SPAWN_COMUM is not checked.
-		if (Network.isServer && PODE_SPAWN_BOSS_10 == _)
+		if (Network.isServer && PODE_SPAWN_BOSS_10)
 		{
 			Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
 			Network.Instantiate(zombies_wave_1[UnityEngine.Random.Range(0, zombies_wave_1.Length)], transform.position, transform.rotation, 0);
