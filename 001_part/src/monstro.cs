@@ -17,7 +17,6 @@ public partial class monstro : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        bool flag = true;
         this.pode_instanciar_ragdool = true;
         this.pode_dar_som_andando = true;
         this.pode_levar_dano = false;
@@ -27,7 +26,7 @@ public partial class monstro : MonoBehaviour
         // Start assumes BARRA_DE_VIDA_OBJ is assigned, because the lookup goes through it
         // directly. Update checks HpBarTexture before drawing the bar.
         this.HpBarTexture = (GUITexture) this.BARRA_DE_VIDA_OBJ.GetComponent(typeof(GUITexture));
-        if (!base.GetComponent<AudioSource>().isPlaying && (bool) base.GetComponent<AudioSource>() && base.GetComponent<AudioSource>().enabled == flag)
+        if (!base.GetComponent<AudioSource>().isPlaying && (bool) base.GetComponent<AudioSource>() && base.GetComponent<AudioSource>().enabled)
         {
             // Random.Range with int bounds excludes the upper bound, so this picks index 0, 1 or
             // 2. walking_sounds must therefore hold at least three clips.
@@ -322,7 +321,6 @@ public partial class monstro : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool flag = true;
         this.vida_atual_enemy = this.life;
         if ((this.vida_atual_enemy >= 0f) && ((bool) this.HpBarTexture))
         {
@@ -351,7 +349,7 @@ public partial class monstro : MonoBehaviour
         // RPC_STRAFE clears the flag, so the radius stays wide during a strafe.
         if (((bool) this.area_radius) && !this.zombie_pode_atacar)
         {
-            if (this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO == flag)
+            if (this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO)
             {
                 ((area) this.area_radius.GetComponent(typeof(area))).radius_atual = 0f;
             }
@@ -360,7 +358,7 @@ public partial class monstro : MonoBehaviour
                 ((area) this.area_radius.GetComponent(typeof(area))).radius_atual = 2668f;
             }
         }
-        if (((bool) this.area_radius) && (this.zombie_pode_atacar == flag))
+        if (((bool) this.area_radius) && this.zombie_pode_atacar)
         {
             ((area) this.area_radius.GetComponent(typeof(area))).radius_atual = 2668f;
         }
@@ -378,7 +376,7 @@ public partial class monstro : MonoBehaviour
         {
             // pode_instanciar_ragdool is cleared right after starting the coroutine, so death
             // handling starts only once even though life stays at or below 0 on later frames.
-            if (!(this.life > 0f) && (this.pode_instanciar_ragdool == flag))
+            if (!(this.life > 0f) && this.pode_instanciar_ragdool)
             {
                 this.StartCoroutine_Auto(this.INSTANCIAR_RAGDOOL());
                 this.pode_instanciar_ragdool = false;
@@ -386,13 +384,13 @@ public partial class monstro : MonoBehaviour
             // The pode_instanciar_ragdool check keeps a dead monster from casting. The cooldown
             // uses Time.time, so the first cast happens once Frequencia_SKILL (default 4 s) has
             // passed since the shared timer was last set.
-            if (((this.skill_USAR == flag) && (this.pode_instanciar_ragdool == flag)) && !(Time.time <= (this.Frequencia_SKILL + Ultimo_SKILL)))
+            if (this.skill_USAR && this.pode_instanciar_ragdool && !(Time.time <= (this.Frequencia_SKILL + Ultimo_SKILL)))
             {
                 this.GetComponent<NetworkView>().RPC("RPC_SKILL", RPCMode.All, new object[0]);
                 Ultimo_SKILL = Time.time;
             }
             // Strafes repeat at most every Frequencia_STRAFE seconds, 10 by default.
-            if (((this.pode_instanciar_ragdool == flag) && (this.skill_strafe == flag)) && !(Time.time <= (this.Frequencia_STRAFE + Ultimo_STRAFE)))
+            if (this.pode_instanciar_ragdool && this.skill_strafe && !(Time.time <= (this.Frequencia_STRAFE + Ultimo_STRAFE)))
             {
                 this.GetComponent<NetworkView>().RPC("RPC_STRAFE", RPCMode.All, new object[0]);
                 Ultimo_STRAFE = Time.time;
@@ -423,7 +421,7 @@ public partial class monstro : MonoBehaviour
                         this.Zombie_Animar.GetComponent<Animation>().CrossFade("Zombie_01_RunCycle", 0.5f);
                         // pode_dar_som_andando is never set back to true here, so this plays only
                         // once per instance.
-                        if ((this.pode_dar_som_andando == flag) && (this.GetComponent<AudioSource>().enabled == flag))
+                        if (this.pode_dar_som_andando && this.GetComponent<AudioSource>().enabled)
                         {
                             this.GetComponent<AudioSource>().Play();
                             this.pode_dar_som_andando = false;
@@ -456,7 +454,7 @@ public partial class monstro : MonoBehaviour
                     if (!this.Zombie_Animar.GetComponent<Animation>().IsPlaying("Zombie_01_Knockback_04"))
                     {
                         this.Zombie_Animar.GetComponent<Animation>().CrossFade("Zombie_01_RunCycle", 0.5f);
-                        if ((this.pode_dar_som_andando == flag) && (this.GetComponent<AudioSource>().enabled == flag))
+                        if (this.pode_dar_som_andando && this.GetComponent<AudioSource>().enabled)
                         {
                             this.GetComponent<AudioSource>().Play();
                             this.pode_dar_som_andando = false;
@@ -467,7 +465,7 @@ public partial class monstro : MonoBehaviour
                             this.GetComponent<AudioSource>().volume = this.volume_sons;
                             // Same index range as in Start, 0 to 2.
                             this.GetComponent<AudioSource>().clip = (AudioClip) this.walking_sounds[UnityEngine.Random.Range(0, 3)];
-                            if (this.GetComponent<AudioSource>().enabled == flag)
+                            if (this.GetComponent<AudioSource>().enabled)
                             {
                                 this.GetComponent<AudioSource>().Play();
                             }
@@ -489,24 +487,23 @@ public partial class monstro : MonoBehaviour
     /// </summary>
     public virtual void OnCollisionStay(Collision collision)
     {
-        bool flag = true;
         if (!(Time.time <= (this.FrequenciaAnimAtacar + UltimoAnimAtaque)) && (collision.gameObject.tag == "Player"))
         {
-            if (this.zombie_pode_atacar == flag)
+            if (this.zombie_pode_atacar)
             {
-                if (this.zombie_01 == flag)
+                if (this.zombie_01)
                 {
                     collision.gameObject.SendMessage("atacado_por_zombie_01");
                     Debug.Log("atacar player");
                     this.StartCoroutine_Auto(this.diminuir_velocidade_apos_atacar());
                 }
-                if (this.zombie_02 == flag)
+                if (this.zombie_02)
                 {
                     collision.gameObject.SendMessage("atacado_por_zombie_02");
                     Debug.Log("atacar player");
                     this.StartCoroutine_Auto(this.diminuir_velocidade_apos_atacar());
                 }
-                if (this.zombie_03 == flag)
+                if (this.zombie_03)
                 {
                     collision.gameObject.SendMessage("atacado_por_zombie_03");
                     Debug.Log("atacar player");
@@ -530,21 +527,20 @@ public partial class monstro : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator OnCollisionExit(Collision collision)
     {
-        bool flag = true;
         if (this.GetComponent<NetworkView>().isMine && (collision.gameObject.tag == "Player"))
         {
             // Only the owner sets Animacao_A here, and other peers pick it up through
             // serialization.
             yield return (object) this.Zombie_Animar.GetComponent<Animation>().IsPlaying("Zombie_01_Atack");
-            if (this.zombie_01 == flag)
+            if (this.zombie_01)
             {
                 this.Animacao_A = 1;
             }
-            if (this.zombie_02 == flag)
+            if (this.zombie_02)
             {
                 this.Animacao_A = 1;
             }
-            if (this.zombie_03 == flag)
+            if (this.zombie_03)
             {
                 this.Animacao_A = 1;
             }
@@ -590,19 +586,18 @@ public partial class monstro : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator INSTANCIAR_RAGDOOL()
     {
-        bool flag = true;
         if (((bool) ((NetworkView) this.GetComponent(typeof(NetworkView)))) && Network.isServer)
         {
             this.zombie_pode_atacar = false;
-            if (this.INSTANCIAR_MINION_1 == flag)
+            if (this.INSTANCIAR_MINION_1)
             {
                 Network.Instantiate((UnityEngine.Object) this.minion1, base.transform.position, base.transform.rotation, 0);
             }
-            if (this.INSTANCIAR_MINION_2 == flag)
+            if (this.INSTANCIAR_MINION_2)
             {
                 Network.Instantiate((UnityEngine.Object) this.minion2, base.transform.position, base.transform.rotation, 0);
             }
-            if (this.INSTANCIAR_MINION_3 == flag)
+            if (this.INSTANCIAR_MINION_3)
             {
                 Network.Instantiate((UnityEngine.Object) this.minion3, base.transform.position, base.transform.rotation, 0);
             }
@@ -623,20 +618,19 @@ public partial class monstro : MonoBehaviour
     [RPC]
     public virtual void RPC_INSTANCIAR_SANGUE_ZOMBIE_BY_HANDGUN()
     {
-        bool flag = true;
         if ((bool) base.GetComponent<NetworkView>())
         {
-            if (this.sangue_POINT_1 == flag)
+            if (this.sangue_POINT_1)
             {
                 GameObject sangue_1 = (GameObject) UnityEngine.Object.Instantiate(this.sangue_01, this.sangue_01_point.transform.position, this.sangue_01_point.transform.rotation);
                 sangue_1.transform.parent = this.sangue_01_point.transform;
             }
-            if (this.sangue_POINT_2 == flag)
+            if (this.sangue_POINT_2)
             {
                 GameObject sangue_2 = (GameObject) UnityEngine.Object.Instantiate(this.sangue_01, this.sangue_02_point.transform.position, this.sangue_02_point.transform.rotation);
                 sangue_2.transform.parent = this.sangue_02_point.transform;
             }
-            if (this.sangue_POINT_3 == flag)
+            if (this.sangue_POINT_3)
             {
                 GameObject sangue_3 = (GameObject) UnityEngine.Object.Instantiate(this.sangue_01, this.sangue_03_point.transform.position, this.sangue_03_point.transform.rotation);
                 sangue_3.transform.parent = this.sangue_03_point.transform;
@@ -652,20 +646,19 @@ public partial class monstro : MonoBehaviour
     [RPC]
     public virtual void RPC_INSTANCIAR_SANGUE_ZOMBIE_BY_MELEE()
     {
-        bool flag = true;
         if ((bool) base.GetComponent<NetworkView>())
         {
-            if (this.sangue_POINT_1 == flag)
+            if (this.sangue_POINT_1)
             {
                 GameObject sangue_1 = (GameObject) UnityEngine.Object.Instantiate(this.sangue_01, this.sangue_01_point.transform.position, this.sangue_01_point.transform.rotation);
                 sangue_1.transform.parent = this.sangue_01_point.transform;
             }
-            if (this.sangue_POINT_2 == flag)
+            if (this.sangue_POINT_2)
             {
                 GameObject sangue_2 = (GameObject) UnityEngine.Object.Instantiate(this.sangue_01, this.sangue_02_point.transform.position, this.sangue_02_point.transform.rotation);
                 sangue_2.transform.parent = this.sangue_02_point.transform;
             }
-            if (this.sangue_POINT_3 == flag)
+            if (this.sangue_POINT_3)
             {
                 GameObject sangue_3 = (GameObject) UnityEngine.Object.Instantiate(this.sangue_01, this.sangue_03_point.transform.position, this.sangue_03_point.transform.rotation);
                 sangue_3.transform.parent = this.sangue_03_point.transform;
@@ -680,20 +673,19 @@ public partial class monstro : MonoBehaviour
     [RPC]
     public virtual void RPC_INSTANCIAR_SANGUE_ZOMBIE_BY_SNIPER()
     {
-        bool flag = true;
         if ((bool) base.GetComponent<NetworkView>())
         {
-            if (this.sangue_POINT_1 == flag)
+            if (this.sangue_POINT_1)
             {
                 GameObject sangue_1 = (GameObject) UnityEngine.Object.Instantiate(this.sangue_01, this.sangue_01_point.transform.position, this.sangue_01_point.transform.rotation);
                 sangue_1.transform.parent = this.sangue_01_point.transform;
             }
-            if (this.sangue_POINT_2 == flag)
+            if (this.sangue_POINT_2)
             {
                 GameObject sangue_2 = (GameObject) UnityEngine.Object.Instantiate(this.sangue_01, this.sangue_02_point.transform.position, this.sangue_02_point.transform.rotation);
                 sangue_2.transform.parent = this.sangue_02_point.transform;
             }
-            if (this.sangue_POINT_3 == flag)
+            if (this.sangue_POINT_3)
             {
                 GameObject sangue_3 = (GameObject) UnityEngine.Object.Instantiate(this.sangue_01, this.sangue_03_point.transform.position, this.sangue_03_point.transform.rotation);
                 sangue_3.transform.parent = this.sangue_03_point.transform;
@@ -872,16 +864,15 @@ public partial class monstro : MonoBehaviour
     [RPC]
     public virtual System.Collections.IEnumerator RPC_SKILL()
     {
-        bool flag = true;
         GameObject skill_obj_INSTANCIADO = (GameObject) UnityEngine.Object.Instantiate(this.skill_obj, this.SKILL_POINT.transform.position, this.SKILL_POINT.transform.rotation);
-        if (this.skill_seguir_monstro == flag)
+        if (this.skill_seguir_monstro)
         {
             skill_obj_INSTANCIADO.transform.parent = this.SKILL_POINT.transform;
         }
         // The pause is skipped when offline, because RPC_SKILL is sent only by the server.
         if (Network.isServer || Network.isClient)
         {
-            if (this.parar_para_usar_skill == flag)
+            if (this.parar_para_usar_skill)
             {
                 this.zombie_pode_atacar = false;
                 this.Zombie_Animar.GetComponent<Animation>().CrossFade("Zombie_Skill", 0.2f);
@@ -894,11 +885,10 @@ public partial class monstro : MonoBehaviour
     [RPC]
     public virtual System.Collections.IEnumerator RPC_STRAFE()
     {
-        bool flag = true;
         this.strafe_ativado = true;
         this.Zombie_Animar.GetComponent<Animation>().CrossFade("Zombie_01_RunCycle", 0.5f);
         bool diminuir_antes = this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO;
-        if (this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO == flag)
+        if (this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO)
         {
             this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO = false;
         }

@@ -28,15 +28,14 @@ public partial class monstro
     /// </summary>
     public virtual System.Collections.IEnumerator Knockback(string clip)
     {
-        bool flag = true;
         this.Zombie_Animar.GetComponent<Animation>().CrossFade(clip, 0.1f);
         ((NavMeshAgent) this.area_radius.gameObject.GetComponent(typeof(NavMeshAgent))).speed = (float) this.velocidade_knockback;
-        if (this.MUDAR_MATERIAL_AO_SER_ATACADO == flag)
+        if (this.MUDAR_MATERIAL_AO_SER_ATACADO)
         {
             this.mesh_mudar_material.GetComponent<Renderer>().material = this.material_2;
         }
         yield return new WaitForSeconds(this.Zombie_Animar.GetComponent<Animation>()[clip].length);
-        if (this.MUDAR_MATERIAL_AO_SER_ATACADO == flag)
+        if (this.MUDAR_MATERIAL_AO_SER_ATACADO)
         {
             this.mesh_mudar_material.GetComponent<Renderer>().material = this.material_1;
         }
@@ -52,10 +51,9 @@ public partial class monstro
     [RPC]
     public virtual void RPC_INSTANCIAR_RAGDOOL()
     {
-        bool flag = true;
         UnityEngine.Object.Instantiate(this.Zombie_Ragdool, this.Zombie_Animar.transform.position, this.Zombie_Animar.transform.rotation);
         this.Zombie_Animar.SetActiveRecursively(false);
-        if ((this.loot_true == flag) && (this.loot.Length > 0))
+        if (this.loot_true && (this.loot.Length > 0))
         {
             UnityEngine.Object.Instantiate(this.loot[UnityEngine.Random.Range(0, this.loot.Length)], base.transform.position, base.transform.rotation);
         }
