@@ -32,10 +32,9 @@ public class spawn : MonoBehaviour
 	}
 	
 	public virtual void  Update (){
-		bool lightSideUpdate = true;
 		
 		//Spawn Dinamico do Monstro, inicializado quando esta morto e pode_resetar eh true
-		if((monstro_modelo_instanciado == null) && (pode_resetar_monstro_online == lightSideUpdate) )
+		if((monstro_modelo_instanciado == null) && pode_resetar_monstro_online)
 		{
 			StartCoroutine (resetar_monstro_online());
 			pode_resetar_monstro_online = false;
@@ -43,10 +42,9 @@ public class spawn : MonoBehaviour
 	}
 	
 	public virtual IEnumerator  resetar_monstro_online (){
-		bool lightSideResetar = true;
 		
 		//Respawn Automatico On
-		if(respawn_automatico == lightSideResetar  )
+		if(respawn_automatico)
 		{
 			yield return new WaitForSeconds (FrequenciaRespawn);
 			// After FrequenciaRespawn seconds (3 by default) the point counts as empty and the
