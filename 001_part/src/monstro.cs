@@ -25,12 +25,12 @@ public partial class monstro : MonoBehaviour
         this.Frequencia_INSTANCIAR_HIT_SOUND = 2f;
         // Start assumes BARRA_DE_VIDA_OBJ is assigned, because the lookup goes through it
         // directly. Update checks HpBarTexture before drawing the bar.
-        this.HpBarTexture = (GUITexture) this.BARRA_DE_VIDA_OBJ.GetComponent(typeof(GUITexture));
+        this.HpBarTexture = this.BARRA_DE_VIDA_OBJ.GetComponent<GUITexture>();
         if (!base.GetComponent<AudioSource>().isPlaying && (bool) base.GetComponent<AudioSource>() && base.GetComponent<AudioSource>().enabled)
         {
             // Random.Range with int bounds excludes the upper bound, so this picks index 0, 1 or
             // 2. walking_sounds must therefore hold at least three clips.
-            base.GetComponent<AudioSource>().PlayOneShot((AudioClip) this.walking_sounds[UnityEngine.Random.Range(0, 3)]);
+            base.GetComponent<AudioSource>().PlayOneShot(this.walking_sounds[UnityEngine.Random.Range(0, 3)]);
         }
         // Life and maxHp must both be scaled by the same factor, or the bar percentage in Update
         // would no longer start at 100%.
@@ -271,12 +271,12 @@ public partial class monstro : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator diminuir_velocidade_apos_atacar()
     {
-        ((NavMeshAgent) this.area_radius.gameObject.GetComponent(typeof(NavMeshAgent))).speed = 0f;
-        ((NavMeshAgent) this.area_radius.gameObject.GetComponent(typeof(NavMeshAgent))).acceleration = 0f;
+        this.area_radius.gameObject.GetComponent<NavMeshAgent>().speed = 0f;
+        this.area_radius.gameObject.GetComponent<NavMeshAgent>().acceleration = 0f;
         // Restores the Inspector values, not whatever speed the agent had before the freeze.
         yield return new WaitForSeconds(this.tempo_inicial);
-        ((NavMeshAgent) this.area_radius.gameObject.GetComponent(typeof(NavMeshAgent))).speed = (float) this.velocidade_inicial;
-        ((NavMeshAgent) this.area_radius.gameObject.GetComponent(typeof(NavMeshAgent))).acceleration = (float) this.acceleration_inicial;
+        this.area_radius.gameObject.GetComponent<NavMeshAgent>().speed = this.velocidade_inicial;
+        this.area_radius.gameObject.GetComponent<NavMeshAgent>().acceleration = this.acceleration_inicial;
     }
 
     public virtual void impedir_animacao_ataque()
@@ -334,7 +334,7 @@ public partial class monstro : MonoBehaviour
             Rect pixelInset = this.HpBarTexture.pixelInset;
             pixelInset.width = hpBarLength;
             this.HpBarTexture.pixelInset = pixelInset;
-            ((GUIText) this.BARRA_DE_VIDA_OBJ.GetComponent(typeof(GUIText))).text = this.life.ToString("0") + " / " + this.maxHp.ToString("0");
+            this.BARRA_DE_VIDA_OBJ.GetComponent<GUIText>().text = this.life.ToString("0") + " / " + this.maxHp.ToString("0");
         }
         else
         {
@@ -351,16 +351,16 @@ public partial class monstro : MonoBehaviour
         {
             if (this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO)
             {
-                ((area) this.area_radius.GetComponent(typeof(area))).radius_atual = 0f;
+                this.area_radius.GetComponent<area>().radius_atual = 0f;
             }
             if (!this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO)
             {
-                ((area) this.area_radius.GetComponent(typeof(area))).radius_atual = 2668f;
+                this.area_radius.GetComponent<area>().radius_atual = 2668f;
             }
         }
         if (((bool) this.area_radius) && this.zombie_pode_atacar)
         {
-            ((area) this.area_radius.GetComponent(typeof(area))).radius_atual = 2668f;
+            this.area_radius.GetComponent<area>().radius_atual = 2668f;
         }
         if (this.tempo_atual > 0f)
         {
@@ -372,7 +372,7 @@ public partial class monstro : MonoBehaviour
             // idle.
             this.Animacao_A = 0;
         }
-        if (((bool) ((NetworkView) this.GetComponent(typeof(NetworkView)))) && Network.isServer)
+        if (((bool) this.GetComponent<NetworkView>()) && Network.isServer)
         {
             // pode_instanciar_ragdool is cleared right after starting the coroutine, so death
             // handling starts only once even though life stays at or below 0 on later frames.
@@ -464,7 +464,7 @@ public partial class monstro : MonoBehaviour
                             this.GetComponent<AudioSource>().clip = null;
                             this.GetComponent<AudioSource>().volume = this.volume_sons;
                             // Same index range as in Start, 0 to 2.
-                            this.GetComponent<AudioSource>().clip = (AudioClip) this.walking_sounds[UnityEngine.Random.Range(0, 3)];
+                            this.GetComponent<AudioSource>().clip = this.walking_sounds[UnityEngine.Random.Range(0, 3)];
                             if (this.GetComponent<AudioSource>().enabled)
                             {
                                 this.GetComponent<AudioSource>().Play();
@@ -531,7 +531,7 @@ public partial class monstro : MonoBehaviour
         {
             // Only the owner sets Animacao_A here, and other peers pick it up through
             // serialization.
-            yield return (object) this.Zombie_Animar.GetComponent<Animation>().IsPlaying("Zombie_01_Atack");
+            yield return this.Zombie_Animar.GetComponent<Animation>().IsPlaying("Zombie_01_Atack");
             if (this.zombie_01)
             {
                 this.Animacao_A = 1;
@@ -586,20 +586,20 @@ public partial class monstro : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator INSTANCIAR_RAGDOOL()
     {
-        if (((bool) ((NetworkView) this.GetComponent(typeof(NetworkView)))) && Network.isServer)
+        if (((bool) this.GetComponent<NetworkView>()) && Network.isServer)
         {
             this.zombie_pode_atacar = false;
             if (this.INSTANCIAR_MINION_1)
             {
-                Network.Instantiate((UnityEngine.Object) this.minion1, base.transform.position, base.transform.rotation, 0);
+                Network.Instantiate(this.minion1, base.transform.position, base.transform.rotation, 0);
             }
             if (this.INSTANCIAR_MINION_2)
             {
-                Network.Instantiate((UnityEngine.Object) this.minion2, base.transform.position, base.transform.rotation, 0);
+                Network.Instantiate(this.minion2, base.transform.position, base.transform.rotation, 0);
             }
             if (this.INSTANCIAR_MINION_3)
             {
-                Network.Instantiate((UnityEngine.Object) this.minion3, base.transform.position, base.transform.rotation, 0);
+                Network.Instantiate(this.minion3, base.transform.position, base.transform.rotation, 0);
             }
             this.GetComponent<NetworkView>().RPC("RPC_INSTANCIAR_RAGDOOL", RPCMode.All, new object[0]);
             zombie_spawn.zombies_killed++;
@@ -747,14 +747,14 @@ public partial class monstro : MonoBehaviour
     public virtual void SERVER_aplicar_dano_arma_01()
     {
         this.life -= 40f;
-        ((area) this.area_radius.gameObject.GetComponent(typeof(area))).aumentar_radius();
+        this.area_radius.gameObject.GetComponent<area>().aumentar_radius();
     }
 
     [RPC]
     public virtual void RPC_SERVER_aplicar_dano_arma_01()
     {
         this.life -= 40f;
-        ((area) this.area_radius.gameObject.GetComponent(typeof(area))).aumentar_radius();
+        this.area_radius.gameObject.GetComponent<area>().aumentar_radius();
     }
 
     /// <summary>
@@ -799,14 +799,14 @@ public partial class monstro : MonoBehaviour
     public virtual void SERVER_aplicar_dano_arma_02()
     {
         this.life -= 125f;
-        ((area) this.area_radius.gameObject.GetComponent(typeof(area))).aumentar_radius();
+        this.area_radius.gameObject.GetComponent<area>().aumentar_radius();
     }
 
     [RPC]
     public virtual void RPC_SERVER_aplicar_dano_arma_02()
     {
         this.life -= 125f;
-        ((area) this.area_radius.gameObject.GetComponent(typeof(area))).aumentar_radius();
+        this.area_radius.gameObject.GetComponent<area>().aumentar_radius();
     }
 
     /// <summary>
@@ -851,14 +851,14 @@ public partial class monstro : MonoBehaviour
     public virtual void SERVER_aplicar_dano_arma_03()
     {
         this.life -= 100f;
-        ((area) this.area_radius.gameObject.GetComponent(typeof(area))).aumentar_radius();
+        this.area_radius.gameObject.GetComponent<area>().aumentar_radius();
     }
 
     [RPC]
     public virtual void RPC_SERVER_aplicar_dano_arma_03()
     {
         this.life -= 100f;
-        ((area) this.area_radius.gameObject.GetComponent(typeof(area))).aumentar_radius();
+        this.area_radius.gameObject.GetComponent<area>().aumentar_radius();
     }
 
     [RPC]
@@ -892,12 +892,12 @@ public partial class monstro : MonoBehaviour
         {
             this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO = false;
         }
-        ((NavMeshAgent) this.area_radius.gameObject.GetComponent(typeof(NavMeshAgent))).speed = (float) this.velocidade_STRAFE;
-        this.StartCoroutine_Auto(((velocidade_animacoes_especificasstart) this.Zombie_Animar.GetComponent(typeof(velocidade_animacoes_especificasstart))).STRAFE_SPELL_MONSTER());
+        this.area_radius.gameObject.GetComponent<NavMeshAgent>().speed = this.velocidade_STRAFE;
+        this.StartCoroutine_Auto(this.Zombie_Animar.GetComponent<velocidade_animacoes_especificasstart>().STRAFE_SPELL_MONSTER());
         yield return new WaitForSeconds(this.skill_strafe_duracao);
         this.strafe_ativado = false;
         // Gives the flag back as it was before the strafe began.
         this.DIMINUIR_VELOCIDADE_AO_SER_ATACADO = diminuir_antes;
-        ((NavMeshAgent) this.area_radius.gameObject.GetComponent(typeof(NavMeshAgent))).speed = (float) this.velocidade_inicial;
+        this.area_radius.gameObject.GetComponent<NavMeshAgent>().speed = this.velocidade_inicial;
     }
 }

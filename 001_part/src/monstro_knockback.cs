@@ -29,7 +29,7 @@ public partial class monstro
     public virtual System.Collections.IEnumerator Knockback(string clip)
     {
         this.Zombie_Animar.GetComponent<Animation>().CrossFade(clip, 0.1f);
-        ((NavMeshAgent) this.area_radius.gameObject.GetComponent(typeof(NavMeshAgent))).speed = (float) this.velocidade_knockback;
+        this.area_radius.gameObject.GetComponent<NavMeshAgent>().speed = this.velocidade_knockback;
         if (this.MUDAR_MATERIAL_AO_SER_ATACADO)
         {
             this.mesh_mudar_material.GetComponent<Renderer>().material = this.material_2;
@@ -41,7 +41,7 @@ public partial class monstro
         }
         if (!this.strafe_ativado)
         {
-            ((NavMeshAgent) this.area_radius.gameObject.GetComponent(typeof(NavMeshAgent))).speed = (float) this.velocidade_inicial;
+            this.area_radius.gameObject.GetComponent<NavMeshAgent>().speed = this.velocidade_inicial;
         }
     }
 
