@@ -79,18 +79,18 @@ public class area : MonoBehaviour
 			// When no target is held, clears the followed object and picks a random tagged player.
 			if (!this.PLAYER_FOUND)
 			{
-				((nav_mesh_agent)this.gameObject.GetComponent(typeof(nav_mesh_agent))).OBJETO_SEGUIDO = null;
+				this.gameObject.GetComponent<nav_mesh_agent>().OBJETO_SEGUIDO = null;
 				this.ALL_PLAYERS_FOUND = GameObject.FindGameObjectsWithTag("Player");
 				// Range with int bounds excludes the upper bound, so the index stays within the
 				// array; with no players found none is taken and the next frame looks again.
-				this.index = UnityEngine.Random.Range(0, (int)this.ALL_PLAYERS_FOUND.Length);
-				((monstro)this.ZOMBIE_ANIMAR.GetComponent(typeof(monstro))).Animacao_A = 1;
+				this.index = UnityEngine.Random.Range(0, this.ALL_PLAYERS_FOUND.Length);
+				this.ZOMBIE_ANIMAR.GetComponent<monstro>().Animacao_A = 1;
 				if (this.ALL_PLAYERS_FOUND.Length > 0)
 				this.PLAYER_FOUND = this.ALL_PLAYERS_FOUND[this.index];
 			}
 			if (this.PLAYER_FOUND)
 			{
-				((nav_mesh_agent)this.gameObject.GetComponent(typeof(nav_mesh_agent))).OBJETO_SEGUIDO = this.PLAYER_FOUND.transform;
+				this.gameObject.GetComponent<nav_mesh_agent>().OBJETO_SEGUIDO = this.PLAYER_FOUND.transform;
 			}
 		}
 	}
