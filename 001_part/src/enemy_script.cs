@@ -94,12 +94,12 @@ public class enemy_script : MonoBehaviour
 	
 	public virtual void slowed_by_frost_01 ()
 	{
-		StartCoroutine(((WaypointMover)enemy_holder.GetComponent(typeof(WaypointMover))).Movement_Slowed_By_Frost_01());
+		StartCoroutine(enemy_holder.GetComponent<WaypointMover>().Movement_Slowed_By_Frost_01());
 	}
 	
 	public virtual void slowed_by_poison_01 ()
 	{
-		StartCoroutine(((WaypointMover)enemy_holder.GetComponent(typeof(WaypointMover))).Movement_Slowed_By_Poison_01());
+		StartCoroutine(enemy_holder.GetComponent<WaypointMover>().Movement_Slowed_By_Poison_01());
 	}	
 	
 	public virtual void Update ()
