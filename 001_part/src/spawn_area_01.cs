@@ -30,68 +30,68 @@ public class spawn_area_01 : MonoBehaviour
 	if(Network.peerType == NetworkPeerType.Server)
 	{
 		// The Unity bool test skips unassigned or destroyed points. Each point also needs a spawn
-		// component, or the cast result is null and the field read throws. Every empty point is
+		// component, or GetComponent returns null and the field read throws. Every empty point is
 		// refilled on the same frame, so the checks run in slot order.
 		if(monstro_01_spawnPoint && 
-		!((spawn)monstro_01_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_01_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_01_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_01_spawnPoint.GetComponent<spawn>().spawn_monstro();
 	
 		if(monstro_02_spawnPoint && 
-		!((spawn)monstro_02_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_02_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_02_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_02_spawnPoint.GetComponent<spawn>().spawn_monstro();
 		
 		if(monstro_03_spawnPoint && 
-		!((spawn)monstro_03_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_03_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_03_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_03_spawnPoint.GetComponent<spawn>().spawn_monstro();
 		
 		if(monstro_04_spawnPoint && 
-		!((spawn)monstro_04_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_04_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_04_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_04_spawnPoint.GetComponent<spawn>().spawn_monstro();
 		
 		if(monstro_05_spawnPoint && 
-		!((spawn)monstro_05_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_05_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_05_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_05_spawnPoint.GetComponent<spawn>().spawn_monstro();
 		
 		if(monstro_06_spawnPoint && 
-		!((spawn)monstro_06_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_06_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_06_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_06_spawnPoint.GetComponent<spawn>().spawn_monstro();
 		
 		if(monstro_07_spawnPoint && 
-		!((spawn)monstro_07_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_07_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_07_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_07_spawnPoint.GetComponent<spawn>().spawn_monstro();
 		
 		if(monstro_08_spawnPoint && 
-		!((spawn)monstro_08_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_08_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_08_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_08_spawnPoint.GetComponent<spawn>().spawn_monstro();
 		
 		if(monstro_09_spawnPoint && 
-		!((spawn)monstro_09_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_09_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_09_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_09_spawnPoint.GetComponent<spawn>().spawn_monstro();
 		
 		if(monstro_10_spawnPoint && 
-		!((spawn)monstro_10_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_10_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_10_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_10_spawnPoint.GetComponent<spawn>().spawn_monstro();
 		
 		if(monstro_11_spawnPoint && 
-		!((spawn)monstro_11_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_11_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_11_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_11_spawnPoint.GetComponent<spawn>().spawn_monstro();
 		
 		if(monstro_12_spawnPoint && 
-		!((spawn)monstro_12_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_12_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_12_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_12_spawnPoint.GetComponent<spawn>().spawn_monstro();
 		
 		if(monstro_13_spawnPoint && 
-		!((spawn)monstro_13_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_13_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_13_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_13_spawnPoint.GetComponent<spawn>().spawn_monstro();
 		
 		if(monstro_14_spawnPoint && 
-		!((spawn)monstro_14_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_14_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_14_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_14_spawnPoint.GetComponent<spawn>().spawn_monstro();
 
 		// Same check as the slots above; a new slot needs its own field and block here.
 		if(monstro_15_spawnPoint && 
-		!((spawn)monstro_15_spawnPoint.GetComponent(typeof(spawn))).monstro_online)
-		((spawn)monstro_15_spawnPoint.GetComponent(typeof(spawn))).spawn_monstro();
+		!monstro_15_spawnPoint.GetComponent<spawn>().monstro_online)
+		monstro_15_spawnPoint.GetComponent<spawn>().spawn_monstro();
 		
 	}
 	}
