@@ -121,16 +121,16 @@ public class zombie_spawn : MonoBehaviour
 				SPAWN_ESCOLHIDO_BOSS_08 = SPAWN_POINT_BOSS[UnityEngine.Random.Range(0, SPAWN_POINT_BOSS.Length)];
 				SPAWN_ESCOLHIDO_BOSS_09 = SPAWN_POINT_BOSS[UnityEngine.Random.Range(0, SPAWN_POINT_BOSS.Length)];
 				SPAWN_ESCOLHIDO_BOSS_10 = SPAWN_POINT_BOSS[UnityEngine.Random.Range(0, SPAWN_POINT_BOSS.Length)];
-				(SPAWN_ESCOLHIDO_BOSS_01.GetComponent(typeof(zombie_spawn)) as zombie_spawn).PODE_SPAWN_BOSS_01 = true;
-				(SPAWN_ESCOLHIDO_BOSS_02.GetComponent(typeof(zombie_spawn)) as zombie_spawn).PODE_SPAWN_BOSS_02 = true;
-				(SPAWN_ESCOLHIDO_BOSS_03.GetComponent(typeof(zombie_spawn)) as zombie_spawn).PODE_SPAWN_BOSS_03 = true;
-				(SPAWN_ESCOLHIDO_BOSS_04.GetComponent(typeof(zombie_spawn)) as zombie_spawn).PODE_SPAWN_BOSS_04 = true;
-				(SPAWN_ESCOLHIDO_BOSS_05.GetComponent(typeof(zombie_spawn)) as zombie_spawn).PODE_SPAWN_BOSS_05 = true;
-				(SPAWN_ESCOLHIDO_BOSS_06.GetComponent(typeof(zombie_spawn)) as zombie_spawn).PODE_SPAWN_BOSS_06 = true;
-				(SPAWN_ESCOLHIDO_BOSS_07.GetComponent(typeof(zombie_spawn)) as zombie_spawn).PODE_SPAWN_BOSS_07 = true;
-				(SPAWN_ESCOLHIDO_BOSS_08.GetComponent(typeof(zombie_spawn)) as zombie_spawn).PODE_SPAWN_BOSS_08 = true;
-				(SPAWN_ESCOLHIDO_BOSS_09.GetComponent(typeof(zombie_spawn)) as zombie_spawn).PODE_SPAWN_BOSS_09 = true;
-				(SPAWN_ESCOLHIDO_BOSS_10.GetComponent(typeof(zombie_spawn)) as zombie_spawn).PODE_SPAWN_BOSS_10 = true;
+				SPAWN_ESCOLHIDO_BOSS_01.GetComponent<zombie_spawn>().PODE_SPAWN_BOSS_01 = true;
+				SPAWN_ESCOLHIDO_BOSS_02.GetComponent<zombie_spawn>().PODE_SPAWN_BOSS_02 = true;
+				SPAWN_ESCOLHIDO_BOSS_03.GetComponent<zombie_spawn>().PODE_SPAWN_BOSS_03 = true;
+				SPAWN_ESCOLHIDO_BOSS_04.GetComponent<zombie_spawn>().PODE_SPAWN_BOSS_04 = true;
+				SPAWN_ESCOLHIDO_BOSS_05.GetComponent<zombie_spawn>().PODE_SPAWN_BOSS_05 = true;
+				SPAWN_ESCOLHIDO_BOSS_06.GetComponent<zombie_spawn>().PODE_SPAWN_BOSS_06 = true;
+				SPAWN_ESCOLHIDO_BOSS_07.GetComponent<zombie_spawn>().PODE_SPAWN_BOSS_07 = true;
+				SPAWN_ESCOLHIDO_BOSS_08.GetComponent<zombie_spawn>().PODE_SPAWN_BOSS_08 = true;
+				SPAWN_ESCOLHIDO_BOSS_09.GetComponent<zombie_spawn>().PODE_SPAWN_BOSS_09 = true;
+				SPAWN_ESCOLHIDO_BOSS_10.GetComponent<zombie_spawn>().PODE_SPAWN_BOSS_10 = true;
 			}
 		}
 	}
