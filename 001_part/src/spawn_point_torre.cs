@@ -65,11 +65,10 @@ public class spawn_point_torre : MonoBehaviour
   void Update ()
 	{
 
-    bool torre_info_expcecao = true;
     selected_global_DEBUG = selected_global;
 
     // While the tower info panel is open, this spot's menu and highlight are closed.
-    if(torre.torre_info_GLOBAL == torre_info_expcecao)
+    if(torre.torre_info_GLOBAL)
     {
       GetComponent<MeshRenderer>().enabled = false;
       selected_global = false;
@@ -101,20 +100,20 @@ public class spawn_point_torre : MonoBehaviour
     {
 
         // FECHAR OS MENUS DA TORRE:
-        var torresArray1 = GameObject.FindObjectsOfType(typeof(GameObject)) as GameObject[];
+        var objetos1 = GameObject.FindObjectsOfType(typeof(GameObject)) as GameObject[];
         // Every spot runs this on the same right click, so each broadcast repeats once per spot.
         // Objects without a handler ignore the message.
-        foreach (var torrinhas1 in torresArray1)
+        foreach (var objeto1 in objetos1)
         {
-            torrinhas1.SendMessage("fechar_menus_torre", SendMessageOptions.DontRequireReceiver);
+            objeto1.SendMessage("fechar_menus_torre", SendMessageOptions.DontRequireReceiver);
         }
 
 
         // FECHAR OS MENUS:
-        var torresArray2 = GameObject.FindObjectsOfType(typeof(GameObject)) as GameObject[];
-        foreach (var torrinhas2 in torresArray2)
+        var objetos2 = GameObject.FindObjectsOfType(typeof(GameObject)) as GameObject[];
+        foreach (var objeto2 in objetos2)
         {
-            torrinhas2.SendMessage("fechar_menus_plataforma", SendMessageOptions.DontRequireReceiver);
+            objeto2.SendMessage("fechar_menus_plataforma", SendMessageOptions.DontRequireReceiver);
 
         }
 
@@ -236,13 +235,12 @@ public class spawn_point_torre : MonoBehaviour
     void OnGUI ()
 		{
 
-      bool selected_java = true;
-      GUI.skin = skin1 as GUISkin;
+      GUI.skin = skin1;
 
 
 			// On clients torre_ativa stays null, so tem_torre_ativada == 0 is the check that
 			// closes the menu there.
-			if(selected == selected_java && !Cenario_01.menu && !torre_ativa && tem_torre_ativada == 0 && !DADOS_SERVIDOR.you_win_var && DADOS_SERVIDOR.partida_encerrada_static == 0 && !DADOS_SERVIDOR.VOCE_PERDEU)
+			if(selected && !Cenario_01.menu && !torre_ativa && tem_torre_ativada == 0 && !DADOS_SERVIDOR.you_win_var && DADOS_SERVIDOR.partida_encerrada_static == 0 && !DADOS_SERVIDOR.VOCE_PERDEU)
 			{
 
 
