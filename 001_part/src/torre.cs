@@ -201,11 +201,11 @@ public class torre : MonoBehaviour
 		{
 			return;
 		}
-		int num = 0;
-		GameObject[] array = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
-		for (int length = array.Length; num < length; num++)
+		int indice = 0;
+		GameObject[] objetos = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
+		for (int length = objetos.Length; indice < length; indice++)
 		{
-			array[num].SendMessage("fechar_menus_torre", SendMessageOptions.DontRequireReceiver);
+			objetos[indice].SendMessage("fechar_menus_torre", SendMessageOptions.DontRequireReceiver);
 		}
 		// The panel opens after a 0.1 s delay, after the close broadcast has already run, so the
 		// broadcast does not immediately clear this panel's new state.
@@ -242,9 +242,8 @@ public class torre : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		GUI.skin = skin1;
-		if (torre_info != flag || Cenario_01.menu || DADOS_SERVIDOR.you_win_var || DADOS_SERVIDOR.partida_encerrada_static != 0 || DADOS_SERVIDOR.VOCE_PERDEU)
+		if (!torre_info || Cenario_01.menu || DADOS_SERVIDOR.you_win_var || DADOS_SERVIDOR.partida_encerrada_static != 0 || DADOS_SERVIDOR.VOCE_PERDEU)
 		{
 			return;
 		}
@@ -359,7 +358,7 @@ public class torre : MonoBehaviour
 				RuntimeServices.op_Addition("Skill : ",
 					skill_name));
 		}
-		if (updates == flag && !skill_true && !deletar)
+		if (updates && !skill_true && !deletar)
 		{
 			GUI.skin = skin3;
 			GUI.Box(new Rect(Screen.width - 600 + 10, Screen.height - 200 + 10, 580f, 50f), "Upgrade");
@@ -430,7 +429,7 @@ public class torre : MonoBehaviour
 			}
 			GUI.skin = skin_update_botoes3;
 		}
-		if (skill_true == flag && !updates && !deletar)
+		if (skill_true && !updates && !deletar)
 		{
 			GUI.skin = skin3;
 			GUI.Box(new Rect(Screen.width - 600 + 10, Screen.height - 200 + 10, 580f, 50f), RuntimeServices.op_Addition(string.Empty, skill_name));
@@ -447,7 +446,7 @@ public class torre : MonoBehaviour
 			}
 			GUI.skin = skin2;
 		}
-		if (!skill_true && !updates && deletar == flag)
+		if (!skill_true && !updates && deletar)
 		{
 			GUI.skin = skin3;
 			GUI.Box(new Rect(Screen.width - 600 + 10, Screen.height - 200 + 10, 580f, 50f), "Delete Unit");
