@@ -154,7 +154,7 @@ public class torre : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (!(speed > (double)2f))
+		if (!(speed > 2f))
 		{
 			speed = 2f;
 		}
@@ -342,13 +342,13 @@ public class torre : MonoBehaviour
 			GUI.Box(new Rect(Screen.width - 600 + 10, Screen.height - 200 + 10 + 50 - 20, 580f, 50f), RuntimeServices.op_Addition("Damage : ", damage));
 			// Above 1 the speed shows with one decimal and the plural "seconds"; at 1 or below it
 			// shows raw with "second".
-			if (!(speed <= (double)1f))
+			if (!(speed <= 1f))
 			{
 				GUI.Box(
 					new Rect(Screen.width - 600 + 10, Screen.height - 200 + 10 + 50 + 50 - 20, 580f, 50f),
 					RuntimeServices.op_Addition(RuntimeServices.op_Addition("Speed : ", speed.ToString("F1")), " seconds per attack"));
 			}
-			if (!(speed > (double)1f))
+			if (!(speed > 1f))
 			{
 				GUI.Box(
 					new Rect(Screen.width - 600 + 10, Screen.height - 200 + 10 + 50 + 50 - 20, 580f, 50f),
@@ -413,12 +413,12 @@ public class torre : MonoBehaviour
 				{
 					// The speed upgrade also needs speed above 2.1; each purchase lowers speed
 					// (seconds per attack) by speed_increase.
-					if (Cenario_01.pixels_atuais < custo_02 || !(speed > (double)2.1f))
+					if (Cenario_01.pixels_atuais < custo_02 || !(speed > 2.1f))
 					{
 						GetComponent<AudioSource>().PlayOneShot(botao_03);
 						UltimoMouseClickUpdates = Time.time;
 					}
-					if (!(Cenario_01.pixels_atuais < custo_02) && !(speed <= (double)2.1f))
+					if (!(Cenario_01.pixels_atuais < custo_02) && !(speed <= 2.1f))
 					{
 						GetComponent<AudioSource>().PlayOneShot(botao_02);
 						Cenario_01.pixels_atuais -= custo_02;
