@@ -104,9 +104,6 @@ public class seguir_atirar_animar : MonoBehaviour
 	[RPC]
 	IEnumerator funcao_animacao_atirando ()
 	{
-		// enemy_found is always true here, so each "flag == enemy_found" test below just checks
-		// whether that flag is set.
-		bool enemy_found = true;
 		torre_mesh.GetComponent<Animation>().Play("frost_torre_basica_atirando");
 		// Only the host spawns missiles and applies damage; clients only play the animation.
 		if(Network.isServer)/// SERVER ==  HOST ESTILO
@@ -114,9 +111,9 @@ public class seguir_atirar_animar : MonoBehaviour
 			
 			GameObject missil_instanciado;
 			missil_instanciado = Network.Instantiate(missil, atirar_daqui.transform.position, Quaternion.identity, 0) as GameObject;			
-			// TORRE_QUE_LANCA_MISSIL and enemy_found are both true by default, so the missile
+			// TORRE_QUE_LANCA_MISSIL is true by default, so the missile
 			// homes on the target unless the flag is cleared.
-			if (TORRE_QUE_LANCA_MISSIL == enemy_found)
+			if (TORRE_QUE_LANCA_MISSIL)
 			{
                 missil_instanciado.GetComponent<prever_e_seguir_missil>().target = area_enemy_found.transform;
             }
@@ -126,26 +123,26 @@ public class seguir_atirar_animar : MonoBehaviour
            	yield return new WaitForSeconds(segundos_para_dar_dano);
 			if (missil_enemy) 
 			{	
-				if (frost_01 == enemy_found)
+				if (frost_01)
 				{
 					missil_enemy.GetComponent<enemy_script>().vida_atual_enemy = missil_enemy.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
 					missil_enemy.GetComponent<enemy_script>().slowed_by_frost_01();
 				
 				}
-				if (frost_02 == enemy_found)
+				if (frost_02)
 				{					
 					missil_enemy.GetComponent<enemy_script>().vida_atual_enemy = missil_enemy.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
 					aoe_damage.GetComponent<area_dmg_aoe>().dar_dano();					
 					missil_enemy.GetComponent<enemy_script>().slowed_by_frost_01();
 				}
-				if (frost_03 == enemy_found)
+				if (frost_03)
 				{					
 					aoe_damage.GetComponent<area_dmg_aoe_all>().dar_dano();					
 					missil_enemy.GetComponent<enemy_script>().slowed_by_frost_01();
 				}
 
 
-				if (fire_01 == enemy_found)
+				if (fire_01)
 				{
 					missil_enemy.GetComponent<enemy_script>().vida_atual_enemy = missil_enemy.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
 					// The target is kept in a local so the burn tick still hits this enemy if the
@@ -159,14 +156,14 @@ public class seguir_atirar_animar : MonoBehaviour
 					}
 
 				}
-				if (fire_02 == enemy_found)
+				if (fire_02)
 				{
 					missil_enemy.GetComponent<enemy_script>().vida_atual_enemy = missil_enemy.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage/2;
 					aoe_damage.GetComponent<area_dmg_aoe>().dar_dano();
 					yield return new WaitForSeconds(1);
 					aoe_damage.GetComponent<area_dmg_aoe>().dar_dano();
 				}
-				if (fire_03 == enemy_found)
+				if (fire_03)
 				{
 					aoe_damage.GetComponent<area_dmg_aoe_all>().dar_dano();
 					aoe_damage.GetComponent<area_dmg_aoe_all>().dar_dano();					
@@ -175,7 +172,7 @@ public class seguir_atirar_animar : MonoBehaviour
 				}
 
 
-				if (earth_01 == enemy_found)
+				if (earth_01)
 				{
 					missil_enemy.GetComponent<enemy_script>().vida_atual_enemy = missil_enemy.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
 					missil_enemy.GetComponent<enemy_script>().slowed_by_poison_01();
@@ -190,7 +187,7 @@ public class seguir_atirar_animar : MonoBehaviour
 					}
 				}
 				
-					if (earth_02 == enemy_found)
+					if (earth_02)
 					{
 						missil_enemy.GetComponent<enemy_script>().vida_atual_enemy = missil_enemy.GetComponent<enemy_script>().vida_atual_enemy - torre_INFORMATION.GetComponent<torre>().damage;
 						missil_enemy.GetComponent<enemy_script>().slowed_by_poison_01();
@@ -200,7 +197,7 @@ public class seguir_atirar_animar : MonoBehaviour
 					}
 				
 
-				if (earth_03 == enemy_found)
+				if (earth_03)
 				{
 				// Several effects can run in one coroutine, so each earlier wait delays every
 				// later branch.
