@@ -41,25 +41,24 @@ public class area_dmg_aoe : MonoBehaviour
 
 	public virtual void dar_dano()
 	{
-		bool flag = true;
 		if (Network.isServer)
 		{
 			if (this.enemy_found_1)
 			{
 				// Frost deals damage / 3 and slows; with damage 90 this is 30.
-				if (this.frost_02 == flag)
+				if (this.frost_02)
 				{
 					((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 3;
 					((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).slowed_by_frost_01();
 				}
 				// Fire deals damage / 2; with damage 90 this is 45.
-				if (this.fire_02 == flag)
+				if (this.fire_02)
 				{
 					((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 2;
 				}
 				// Earth deals damage / 4 and applies poison slow; with damage 90 this is 22.5 if
 				// damage is a float.
-				if (this.earth_02 == flag)
+				if (this.earth_02)
 				{
 					((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 4;
 					((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).slowed_by_poison_01();
@@ -67,16 +66,16 @@ public class area_dmg_aoe : MonoBehaviour
 			}
 			if (this.enemy_found_2)
 			{
-				if (this.frost_02 == flag)
+				if (this.frost_02)
 				{
 					((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 3;
 					((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).slowed_by_frost_01();
 				}
-				if (this.fire_02 == flag)
+				if (this.fire_02)
 				{
 					((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 2;
 				}
-				if (this.earth_02 == flag)
+				if (this.earth_02)
 				{
 					((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 4;
 					((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).slowed_by_poison_01();
@@ -84,16 +83,16 @@ public class area_dmg_aoe : MonoBehaviour
 			}
 			if (this.enemy_found_3)
 			{
-				if (this.frost_02 == flag)
+				if (this.frost_02)
 				{
 					((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 3;
 					((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).slowed_by_frost_01();
 				}
-				if (this.fire_02 == flag)
+				if (this.fire_02)
 				{
 					((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 2;
 				}
-				if (this.earth_02 == flag)
+				if (this.earth_02)
 				{
 					((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 4;
 					((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).slowed_by_poison_01();
@@ -121,20 +120,19 @@ public class area_dmg_aoe : MonoBehaviour
 
 	public virtual void OnTriggerStay(Collider enemy_collider)
 	{
-		bool flag = true;
 		if (Network.isServer)
 		{
 			// Each slot takes an enemy only if that enemy is in no slot, so one enemy is never
 			// held twice; the checks run in order, so one call fills at most one slot.
-			if (!this.enemy_found_1 && enemy_collider.gameObject.tag == "enemy" && enemy_collider.gameObject != this.enemy_found_1 && enemy_collider.gameObject != this.enemy_found_2 && enemy_collider.gameObject != this.enemy_found_3 && this.pode_dar_dano_1 == flag)
+			if (!this.enemy_found_1 && enemy_collider.gameObject.tag == "enemy" && enemy_collider.gameObject != this.enemy_found_1 && enemy_collider.gameObject != this.enemy_found_2 && enemy_collider.gameObject != this.enemy_found_3 && this.pode_dar_dano_1)
 			{
 				this.enemy_found_1 = enemy_collider.gameObject;
 			}
-			if (!this.enemy_found_2 && enemy_collider.gameObject.tag == "enemy" && enemy_collider.gameObject != this.enemy_found_1 && enemy_collider.gameObject != this.enemy_found_2 && enemy_collider.gameObject != this.enemy_found_3 && this.pode_dar_dano_2 == flag)
+			if (!this.enemy_found_2 && enemy_collider.gameObject.tag == "enemy" && enemy_collider.gameObject != this.enemy_found_1 && enemy_collider.gameObject != this.enemy_found_2 && enemy_collider.gameObject != this.enemy_found_3 && this.pode_dar_dano_2)
 			{
 				this.enemy_found_2 = enemy_collider.gameObject;
 			}
-			if (!this.enemy_found_3 && enemy_collider.gameObject.tag == "enemy" && enemy_collider.gameObject != this.enemy_found_1 && enemy_collider.gameObject != this.enemy_found_2 && enemy_collider.gameObject != this.enemy_found_3 && this.pode_dar_dano_3 == flag)
+			if (!this.enemy_found_3 && enemy_collider.gameObject.tag == "enemy" && enemy_collider.gameObject != this.enemy_found_1 && enemy_collider.gameObject != this.enemy_found_2 && enemy_collider.gameObject != this.enemy_found_3 && this.pode_dar_dano_3)
 			{
 				this.enemy_found_3 = enemy_collider.gameObject;
 			}
