@@ -48,54 +48,54 @@ public class area_dmg_aoe : MonoBehaviour
 				// Frost deals damage / 3 and slows; with damage 90 this is 30.
 				if (this.frost_02)
 				{
-					((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 3;
-					((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).slowed_by_frost_01();
+					this.enemy_found_1.GetComponent<enemy_script>().vida_atual_enemy = this.enemy_found_1.GetComponent<enemy_script>().vida_atual_enemy - this.torre_INFORMATION.GetComponent<torre>().damage / 3;
+					this.enemy_found_1.GetComponent<enemy_script>().slowed_by_frost_01();
 				}
 				// Fire deals damage / 2; with damage 90 this is 45.
 				if (this.fire_02)
 				{
-					((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 2;
+					this.enemy_found_1.GetComponent<enemy_script>().vida_atual_enemy = this.enemy_found_1.GetComponent<enemy_script>().vida_atual_enemy - this.torre_INFORMATION.GetComponent<torre>().damage / 2;
 				}
 				// Earth deals damage / 4 and applies poison slow; with damage 90 this is 22.5 if
 				// damage is a float.
 				if (this.earth_02)
 				{
-					((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 4;
-					((enemy_script)this.enemy_found_1.GetComponent(typeof(enemy_script))).slowed_by_poison_01();
+					this.enemy_found_1.GetComponent<enemy_script>().vida_atual_enemy = this.enemy_found_1.GetComponent<enemy_script>().vida_atual_enemy - this.torre_INFORMATION.GetComponent<torre>().damage / 4;
+					this.enemy_found_1.GetComponent<enemy_script>().slowed_by_poison_01();
 				}
 			}
 			if (this.enemy_found_2)
 			{
 				if (this.frost_02)
 				{
-					((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 3;
-					((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).slowed_by_frost_01();
+					this.enemy_found_2.GetComponent<enemy_script>().vida_atual_enemy = this.enemy_found_2.GetComponent<enemy_script>().vida_atual_enemy - this.torre_INFORMATION.GetComponent<torre>().damage / 3;
+					this.enemy_found_2.GetComponent<enemy_script>().slowed_by_frost_01();
 				}
 				if (this.fire_02)
 				{
-					((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 2;
+					this.enemy_found_2.GetComponent<enemy_script>().vida_atual_enemy = this.enemy_found_2.GetComponent<enemy_script>().vida_atual_enemy - this.torre_INFORMATION.GetComponent<torre>().damage / 2;
 				}
 				if (this.earth_02)
 				{
-					((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 4;
-					((enemy_script)this.enemy_found_2.GetComponent(typeof(enemy_script))).slowed_by_poison_01();
+					this.enemy_found_2.GetComponent<enemy_script>().vida_atual_enemy = this.enemy_found_2.GetComponent<enemy_script>().vida_atual_enemy - this.torre_INFORMATION.GetComponent<torre>().damage / 4;
+					this.enemy_found_2.GetComponent<enemy_script>().slowed_by_poison_01();
 				}
 			}
 			if (this.enemy_found_3)
 			{
 				if (this.frost_02)
 				{
-					((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 3;
-					((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).slowed_by_frost_01();
+					this.enemy_found_3.GetComponent<enemy_script>().vida_atual_enemy = this.enemy_found_3.GetComponent<enemy_script>().vida_atual_enemy - this.torre_INFORMATION.GetComponent<torre>().damage / 3;
+					this.enemy_found_3.GetComponent<enemy_script>().slowed_by_frost_01();
 				}
 				if (this.fire_02)
 				{
-					((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 2;
+					this.enemy_found_3.GetComponent<enemy_script>().vida_atual_enemy = this.enemy_found_3.GetComponent<enemy_script>().vida_atual_enemy - this.torre_INFORMATION.GetComponent<torre>().damage / 2;
 				}
 				if (this.earth_02)
 				{
-					((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).vida_atual_enemy = ((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).vida_atual_enemy - ((torre)this.torre_INFORMATION.GetComponent(typeof(torre))).damage / 4;
-					((enemy_script)this.enemy_found_3.GetComponent(typeof(enemy_script))).slowed_by_poison_01();
+					this.enemy_found_3.GetComponent<enemy_script>().vida_atual_enemy = this.enemy_found_3.GetComponent<enemy_script>().vida_atual_enemy - this.torre_INFORMATION.GetComponent<torre>().damage / 4;
+					this.enemy_found_3.GetComponent<enemy_script>().slowed_by_poison_01();
 				}
 			}
 		}
@@ -148,9 +148,9 @@ public class area_dmg_aoe : MonoBehaviour
 	{
 		// Moves the area onto the enemy found by the tower's seguir_atirar_animar each frame, on
 		// the server only.
-		if (Network.isServer && ((seguir_atirar_animar)this.lugar_do_aoe.GetComponent(typeof(seguir_atirar_animar))).area_enemy_found)
+		if (Network.isServer && this.lugar_do_aoe.GetComponent<seguir_atirar_animar>().area_enemy_found)
 		{
-			this.transform.position = ((seguir_atirar_animar)this.lugar_do_aoe.GetComponent(typeof(seguir_atirar_animar))).area_enemy_found.transform.position;
+			this.transform.position = this.lugar_do_aoe.GetComponent<seguir_atirar_animar>().area_enemy_found.transform.position;
 		}
 	}
 }
