@@ -83,22 +83,21 @@ if(enemy_found_9&&enemy_found_9.GetComponent<monstro>().life<=0)enemy_found_9 = 
     /// </summary>
     public void OnTriggerEnter(Collider enemy_collider)
     {
-        var a = true;
 
         if(mover_obj.GetComponent<NetworkView>().isMine)
   {
 
         // Requires tag "zombie_01", an empty slot, no slot already holding this object, and the
         // slot's flag set.
-        if (!enemy_found_1 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_1 == a)enemy_found_1 = enemy_collider.gameObject;
-        if (!enemy_found_2 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_2 == a)enemy_found_2 = enemy_collider.gameObject;
-        if (!enemy_found_3 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_3 == a)enemy_found_3 = enemy_collider.gameObject;
-        if (!enemy_found_4 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_4 == a)enemy_found_4 = enemy_collider.gameObject;
-        if (!enemy_found_5 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_5 == a)enemy_found_5 = enemy_collider.gameObject;
-        if (!enemy_found_6 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_6 == a)enemy_found_6 = enemy_collider.gameObject;
-        if (!enemy_found_7 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_7 == a)enemy_found_7 = enemy_collider.gameObject;
-        if (!enemy_found_8 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_8 == a)enemy_found_8 = enemy_collider.gameObject;
-        if (!enemy_found_9 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_9 == a)enemy_found_9 = enemy_collider.gameObject;
+        if (!enemy_found_1 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_1)enemy_found_1 = enemy_collider.gameObject;
+        if (!enemy_found_2 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_2)enemy_found_2 = enemy_collider.gameObject;
+        if (!enemy_found_3 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_3)enemy_found_3 = enemy_collider.gameObject;
+        if (!enemy_found_4 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_4)enemy_found_4 = enemy_collider.gameObject;
+        if (!enemy_found_5 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_5)enemy_found_5 = enemy_collider.gameObject;
+        if (!enemy_found_6 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_6)enemy_found_6 = enemy_collider.gameObject;
+        if (!enemy_found_7 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_7)enemy_found_7 = enemy_collider.gameObject;
+        if (!enemy_found_8 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_8)enemy_found_8 = enemy_collider.gameObject;
+        if (!enemy_found_9 && enemy_collider.gameObject.tag == "zombie_01" && enemy_collider.gameObject != enemy_found_1 && enemy_collider.gameObject != enemy_found_2 && enemy_collider.gameObject != enemy_found_3 && enemy_collider.gameObject != enemy_found_4 && enemy_collider.gameObject != enemy_found_5 && enemy_collider.gameObject != enemy_found_6 && enemy_collider.gameObject != enemy_found_7 && enemy_collider.gameObject != enemy_found_8 && enemy_collider.gameObject != enemy_found_9 && pode_dar_dano_9)enemy_found_9 = enemy_collider.gameObject;
 
   }
     }
@@ -132,7 +131,6 @@ if(enemy_found_9&&enemy_found_9.GetComponent<monstro>().life<=0)enemy_found_9 = 
     public void dar_dano()
     {
         
-        var a = true;
        
 
 if(mover_obj.GetComponent<NetworkView>().isMine)
@@ -143,66 +141,66 @@ if (enemy_found_1)
 
         // SendMessage requires a receiver by default, so a tracked object without
         // aplicar_dano_arma_01 logs an error.
-        if (HANDGUN_01 == a)enemy_found_1.gameObject.SendMessage("aplicar_dano_arma_01");
-        if (MELEE_01 == a)enemy_found_1.gameObject.SendMessage("aplicar_dano_arma_02");
-        if (SNIPER_01 == a)enemy_found_1.gameObject.SendMessage("aplicar_dano_arma_03"); 
+        if (HANDGUN_01)enemy_found_1.gameObject.SendMessage("aplicar_dano_arma_01");
+        if (MELEE_01)enemy_found_1.gameObject.SendMessage("aplicar_dano_arma_02");
+        if (SNIPER_01)enemy_found_1.gameObject.SendMessage("aplicar_dano_arma_03"); 
 }//2if
 
 if (enemy_found_2)
       { //2if
 
-        if (HANDGUN_01 == a)enemy_found_2.gameObject.SendMessage("aplicar_dano_arma_01");
-        if (MELEE_01 == a)enemy_found_2.gameObject.SendMessage("aplicar_dano_arma_02");
-        if (SNIPER_01 == a)enemy_found_2.gameObject.SendMessage("aplicar_dano_arma_03"); 
+        if (HANDGUN_01)enemy_found_2.gameObject.SendMessage("aplicar_dano_arma_01");
+        if (MELEE_01)enemy_found_2.gameObject.SendMessage("aplicar_dano_arma_02");
+        if (SNIPER_01)enemy_found_2.gameObject.SendMessage("aplicar_dano_arma_03"); 
 }//2if
 if (enemy_found_3)
       { //2if
 
-        if (HANDGUN_01 == a)enemy_found_3.gameObject.SendMessage("aplicar_dano_arma_01");
-        if (MELEE_01 == a)enemy_found_3.gameObject.SendMessage("aplicar_dano_arma_02");
-        if (SNIPER_01 == a)enemy_found_3.gameObject.SendMessage("aplicar_dano_arma_03"); 
+        if (HANDGUN_01)enemy_found_3.gameObject.SendMessage("aplicar_dano_arma_01");
+        if (MELEE_01)enemy_found_3.gameObject.SendMessage("aplicar_dano_arma_02");
+        if (SNIPER_01)enemy_found_3.gameObject.SendMessage("aplicar_dano_arma_03"); 
 }//2if
 if (enemy_found_4)
       { //2if
 
-        if (HANDGUN_01 == a)enemy_found_4.gameObject.SendMessage("aplicar_dano_arma_01");
-        if (MELEE_01 == a)enemy_found_4.gameObject.SendMessage("aplicar_dano_arma_02");
-        if (SNIPER_01 == a)enemy_found_4.gameObject.SendMessage("aplicar_dano_arma_03"); 
+        if (HANDGUN_01)enemy_found_4.gameObject.SendMessage("aplicar_dano_arma_01");
+        if (MELEE_01)enemy_found_4.gameObject.SendMessage("aplicar_dano_arma_02");
+        if (SNIPER_01)enemy_found_4.gameObject.SendMessage("aplicar_dano_arma_03"); 
 }//2if
 if (enemy_found_5)
       { //2if
 
-        if (HANDGUN_01 == a)enemy_found_5.gameObject.SendMessage("aplicar_dano_arma_01");
-        if (MELEE_01 == a)enemy_found_5.gameObject.SendMessage("aplicar_dano_arma_02");
-        if (SNIPER_01 == a)enemy_found_5.gameObject.SendMessage("aplicar_dano_arma_03"); 
+        if (HANDGUN_01)enemy_found_5.gameObject.SendMessage("aplicar_dano_arma_01");
+        if (MELEE_01)enemy_found_5.gameObject.SendMessage("aplicar_dano_arma_02");
+        if (SNIPER_01)enemy_found_5.gameObject.SendMessage("aplicar_dano_arma_03"); 
 }//2if
 if (enemy_found_6)
       { //2if
 
-        if (HANDGUN_01 == a)enemy_found_6.gameObject.SendMessage("aplicar_dano_arma_01");
-        if (MELEE_01 == a)enemy_found_6.gameObject.SendMessage("aplicar_dano_arma_02");
-        if (SNIPER_01 == a)enemy_found_6.gameObject.SendMessage("aplicar_dano_arma_03"); 
+        if (HANDGUN_01)enemy_found_6.gameObject.SendMessage("aplicar_dano_arma_01");
+        if (MELEE_01)enemy_found_6.gameObject.SendMessage("aplicar_dano_arma_02");
+        if (SNIPER_01)enemy_found_6.gameObject.SendMessage("aplicar_dano_arma_03"); 
 }//2if
 if (enemy_found_7)
       { //2if
 
-        if (HANDGUN_01 == a)enemy_found_7.gameObject.SendMessage("aplicar_dano_arma_01");
-        if (MELEE_01 == a)enemy_found_7.gameObject.SendMessage("aplicar_dano_arma_02");
-        if (SNIPER_01 == a)enemy_found_7.gameObject.SendMessage("aplicar_dano_arma_03"); 
+        if (HANDGUN_01)enemy_found_7.gameObject.SendMessage("aplicar_dano_arma_01");
+        if (MELEE_01)enemy_found_7.gameObject.SendMessage("aplicar_dano_arma_02");
+        if (SNIPER_01)enemy_found_7.gameObject.SendMessage("aplicar_dano_arma_03"); 
 }//2if
 if (enemy_found_8)
       { //2if
 
-        if (HANDGUN_01 == a)enemy_found_8.gameObject.SendMessage("aplicar_dano_arma_01");
-        if (MELEE_01 == a)enemy_found_8.gameObject.SendMessage("aplicar_dano_arma_02");
-        if (SNIPER_01 == a)enemy_found_8.gameObject.SendMessage("aplicar_dano_arma_03"); 
+        if (HANDGUN_01)enemy_found_8.gameObject.SendMessage("aplicar_dano_arma_01");
+        if (MELEE_01)enemy_found_8.gameObject.SendMessage("aplicar_dano_arma_02");
+        if (SNIPER_01)enemy_found_8.gameObject.SendMessage("aplicar_dano_arma_03"); 
 }//2if
 if (enemy_found_9)
       { //2if
 
-        if (HANDGUN_01 == a)enemy_found_9.gameObject.SendMessage("aplicar_dano_arma_01");
-        if (MELEE_01 == a)enemy_found_9.gameObject.SendMessage("aplicar_dano_arma_02");
-        if (SNIPER_01 == a)enemy_found_9.gameObject.SendMessage("aplicar_dano_arma_03"); 
+        if (HANDGUN_01)enemy_found_9.gameObject.SendMessage("aplicar_dano_arma_01");
+        if (MELEE_01)enemy_found_9.gameObject.SendMessage("aplicar_dano_arma_02");
+        if (SNIPER_01)enemy_found_9.gameObject.SendMessage("aplicar_dano_arma_03"); 
 }//2if
 
 }
