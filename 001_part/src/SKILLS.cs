@@ -42,7 +42,6 @@ public class SKILLS : MonoBehaviour
 
     public virtual void Update()
     {
-        var verdadeiro = true;
         if (GetComponent<NetworkView>().isMine)
         {
             // The cooldown counts down in seconds and is then clamped at zero.
@@ -58,7 +57,7 @@ public class SKILLS : MonoBehaviour
 
             // GetKeyUp fires once per release, and every branch requires zero cooldown and no
             // stun.
-            if (Input.GetKeyUp("space") && !(cool_down_atual > 0) && handgun == verdadeiro && !stuned)
+            if (Input.GetKeyUp("space") && !(cool_down_atual > 0) && handgun && !stuned)
             {
                 // The cooldown is set before any effect fires, so the other branches in this frame
                 // see it as nonzero and cannot also fire.
@@ -71,13 +70,13 @@ public class SKILLS : MonoBehaviour
                     GameObject[] objetos = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
                     for (int total = objetos.Length; indice < total; ++indice)
                     {
-                        GameObject i = objetos[indice];
-                        i.SendMessage("SKILL_HANDGUN_01_ACTIVATE", SendMessageOptions.DontRequireReceiver);
+                        GameObject objeto = objetos[indice];
+                        objeto.SendMessage("SKILL_HANDGUN_01_ACTIVATE", SendMessageOptions.DontRequireReceiver);
                     }
                 }
             }
 
-            if (Input.GetKeyUp("space") && !(cool_down_atual > 0) && melee == verdadeiro && SETA.arma_02_bullets_atual > 0 && !stuned)
+            if (Input.GetKeyUp("space") && !(cool_down_atual > 0) && melee && SETA.arma_02_bullets_atual > 0 && !stuned)
             {
                 cool_down_atual = cool_down;
                 // A round is spent only when the count was above zero, so it never goes negative
@@ -88,8 +87,8 @@ public class SKILLS : MonoBehaviour
                     GameObject[] objetos = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
                     for (int total = objetos.Length; indice < total; ++indice)
                     {
-                        GameObject i = objetos[indice];
-                        i.SendMessage("FUNCAO_TIRO_02", SendMessageOptions.DontRequireReceiver);
+                        GameObject objeto = objetos[indice];
+                        objeto.SendMessage("FUNCAO_TIRO_02", SendMessageOptions.DontRequireReceiver);
                     }
                 }
                 {
@@ -97,8 +96,8 @@ public class SKILLS : MonoBehaviour
                     GameObject[] objetos = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
                     for (int total = objetos.Length; indice < total; ++indice)
                     {
-                        GameObject i = objetos[indice];
-                        i.SendMessage("ativar_camera_shake_01", SendMessageOptions.DontRequireReceiver);
+                        GameObject objeto = objetos[indice];
+                        objeto.SendMessage("ativar_camera_shake_01", SendMessageOptions.DontRequireReceiver);
                     }
                 }
                 {
@@ -106,8 +105,8 @@ public class SKILLS : MonoBehaviour
                     GameObject[] objetos = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
                     for (int total = objetos.Length; indice < total; ++indice)
                     {
-                        GameObject i = objetos[indice];
-                        i.SendMessage("cool_down_melee_atack_by_using_skill", SendMessageOptions.DontRequireReceiver);
+                        GameObject objeto = objetos[indice];
+                        objeto.SendMessage("cool_down_melee_atack_by_using_skill", SendMessageOptions.DontRequireReceiver);
                     }
                 }
                 ((area_dmg_aoe_all)area_aoe_object.GetComponent(typeof(area_dmg_aoe_all))).dar_dano();
@@ -115,7 +114,7 @@ public class SKILLS : MonoBehaviour
             }
 
             // Sniper also requires MOVER.Animacao_A to be 0.
-            if (Input.GetKeyUp("space") && !(cool_down_atual > 0) && sniper == verdadeiro && SETA.arma_03_bullets_atual > 0 && !stuned && ((MOVER)gameObject.GetComponent(typeof(MOVER))).Animacao_A == 0)
+            if (Input.GetKeyUp("space") && !(cool_down_atual > 0) && sniper && SETA.arma_03_bullets_atual > 0 && !stuned && ((MOVER)gameObject.GetComponent(typeof(MOVER))).Animacao_A == 0)
             {
                 cool_down_atual = cool_down;
                 SETA.arma_03_bullets_atual--;
@@ -124,8 +123,8 @@ public class SKILLS : MonoBehaviour
                     GameObject[] objetos = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
                     for (int total = objetos.Length; indice < total; ++indice)
                     {
-                        GameObject i = objetos[indice];
-                        i.SendMessage("FUNCAO_TIRO_03", SendMessageOptions.DontRequireReceiver);
+                        GameObject objeto = objetos[indice];
+                        objeto.SendMessage("FUNCAO_TIRO_03", SendMessageOptions.DontRequireReceiver);
                     }
                 }
                 {
@@ -133,8 +132,8 @@ public class SKILLS : MonoBehaviour
                     GameObject[] objetos = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
                     for (int total = objetos.Length; indice < total; ++indice)
                     {
-                        GameObject i = objetos[indice];
-                        i.SendMessage("ativar_camera_shake_01", SendMessageOptions.DontRequireReceiver);
+                        GameObject objeto = objetos[indice];
+                        objeto.SendMessage("ativar_camera_shake_01", SendMessageOptions.DontRequireReceiver);
                     }
                 }
                 ((area_dmg_aoe_all)area_aoe_object.GetComponent(typeof(area_dmg_aoe_all))).dar_dano();
@@ -145,7 +144,6 @@ public class SKILLS : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        var verdadeiro = true;
         if (GetComponent<NetworkView>().isMine && !MOVER.INVENTORY && !DADOS_SERVIDOR.mostrar_comandos && !DADOS_SERVIDOR.MINIMAP_TRUE && !Cenario_01.menu)
         {
             if (!(cool_down_atual <= 0))
@@ -155,7 +153,7 @@ public class SKILLS : MonoBehaviour
                 GUI.Box(new Rect(Screen.width / 2 - 100, Screen.height / 2 + Screen.height / 2 / 2 / 2, 200, 50), string.Empty + cool_down_atual.ToString("0.0"));
             }
 
-            if (stuned == verdadeiro)
+            if (stuned)
             {
                 GUI.skin = skin_skill_01;
                 // Stunned and Poisoned share the same rectangle, so when both are set, Poisoned
@@ -163,13 +161,13 @@ public class SKILLS : MonoBehaviour
                 GUI.Box(new Rect(Screen.width / 2 - 100, Screen.height / 2 + (Screen.height / 2 / 2 / 2 - 60), 200, 50), "Stunned");
             }
 
-            if (poisoned == verdadeiro)
+            if (poisoned)
             {
                 GUI.skin = skin_skill_01;
                 GUI.Box(new Rect(Screen.width / 2 - 100, Screen.height / 2 + (Screen.height / 2 / 2 / 2 - 60), 200, 50), "Poisoned");
             }
 
-            if (SOB_STORE == verdadeiro)
+            if (SOB_STORE)
             {
                 GUI.skin = skin_skill_01;
                 // The store prompt sits 60 pixels above the status box.
