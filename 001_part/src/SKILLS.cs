@@ -23,10 +23,6 @@ public class SKILLS : MonoBehaviour
         cool_down = 3f;
     }
 
-    static SKILLS()
-    {
-    }
-
     public virtual void Start()
     {
         if (GetComponent<NetworkView>().isMine)
