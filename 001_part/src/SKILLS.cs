@@ -58,7 +58,7 @@ public class SKILLS : MonoBehaviour
                 // The cooldown is set before any effect fires, so the other branches in this frame
                 // see it as nonzero and cannot also fire.
                 cool_down_atual = cool_down;
-                ((MOVER)gameObject.GetComponent(typeof(MOVER))).ANIMACAO_SKILL_01();
+                gameObject.GetComponent<MOVER>().ANIMACAO_SKILL_01();
                 {
                     int indice = 0;
                     // This searches the whole scene on each shot and sends the message to every
@@ -105,12 +105,12 @@ public class SKILLS : MonoBehaviour
                         objeto.SendMessage("cool_down_melee_atack_by_using_skill", SendMessageOptions.DontRequireReceiver);
                     }
                 }
-                ((area_dmg_aoe_all)area_aoe_object.GetComponent(typeof(area_dmg_aoe_all))).dar_dano();
-                ((MOVER)gameObject.GetComponent(typeof(MOVER))).ANIMACAO_SKILL_01();
+                area_aoe_object.GetComponent<area_dmg_aoe_all>().dar_dano();
+                gameObject.GetComponent<MOVER>().ANIMACAO_SKILL_01();
             }
 
             // Sniper also requires MOVER.Animacao_A to be 0.
-            if (Input.GetKeyUp("space") && !(cool_down_atual > 0) && sniper && SETA.arma_03_bullets_atual > 0 && !stuned && ((MOVER)gameObject.GetComponent(typeof(MOVER))).Animacao_A == 0)
+            if (Input.GetKeyUp("space") && !(cool_down_atual > 0) && sniper && SETA.arma_03_bullets_atual > 0 && !stuned && gameObject.GetComponent<MOVER>().Animacao_A == 0)
             {
                 cool_down_atual = cool_down;
                 SETA.arma_03_bullets_atual--;
@@ -132,8 +132,8 @@ public class SKILLS : MonoBehaviour
                         objeto.SendMessage("ativar_camera_shake_01", SendMessageOptions.DontRequireReceiver);
                     }
                 }
-                ((area_dmg_aoe_all)area_aoe_object.GetComponent(typeof(area_dmg_aoe_all))).dar_dano();
-                ((MOVER)gameObject.GetComponent(typeof(MOVER))).ANIMACAO_SKILL_01();
+                area_aoe_object.GetComponent<area_dmg_aoe_all>().dar_dano();
+                gameObject.GetComponent<MOVER>().ANIMACAO_SKILL_01();
             }
         }
     }
