@@ -173,6 +173,5 @@ public class camera_follow_player : MonoBehaviour {
 		GUIZoomLevel3 = false;
 		yield return new WaitForSeconds (0.1f);
 		GoZoomLevel1();
-		yield break;
 	}
 }
