@@ -98,7 +98,6 @@ public class Escolher_Mapa : MonoBehaviour
 	void Update () 
 	{
 		
-		var soneca = true;
 		
 		// Caps the points at 99999999 each frame, whatever was loaded.
 		if (pontos_que_tenho >= 99999999)
@@ -109,7 +108,7 @@ public class Escolher_Mapa : MonoBehaviour
 		if (!pode_escolher_mapa)
 		Screen.lockCursor = true;
 		
-		if (pode_escolher_mapa == soneca)
+		if (pode_escolher_mapa)
 		Screen.lockCursor = false;
 		
 		
@@ -118,12 +117,11 @@ public class Escolher_Mapa : MonoBehaviour
 	void OnGUI ()
 	{
 		
-		var soneca = true;
 		
 		
 	// The destination panel is hidden once a choice or Back has started, as pode_clicar is then
 	// false.
-	if (pode_clicar == soneca)
+	if (pode_clicar)
 	GUI.DrawTexture(new Rect(Screen.width/2 - 250 + 1,Screen.height/2 - 333/2f,500,333), textura_escolher_destino);
 
 		GUI.skin = skinNormal;
@@ -133,7 +131,7 @@ public class Escolher_Mapa : MonoBehaviour
 		
 			// Back works only after the start delay and before any other choice; pode_clicar goes
 			// false at once so a second click cannot start a second scene load.
-			if (pode_escolher_mapa == soneca && pode_clicar == soneca){			
+			if (pode_escolher_mapa && pode_clicar){			
 			GetComponent<AudioSource>().PlayOneShot(som_teleport);
 			pode_clicar = false;
 
@@ -145,7 +143,7 @@ public class Escolher_Mapa : MonoBehaviour
 		}	
 		
 		
-		if (conectando == soneca)
+		if (conectando)
 	GUI.DrawTexture(new Rect(Screen.width/2 - 250 + 4, Screen.height / 2 + 260 ,512,100), textura_conectando);
 	
 	
@@ -159,7 +157,7 @@ public class Escolher_Mapa : MonoBehaviour
 			GetComponent<AudioSource>().PlayOneShot(som_teleport);
 		}
 		
-		if (tem_certeza == soneca){
+		if (tem_certeza){
 			
 			// This button has no action and only shows the question text in the button style.
 			if (GUI.Button(new Rect (Screen.width - 201 - 45 - 92 ,Screen.height - 61 - 80 - 80, 300, 50), "Delete all progress?"))
@@ -188,7 +186,7 @@ public class Escolher_Mapa : MonoBehaviour
 		
 		
 		//Cenários
-		if (textura_cenario_01 && pode_clicar == soneca)
+		if (textura_cenario_01 && pode_clicar)
 		{	
 			GUI.skin = skin_texturas_cenarios;
 		if (level_disponivel == 0 || level_disponivel == 1
@@ -202,7 +200,7 @@ public class Escolher_Mapa : MonoBehaviour
 		GUI.DrawTexture(new Rect(Screen.width / 2 - 161, Screen.height/2 - 152.5f,99,93), textura_cenario_01);
 		if (GUI.Button(new Rect (Screen.width / 2 - 161, Screen.height/2 - 152.5f, 99, 93), "Day I"))
 		{
-			if (pode_escolher_mapa == soneca){
+			if (pode_escolher_mapa){
 			GetComponent<AudioSource>().PlayOneShot(som_teleport);
 			StartCoroutine (ir_mapa_01());
 		}
@@ -214,7 +212,7 @@ public class Escolher_Mapa : MonoBehaviour
 		}
 		
 		
-		if (textura_cenario_02 && pode_clicar == soneca)
+		if (textura_cenario_02 && pode_clicar)
 		if (level_disponivel == 2 || level_disponivel == 3 || level_disponivel == 4 || level_disponivel == 5 ||
 		level_disponivel == 6 || level_disponivel == 7 || level_disponivel == 8 ||
 		level_disponivel == 9 || level_disponivel == 10)
@@ -222,7 +220,7 @@ public class Escolher_Mapa : MonoBehaviour
 		GUI.DrawTexture(new Rect(Screen.width / 2 - 161 + 99 + 11, Screen.height/2 - 152.5f,99,93), textura_cenario_02);
 		if (GUI.Button(new Rect (Screen.width / 2 - 161 + 99 + 11, Screen.height/2 - 152.5f, 99, 93), "Day II"))
 		{
-			if (pode_escolher_mapa == soneca){
+			if (pode_escolher_mapa){
 			GetComponent<AudioSource>().PlayOneShot(som_teleport);
 			StartCoroutine (ir_mapa_02());
 		}
@@ -230,7 +228,7 @@ public class Escolher_Mapa : MonoBehaviour
 		}
 		} 
 		
-		if (textura_cenario_03 && pode_clicar == soneca)
+		if (textura_cenario_03 && pode_clicar)
 		if (level_disponivel == 3 || level_disponivel == 4 || level_disponivel == 5 ||
 		level_disponivel == 6 || level_disponivel == 7 || level_disponivel == 8 ||
 		level_disponivel == 9 || level_disponivel == 10)
@@ -243,7 +241,7 @@ public class Escolher_Mapa : MonoBehaviour
 		GUI.DrawTexture(new Rect(Screen.width / 2 - 161 + 99 + 11 + 99 + 11, Screen.height/2 - 152.5f,99,93), textura_cenario_03);
 		if (GUI.Button(new Rect (Screen.width / 2 - 161 + 99 + 11 + 99 + 11, Screen.height/2 - 152.5f, 99, 93), "Day III"))
 		{
-			if (pode_escolher_mapa == soneca){
+			if (pode_escolher_mapa){
 			GetComponent<AudioSource>().PlayOneShot(som_teleport);
 			StartCoroutine (ir_mapa_03());
 		}
@@ -252,7 +250,7 @@ public class Escolher_Mapa : MonoBehaviour
 		}
 		
 		
-		if (textura_cenario_04 && pode_clicar == soneca)
+		if (textura_cenario_04 && pode_clicar)
 		if (level_disponivel == 4 || level_disponivel == 5 ||
 		level_disponivel == 6 || level_disponivel == 7 || level_disponivel == 8 ||
 		level_disponivel == 9 || level_disponivel == 10)
@@ -263,7 +261,7 @@ public class Escolher_Mapa : MonoBehaviour
 		GUI.DrawTexture(new Rect(Screen.width / 2 - 161, Screen.height/2 - 152.5f + 93 + 12,99,93), textura_cenario_04);
 		if (GUI.Button(new Rect (Screen.width / 2 - 161, Screen.height/2 - 152.5f + 93 + 12, 99, 93), "Day IV"))
 		{
-			if (pode_escolher_mapa == soneca){
+			if (pode_escolher_mapa){
 			GetComponent<AudioSource>().PlayOneShot(som_teleport);
 			StartCoroutine (ir_mapa_04());
 		}
@@ -271,7 +269,7 @@ public class Escolher_Mapa : MonoBehaviour
 		}
 		} 
 		
-		if (textura_cenario_05 && pode_clicar == soneca)
+		if (textura_cenario_05 && pode_clicar)
 		if (level_disponivel == 5 ||
 		level_disponivel == 6 || level_disponivel == 7 || level_disponivel == 8 ||
 		level_disponivel == 9 || level_disponivel == 10)
@@ -279,7 +277,7 @@ public class Escolher_Mapa : MonoBehaviour
 		GUI.DrawTexture(new Rect(Screen.width / 2 - 161 + 99 + 11, Screen.height/2 - 152.5f + 93 + 12,99,93), textura_cenario_05);
 		if (GUI.Button(new Rect (Screen.width / 2 - 161 + 99 + 11, Screen.height/2 - 152.5f + 93 + 12, 99, 93), "Day V"))
 		{
-			if (pode_escolher_mapa == soneca){
+			if (pode_escolher_mapa){
 			GetComponent<AudioSource>().PlayOneShot(som_teleport);
 			StartCoroutine (ir_mapa_05());
 		}
@@ -287,14 +285,14 @@ public class Escolher_Mapa : MonoBehaviour
 		}
 		}
 		
-		if (textura_cenario_06 && pode_clicar == soneca)
+		if (textura_cenario_06 && pode_clicar)
 		if (level_disponivel == 6 || level_disponivel == 7 || level_disponivel == 8 ||
 		level_disponivel == 9 || level_disponivel == 10)
 		{
 		GUI.DrawTexture(new Rect(Screen.width / 2 - 161 + 99 + 11 + 99 + 11, Screen.height/2 - 152.5f + 93 + 12,99,93), textura_cenario_06);
 		if (GUI.Button(new Rect (Screen.width / 2 - 161 + 99 + 11 + 99 + 11, Screen.height/2 - 152.5f + 93 + 12, 99, 93), "Day VI"))
 		{
-			if (pode_escolher_mapa == soneca){
+			if (pode_escolher_mapa){
 			GetComponent<AudioSource>().PlayOneShot(som_teleport);
 			StartCoroutine (ir_mapa_06());
 		}
@@ -302,14 +300,14 @@ public class Escolher_Mapa : MonoBehaviour
 		}
 		}
 		
-		if (textura_cenario_07 && pode_clicar == soneca){
+		if (textura_cenario_07 && pode_clicar){
 		if (level_disponivel == 7 || level_disponivel == 8 ||
 		level_disponivel == 9 || level_disponivel == 10)
 		{
 		GUI.DrawTexture(new Rect(Screen.width / 2 - 161, Screen.height/2 - 152.5f + 93 + 12 + 93 + 11,99,93), textura_cenario_07);
 		if (GUI.Button(new Rect (Screen.width / 2 - 161, Screen.height/2 - 152.5f + 93 + 12 + 93 + 11, 99, 93), "Day VII"))
 		{
-			if (pode_escolher_mapa == soneca){
+			if (pode_escolher_mapa){
 			GetComponent<AudioSource>().PlayOneShot(som_teleport);
 			StartCoroutine (ir_mapa_07());
 		}
@@ -317,14 +315,14 @@ public class Escolher_Mapa : MonoBehaviour
 		}
 		} }
 		
-		if (textura_cenario_08 && pode_clicar == soneca){
+		if (textura_cenario_08 && pode_clicar){
 		if (level_disponivel == 8 ||
 		level_disponivel == 9 || level_disponivel == 10)
 		{
 		GUI.DrawTexture(new Rect(Screen.width / 2 - 161 + 99 + 11, Screen.height/2 - 152.5f + 93 + 12 + 93 + 11,99,93), textura_cenario_08);
 		if (GUI.Button(new Rect (Screen.width / 2 - 161 + 99 + 11, Screen.height/2 - 152.5f + 93 + 12 + 93 + 11, 99, 93), "Day VIII"))
 		{
-			if (pode_escolher_mapa == soneca){
+			if (pode_escolher_mapa){
 			GetComponent<AudioSource>().PlayOneShot(som_teleport);
 			StartCoroutine (ir_mapa_08());
 		}
@@ -333,13 +331,13 @@ public class Escolher_Mapa : MonoBehaviour
 		
 
 		
-		if (textura_cenario_09 && pode_clicar == soneca){
+		if (textura_cenario_09 && pode_clicar){
 		if (level_disponivel == 9 || level_disponivel == 10)
 		{
 		GUI.DrawTexture(new Rect(Screen.width / 2 - 161 + 99 + 11 + 99 + 11, Screen.height/2 - 152.5f + 93 + 12 + 93 + 11,99,93), textura_cenario_09);
 		if (GUI.Button(new Rect (Screen.width / 2 - 161 + 99 + 11 + 99 + 11, Screen.height/2 - 152.5f + 93 + 12 + 93 + 11, 99, 93), "Day IX"))
 		{
-			if (pode_escolher_mapa == soneca){
+			if (pode_escolher_mapa){
 			GetComponent<AudioSource>().PlayOneShot(som_teleport);
 			StartCoroutine (ir_mapa_09());
 		}
