@@ -104,7 +104,7 @@ public class Vencer_Partida : MonoBehaviour
 		}
 		// A stored value of 0 is treated as nothing saved, keeping the default of level 1
 		// available.
-		if (PlayerPrefs.GetFloat("level_desbloqueado") != (double)0)
+		if (PlayerPrefs.GetFloat("level_desbloqueado") != 0)
 		{
 			this.level_disponivel = PlayerPrefs.GetFloat("level_desbloqueado");
 		}
@@ -112,7 +112,6 @@ public class Vencer_Partida : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		Vencer_Partida.estou_levelSTATIC = this.estou_level;
 		// Reads last frame's kill count, since monstros_mortos is refreshed from the static only
 		// on the next line.
@@ -136,15 +135,15 @@ public class Vencer_Partida : MonoBehaviour
 		}
 		// Once slow is set, this block repeats every frame until the slow-motion object is
 		// instantiated below.
-		if (this.slow == flag)
+		if (this.slow)
 		{
-			int num = 0;
+			int indice = 0;
 			// Searches every GameObject in the scene each frame this runs.
-			GameObject[] objArray = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
-			for (int i = (int)objArray.Length; num < i; num++)
+			GameObject[] objetos = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
+			for (int total = objetos.Length; indice < total; indice++)
 			{
-				GameObject gameObject = objArray[num];
-				gameObject.SendMessage("preto_branco", SendMessageOptions.DontRequireReceiver);
+				GameObject objeto = objetos[indice];
+				objeto.SendMessage("preto_branco", SendMessageOptions.DontRequireReceiver);
 			}
 			// Adds this match's points to those loaded at Start; pontos_salvos is never refreshed,
 			// so repeated runs rewrite the same sum instead of adding it twice.
@@ -152,7 +151,7 @@ public class Vencer_Partida : MonoBehaviour
 			BlackWhite_01.ativar_preto = true;
 			// quantidade_pode_instanciar acts as a one-shot guard so slow_motioner is spawned only
 			// once.
-			if ((float)this.quantidade_pode_instanciar == 1)
+			if (this.quantidade_pode_instanciar == 1)
 			{
 				UnityEngine.Object.Instantiate(this.slow_motioner, this.gameObject.transform.position, this.transform.rotation);
 				// Clearing slow only inside the guard means later frames where the win condition
