@@ -36,10 +36,9 @@ public class MAPAS_E_SPAWN : MonoBehaviour
 
     public virtual void Update()
     {
-        bool ttt = true;
         // This is reapplied every frame while playing, so a map change from the server shows on
         // the next frame.
-        if(criar_conectar.estou_jogando == ttt)
+        if(criar_conectar.estou_jogando)
         {
             // 0 hides every map. Values outside 0 to 8 match no branch and leave the last shown
             // map as it is.
