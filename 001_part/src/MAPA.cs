@@ -30,13 +30,12 @@ public class MAPA : MonoBehaviour
     {
         // Polled every frame. Each flag lets its state change run only once, and each handler
         // re-arms the other flag.
-        bool th = true;
         ROUND_ONLINE = DADOS_SERVIDOR.STRIPERS_ON;
         // Nothing happens until PODE_LIGAR_LUZES_CENARIO has been called. Values other than 0 and
         // 1 change nothing.
-        if(ROUND_ONLINE == 1 && pode_dar_som_ROUND_ONLINE == th && var_PODE_LIGAR_LUZES_CENARIO == th)
+        if(ROUND_ONLINE == 1 && pode_dar_som_ROUND_ONLINE && var_PODE_LIGAR_LUZES_CENARIO)
             FUNCAO_SOM_ROUND_ONLINE();
-        if(ROUND_ONLINE == 0 && pode_dar_som_ROUND_OFFLINE == th && var_PODE_LIGAR_LUZES_CENARIO == th)
+        if(ROUND_ONLINE == 0 && pode_dar_som_ROUND_OFFLINE && var_PODE_LIGAR_LUZES_CENARIO)
             StartCoroutine(FUNCAO_SOM_ROUND_OFFLINE());
     }
 
