@@ -66,10 +66,10 @@ public bool chave_10DEBUG = false;
 	yield return new WaitForSeconds(4);
 	 
 	
-		int a = 0;
-		GameObject[] primarris = (GameObject[])FindObjectsOfType(typeof(GameObject));
-		for (a = 0; a<primarris.Length; a++){
-		primarris[a].SendMessage("objetivo_1",SendMessageOptions.DontRequireReceiver); 
+		int indice = 0;
+		GameObject[] objetos = (GameObject[])FindObjectsOfType(typeof(GameObject));
+		for (indice = 0; indice<objetos.Length; indice++){
+		objetos[indice].SendMessage("objetivo_1",SendMessageOptions.DontRequireReceiver); 
 		 }
 	 
 	
@@ -97,10 +97,10 @@ public bool chave_10DEBUG = false;
 	
 	
 		// Key 4 broadcasts ativar_trigger_igreja at once, with no delay.
-		int a = 0;
-		GameObject[] primarris = (GameObject[])FindObjectsOfType(typeof(GameObject));
-		for (a = 0; a<primarris.Length; a++){
-		primarris[a].SendMessage("ativar_trigger_igreja",SendMessageOptions.DontRequireReceiver); 
+		int indice = 0;
+		GameObject[] objetos = (GameObject[])FindObjectsOfType(typeof(GameObject));
+		for (indice = 0; indice<objetos.Length; indice++){
+		objetos[indice].SendMessage("ativar_trigger_igreja",SendMessageOptions.DontRequireReceiver); 
 		 }
 		
 	}
