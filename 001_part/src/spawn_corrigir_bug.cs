@@ -19,10 +19,9 @@ public class spawn_corrigir_bug : MonoBehaviour
     
     
     public virtual void  Update (){
-    	bool lightSide = true;
     	
     	/*Deixa todos os spawn com o visual de não selecionados se ninguem estiver sendo arrastado*/
-		if(Input.GetMouseButtonUp(0) && spawn_point_torre.selected_global == lightSide 
+		if(Input.GetMouseButtonUp(0) && spawn_point_torre.selected_global 
 		&& !((spawn_point_torre)spawn_01.GetComponent(typeof(spawn_point_torre))).selected 
 		&& !((spawn_point_torre)spawn_02.GetComponent(typeof(spawn_point_torre))).selected 
 		&& !((spawn_point_torre)spawn_03.GetComponent(typeof(spawn_point_torre))).selected 
