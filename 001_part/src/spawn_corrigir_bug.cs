@@ -22,14 +22,14 @@ public class spawn_corrigir_bug : MonoBehaviour
     	
     	/*Deixa todos os spawn com o visual de não selecionados se ninguem estiver sendo arrastado*/
 		if(Input.GetMouseButtonUp(0) && spawn_point_torre.selected_global 
-		&& !((spawn_point_torre)spawn_01.GetComponent(typeof(spawn_point_torre))).selected 
-		&& !((spawn_point_torre)spawn_02.GetComponent(typeof(spawn_point_torre))).selected 
-		&& !((spawn_point_torre)spawn_03.GetComponent(typeof(spawn_point_torre))).selected 
-		&& !((spawn_point_torre)spawn_04.GetComponent(typeof(spawn_point_torre))).selected
-		&& !((spawn_point_torre)spawn_05.GetComponent(typeof(spawn_point_torre))).selected 
-		&& !((spawn_point_torre)spawn_06.GetComponent(typeof(spawn_point_torre))).selected 
-		&& !((spawn_point_torre)spawn_07.GetComponent(typeof(spawn_point_torre))).selected
-		&& !((spawn_point_torre)spawn_08.GetComponent(typeof(spawn_point_torre))).selected)
+		&& !spawn_01.GetComponent<spawn_point_torre>().selected 
+		&& !spawn_02.GetComponent<spawn_point_torre>().selected 
+		&& !spawn_03.GetComponent<spawn_point_torre>().selected 
+		&& !spawn_04.GetComponent<spawn_point_torre>().selected
+		&& !spawn_05.GetComponent<spawn_point_torre>().selected 
+		&& !spawn_06.GetComponent<spawn_point_torre>().selected 
+		&& !spawn_07.GetComponent<spawn_point_torre>().selected
+		&& !spawn_08.GetComponent<spawn_point_torre>().selected)
 		spawn_point_torre.selected_global = false;
     }
     
