@@ -43,8 +43,7 @@ public class Cenario_01_Camera : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = this.icone_armas == true;
-		if (flag)
+		if (this.icone_armas)
 		{
 			// Lower depth draws on top, so while the icons are on, this GUI sits above the rest.
 			GUI.depth = -1;
@@ -54,17 +53,15 @@ public class Cenario_01_Camera : MonoBehaviour
 	public virtual void Update()
 	{
 		// The camera looks the player up by name every frame and is parented to the first match.
-		GameObject gameObject = GameObject.Find("Player(Clone)");
+		GameObject jogador = GameObject.Find("Player(Clone)");
 		// Unity's object-to-bool conversion is false for null or destroyed objects.
-		bool flag = gameObject;
-		if (flag)
+		if (jogador)
 		{
-			base.transform.parent = gameObject.transform;
+			base.transform.parent = jogador.transform;
 		}
 		// Each number key activates one weapon before playing its draw clip, then hides the other
 		// three so only one stays active.
-		bool buttonDown = Input.GetButtonDown("2");
-		if (buttonDown)
+		if (Input.GetButtonDown("2"))
 		{
 			this.Arma_Besta_01.SetActiveRecursively(true);
 			this.Arma_Besta_01.GetComponent<Animation>().Play("Puxar_Item");
@@ -73,8 +70,7 @@ public class Cenario_01_Camera : MonoBehaviour
 			this.Arma_Estilingue_01.SetActiveRecursively(false);
 			this.Arma_12_01.SetActiveRecursively(false);
 		}
-		bool buttonDown2 = Input.GetButtonDown("1");
-		if (buttonDown2)
+		if (Input.GetButtonDown("1"))
 		{
 			this.Arma_Marreta_01.SetActiveRecursively(true);
 			this.Arma_Marreta_01.GetComponent<Animation>().Play("Puxar_Item");
@@ -85,8 +81,7 @@ public class Cenario_01_Camera : MonoBehaviour
 		}
 		// Keys are handled in the order 2, 1, 3, 4, so a later key in that order wins when several
 		// go down in the same frame.
-		bool buttonDown3 = Input.GetButtonDown("3");
-		if (buttonDown3)
+		if (Input.GetButtonDown("3"))
 		{
 			this.Arma_Estilingue_01.SetActiveRecursively(true);
 			this.Arma_Estilingue_01.GetComponent<Animation>().Play("Estilingue_01_Puxar");
@@ -95,8 +90,7 @@ public class Cenario_01_Camera : MonoBehaviour
 			this.Arma_Marreta_01.SetActiveRecursively(false);
 			this.Arma_12_01.SetActiveRecursively(false);
 		}
-		bool buttonDown4 = Input.GetButtonDown("4");
-		if (buttonDown4)
+		if (Input.GetButtonDown("4"))
 		{
 			this.Arma_12_01.SetActiveRecursively(true);
 			this.Arma_12_01.GetComponent<Animation>().Play("Arma_12_Puxar");
