@@ -19,7 +19,6 @@ public class AI_00 : MonoBehaviour {
     }
 
     public virtual void Update() {
-        bool verdadeiro = true;
         target = GameObject.Find("Disco");
         // Clamp with both bounds 0 always yields 0, so this zeroes the quaternion's x component to
         // keep the player upright.
@@ -35,7 +34,7 @@ public class AI_00 : MonoBehaviour {
 
         // Both flags move the player, so with both true it advances twice per frame toward the
         // disc.
-        if (ponto00 == verdadeiro) {
+        if (ponto00) {
             // The disc is looked up by name every frame; if no object is named "Disco", target is
             // null and this throws.
             this.transform.LookAt(target.transform.position, this.transform.up);
@@ -51,7 +50,7 @@ public class AI_00 : MonoBehaviour {
             this.transform.rotation = ponto00_rotacao_z;
         }
 
-        if (ponto01 == verdadeiro) {
+        if (ponto01) {
             this.transform.LookAt(target.transform.position, this.transform.up);
             this.transform.position += speed * Time.deltaTime * this.transform.forward;
             float ponto01_x = Mathf.Clamp(this.transform.rotation.x, 0, 0);
