@@ -11,9 +11,8 @@ public class Esc : MonoBehaviour
 
     public virtual void Update()
     {
-        bool _bool = true;
         // The esc flag limits the skip to a single fade.
-        if (Input.GetButtonUp("esc") && esc == _bool)
+        if (Input.GetButtonUp("esc") && esc)
         {
             // This restores normal time in case the game was paused, so the fade can play.
             Time.timeScale = 1F;
