@@ -11,8 +11,7 @@ public class Esc_cinematic : MonoBehaviour
 
     public virtual void Update()
     {
-        bool _bool = true;
-        if (Input.GetButtonUp("esc") && esc == _bool)
+        if (Input.GetButtonUp("esc") && esc)
         {
             Time.timeScale = 1F;
             UnityEngine.Object.Instantiate(fade, transform.position, transform.rotation);
