@@ -6,11 +6,10 @@ public class Emitir_Particula : MonoBehaviour
 {
     public virtual void Update()
     {
-        bool _bool = true;
         // The Object-to-bool check also treats a destroyed menu_coisas as absent, which leaves
         // everything unchanged.
         if ((bool)(UnityEngine.Object)menu_coisas)
-            if (Cenario_01.options == _bool || Cenario_01.help == _bool)
+            if (Cenario_01.options || Cenario_01.help)
             {
                 GetComponent<ParticleEmitter>().emit = true;
                 menu_coisas.SetActiveRecursively(false);
