@@ -30,8 +30,7 @@ public class JAULA_LASER : MonoBehaviour
 
     public virtual void WAVE_01()
     {
-        bool bbb = true;
-        if(pode_animar_laser == bbb)
+        if(pode_animar_laser)
         {
             ((Animation)GetComponent(typeof(Animation))).Play("JAULA_DESCER");
             Debug.Log("JAULA_DESCER");
