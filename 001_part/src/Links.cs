@@ -24,7 +24,6 @@ public class Links : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        bool bbb = true;
         GUI.skin = customSkin;
         if(GUI.Button(new Rect(10, 10, 150, 30), "Facebook"))
         {
@@ -59,7 +58,7 @@ public class Links : MonoBehaviour
             GetComponent<AudioSource>().PlayOneShot(botao_01);
         }
         // Fotos stays true until Fechar is pressed, so the gallery stays up across frames.
-        if(Fotos == bbb)
+        if(Fotos)
         {
             // Fechar sits at centre - 330, above the top edge of the 800x600 box at centre - 300.
             if(GUI.Button(new Rect(Screen.width / 2 + 280, Screen.height / 2 - 330, 150, 30), "Fechar"))
