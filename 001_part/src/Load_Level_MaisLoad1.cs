@@ -21,9 +21,8 @@ public class Load_Level_MaisLoad1 : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool bbb = true;
         GUI.skin = skin_01;
-        if(loading == bbb)
+        if(loading)
             GUI.Label(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 25 + 200, 200, 50), "Loading...");
         GUI.skin = skin_02;
         // The prompt stays up even while Loading... shows. Its top is at height - height/3.5,
