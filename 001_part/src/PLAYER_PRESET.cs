@@ -28,8 +28,6 @@ public void Start() {
 	
 	// Only the owner's instance on the server spawns objeto, through Network.Instantiate in group
 	// 0.
-	bool a = true;
-	
 	//Istancia o personagem do jogador SÓ NO SERVIDOR>>
 	if( Network.isServer )
 		if( GetComponent<NetworkView>().isMine )
@@ -44,7 +42,7 @@ public void Start() {
   		// The else binds to the inner if. A saved name gets " (Game Host)" only on the server in a
   		// multiplayer match; otherwise it is used unchanged.
   		if( !string.IsNullOrEmpty(PlayerPrefs.GetString("nome_player_salvo")) )
-  		if( criar_conectar.MULTIPLAYER_PARTIDA == a && Network.isServer ){
+  		if( criar_conectar.MULTIPLAYER_PARTIDA && Network.isServer ){
   			player_name_text = PlayerPrefs.GetString("nome_player_salvo") + " (Game Host)";
   			Debug.Log( player_name_text );
   		}
