@@ -15,14 +15,12 @@ public void Start () {
 }
 
 public void OnTriggerStay ( Collider trigger ){
-	bool a = true;
-	
 	if( trigger.gameObject.tag == "Player"){
-		if( pode_atacar == a )
+		if( pode_atacar )
 		if( trigger.gameObject.GetComponent<NetworkView>().isMine ){
-		  if( dar_dano == a ) trigger.gameObject.SendMessage("atacado_por_zombie_01");
+		  if( dar_dano ) trigger.gameObject.SendMessage("atacado_por_zombie_01");
 		  trigger.gameObject.SendMessage( mensagem_para_player );
-		  if( explosao_ao_colidir == a ) Instantiate( instanciar_obj, gameObject.transform.position, gameObject.transform.rotation );
+		  if( explosao_ao_colidir ) Instantiate( instanciar_obj, gameObject.transform.position, gameObject.transform.rotation );
 		    // This flag blocks repeat hits in this frame, since the collider is only removed at
 		    // frame end.
 		    pode_atacar = false;
