@@ -19,11 +19,9 @@ public AudioClip Escolheu_12;
 
 public void OnGUI () {
 	
-	bool a = true;
-	
 	// Hidden while options or help is open. The 1024x1024 area is centred, shifted 4 px right and
 	// 20 px down, then raised by lugar_y.
-	if( logo == a )
+	if( logo )
 	if( !Cenario_01.options )
 	if( !Cenario_01.help )
 		  GUI.DrawTexture( new Rect( Screen.width/2-(1024/2)+ 4 , Screen.height/2-(1024/2)+ 20 - lugar_y , 1024 , 1024 ) , Inmysicty_Logo );
