@@ -26,9 +26,7 @@ public bool icone_armas = false;
 
 public void OnGUI () {
 	
-	bool a = true;
-	
-	if( logo == a && !Cenario_01.options && !Cenario_01.help ){
+	if( logo && !Cenario_01.options && !Cenario_01.help ){
 		
 		// The 1024x576 logo starts at centre-515 x and centre-402 y (-480+100-22). It is hidden
 		// while options or help is open.
@@ -36,7 +34,7 @@ public void OnGUI () {
 	}
 	
 	
-	if( icone_armas == a ){
+	if( icone_armas ){
 		// While icone_armas is true, depth -1 draws this script's GUI above depth-0 GUI.
 		GUI.depth = -1;
 	}
