@@ -19,10 +19,9 @@ public class Prever_E_Seguir_camera : MonoBehaviour
 
     public virtual void Update()
     {
-        var verdadeiro = true;
         // This searches only while playing, for the local character renamed by
         // RENOMEAR_SE_NETMINHA, and it throws if that object is missing.
-        if (!target && criar_conectar.estou_jogando == verdadeiro)
+        if (!target && criar_conectar.estou_jogando)
         {
             target = GameObject.Find("MEU_CHAR_01").transform;
         }
