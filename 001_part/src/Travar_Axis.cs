@@ -16,10 +16,8 @@ public class Travar_Axis : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		int num = 0;
 		Quaternion rotation = this.transform.rotation;
-		float single = (float)num;
-		rotation.x = single;
+		rotation.x = 0;
 		this.transform.rotation = rotation;
 	}
 }
