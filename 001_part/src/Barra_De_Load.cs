@@ -5,9 +5,6 @@ public class Barra_De_Load : MonoBehaviour {
 
     public float percentageLoaded;
 
-    public Barra_De_Load() {
-    }
-
     public virtual void Update() {
         if (Application.GetStreamProgressForLevel("1") == 1) {
             this.GetComponent<GUIText>().text = "Menu principal foi carregado.";

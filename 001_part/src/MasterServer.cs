@@ -7,10 +7,6 @@ using UnityEngine;
 [Serializable]
 public class MasterServer : MonoBehaviour
 {
-    public MasterServer()
-    {
-    }
-
     // Use this for initialization
     public virtual void Start()
     {

@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable]
 public class Roda_Gigante_01 : MonoBehaviour
 {
-    public Roda_Gigante_01()
-    {
-    }
-
     public virtual void Update()
     {
         // Play is called every frame, so the clip runs continuously.

@@ -5,10 +5,6 @@ using UnityScript.Lang;
 [Serializable]
 public class SOMBRAS_QUALIDADE_ULTRA : MonoBehaviour
 {
-    public SOMBRAS_QUALIDADE_ULTRA()
-    {
-    }
-
     public virtual void Update()
     {
     }

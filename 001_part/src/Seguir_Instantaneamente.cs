@@ -6,9 +6,6 @@ using UnityScript.Lang;
 public class Seguir_Instantaneamente : MonoBehaviour
 {
     public Transform target;
-    public Seguir_Instantaneamente()
-    {
-    }
 
     public virtual void Start()
     {

@@ -6,10 +6,6 @@ using UnityScript.Lang;
 [AddComponentMenu("Camera-Control/Smooth Look At")]
 public class Seguir_Player : MonoBehaviour
 {
-    public Seguir_Player()
-    {
-    }
-
     public virtual void LateUpdate()
     {
     }

@@ -6,10 +6,6 @@ public class Travar_Axis : MonoBehaviour
 {
 	public float graus;
 
-	public Travar_Axis()
-	{
-	}
-
 	/// <summary>
 	/// Zeroes only the x component of the rotation quaternion each frame, without renormalising the
 	/// other three components.

@@ -6,10 +6,6 @@ public class VirarParentePlayer : MonoBehaviour
 {
 	public GameObject parente_Player;
 
-	public VirarParentePlayer()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Looks up the player by name every frame; the object is re-parented each frame and fails
