@@ -6,12 +6,12 @@ public class EVENTO_PEGOU_DENTES : MonoBehaviour
 {
     public virtual void Start()
     {
-        ((Light) lanterna.GetComponent(typeof(Light))).range = 29;
+        lanterna.GetComponent<Light>().range = 29;
     }
 
     public virtual void dentes_01()
     {
-        ((Light) lanterna.GetComponent(typeof(Light))).range = 70;
+        lanterna.GetComponent<Light>().range = 70;
     }
 
     public GameObject lanterna;
