@@ -12,8 +12,8 @@ public class ENCOSTAR_CENARIO_3 : MonoBehaviour
         reverb.SetActiveRecursively(false);
         // These overwrite the inspector values. Find sees only active objects and gives null if
         // none is named so.
-        sol = (GameObject) GameObject.Find("Sol");
-        camera_1 = (GameObject) GameObject.Find("Camera_Cenario_01");
+        sol = GameObject.Find("Sol");
+        camera_1 = GameObject.Find("Camera_Cenario_01");
     }
 
     public virtual void OnTriggerEnter(Collider colisao)
@@ -27,7 +27,7 @@ public class ENCOSTAR_CENARIO_3 : MonoBehaviour
             reverb.SetActiveRecursively(true);
             musica_1.SetActiveRecursively(true);
             RenderSettings.ambientLight = new Color(0, 0, 0, 255);
-            ((Camera) camera_1.GetComponent(typeof(Camera))).backgroundColor = new Color(0, 0, 0, 255);
+            camera_1.GetComponent<Camera>().backgroundColor = new Color(0, 0, 0, 255);
             GetComponent<AudioSource>().PlayOneShot(audio_ativar);
         }
     }
