@@ -22,7 +22,7 @@ public class JAULA_LASER : MonoBehaviour
     {
         if(!Network.isClient && !Network.isServer)
         {
-            ((Animation)GetComponent(typeof(Animation))).enabled = false;
+            GetComponent<Animation>().enabled = false;
         }
         // Copies the static flag into a serialized field so it can be seen in the Inspector.
         DBpode_animar_laser = pode_animar_laser;
@@ -32,7 +32,7 @@ public class JAULA_LASER : MonoBehaviour
     {
         if(pode_animar_laser)
         {
-            ((Animation)GetComponent(typeof(Animation))).Play("JAULA_DESCER");
+            GetComponent<Animation>().Play("JAULA_DESCER");
             Debug.Log("JAULA_DESCER");
         }
         // When animating is off, this skips the animation and sets the y position directly.
