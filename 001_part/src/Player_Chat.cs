@@ -66,7 +66,7 @@ public class Player_Chat : MonoBehaviour
     public virtual void PlayerEscrito(Vector3 tp, Quaternion tr, string Player_Escrevendo)
     {
         // This throws if the object has no TextMesh, so the character prefab has to carry one.
-        var textoPlayer = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
+        var textoPlayer = gameObject.GetComponent<TextMesh>();
         textoPlayer.text = Player_Escrevendo;
     }
 
