@@ -31,7 +31,7 @@ public class Player_Chat1 : MonoBehaviour
             Player_Escrevendo = GUI.TextField(new Rect(Screen.width / 2 - 150, Screen.height - 50, 300, 30), Player_Escrevendo, 15);
             // The local TextMesh shows the draft every GUI pass, so the owner sees it before
             // sending while other peers see it only after the RPC.
-            var textoPlayer = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
+            var textoPlayer = gameObject.GetComponent<TextMesh>();
             textoPlayer.text = Player_Escrevendo;
             if (GUI.Button(new Rect(Screen.width / 2 + 95, Screen.height - 90, 55, 30), "Enviar"))
             {
@@ -63,7 +63,7 @@ public class Player_Chat1 : MonoBehaviour
     [RPC()]
     public virtual void PlayerEscrito(Vector3 tp, Quaternion tr, string Player_Escrevendo)
     {
-        var textoPlayer = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
+        var textoPlayer = gameObject.GetComponent<TextMesh>();
         textoPlayer.text = Player_Escrevendo;
     }
 
