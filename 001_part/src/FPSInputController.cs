@@ -9,7 +9,7 @@ public class FPSInputController : MonoBehaviour
 	
 	void Awake()
 	{
-		motor = GetComponent(typeof(CharacterMotor)) as CharacterMotor;
+		motor = GetComponent<CharacterMotor>();
 	}
 	
 	// Update is called once per frame
