@@ -20,7 +20,7 @@ public class HeatWave_Segs : MonoBehaviour
         if(Time.time > FrequenciaAnimacao + UltimaAnimacao)
         {
             Instantiate(Heat, transform.position, transform.rotation);
-            UltimaAnimacao = ((float)(Time.time));
+            UltimaAnimacao = Time.time;
         }
     }
 }
