@@ -71,7 +71,7 @@ public class Vida_Coisas : MonoBehaviour
 	{
 		// Spawns the replacement 3 units above, then removes this object; Destroy takes effect at
 		// end of frame, so the check runs only once.
-		if ((float)this.vidaPlayer <= 0)
+		if (this.vidaPlayer <= 0)
 		{
 			UnityEngine.Object.Instantiate(this.virar_ragdool, this.gameObject.transform.position + new Vector3(0, 3, 0), Quaternion.identity);
 			UnityEngine.Object.Destroy(this.gameObject);

@@ -69,7 +69,7 @@ public class Vida_Janela : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((float)this.vidaPlayer <= 0)
+		if (this.vidaPlayer <= 0)
 		{
 			UnityEngine.Object.Instantiate(this.virar_ragdool, this.gameObject.transform.position + new Vector3(0, 3, 0), Quaternion.identity);
 			UnityEngine.Object.Destroy(this.gameObject);
