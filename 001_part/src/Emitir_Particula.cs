@@ -8,7 +8,7 @@ public class Emitir_Particula : MonoBehaviour
     {
         // The Object-to-bool check also treats a destroyed menu_coisas as absent, which leaves
         // everything unchanged.
-        if ((bool)(UnityEngine.Object)menu_coisas)
+        if (menu_coisas)
             if (Cenario_01.options || Cenario_01.help)
             {
                 GetComponent<ParticleEmitter>().emit = true;
