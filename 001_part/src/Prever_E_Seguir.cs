@@ -21,7 +21,7 @@ public class Prever_E_Seguir : MonoBehaviour
 
     public virtual void Update()
     {
-        if ((bool)target)
+        if (target)
         {
             var xPos = transform.position.x;
             var yPos = transform.position.y;

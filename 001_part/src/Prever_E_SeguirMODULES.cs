@@ -20,12 +20,12 @@ public class Prever_E_SeguirMODULES : MonoBehaviour
     {
         // This looks the target up by name each frame until it is found, so a target that spawns
         // later is still picked up.
-        if (!target && (bool)GameObject.Find(nome_target))
+        if (!target && GameObject.Find(nome_target))
         {
             target = GameObject.Find(nome_target).transform;
         }
 
-        if ((bool)target)
+        if (target)
         {
             var xPos = transform.position.x;
             var yPos = transform.position.y;

@@ -34,7 +34,7 @@ public class Prever_E_Seguir_SeNetMine : MonoBehaviour
         // stops all movement.
         target = seguir_este_objeto;
         target_Debug = seguir_este_objeto;
-        if ((bool)target)
+        if (target)
         {
             var xPos = transform.position.x;
             var yPos = transform.position.y;

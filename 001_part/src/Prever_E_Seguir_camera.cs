@@ -26,7 +26,7 @@ public class Prever_E_Seguir_camera : MonoBehaviour
             target = GameObject.Find("MEU_CHAR_01").transform;
         }
 
-        if ((bool)target)
+        if (target)
         {
             var xPos = transform.position.x;
             var yPos = transform.position.y;

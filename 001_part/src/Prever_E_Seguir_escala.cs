@@ -19,7 +19,7 @@ public class Prever_E_Seguir_escala : MonoBehaviour
 
     public virtual void Update()
     {
-        if ((bool)target)
+        if (target)
         {
             // This eases the local scale toward the target's local scale, so it can grow and
             // shrink smoothly.

@@ -19,7 +19,7 @@ public class Prever_E_Seguir_inimigo : MonoBehaviour
 
     public virtual void Update()
     {
-        if ((bool)target)
+        if (target)
         {
             var xPos = transform.position.x;
             var yPos = transform.position.y;

@@ -15,7 +15,7 @@ public class Seguir_Instantaneamente : MonoBehaviour
     {
         // This requires a NetworkView on the object, and only the owner snaps to the target with
         // no smoothing.
-        if (GetComponent<NetworkView>().isMine && (bool)target)
+        if (GetComponent<NetworkView>().isMine && target)
         {
             transform.position = target.position;
             transform.rotation = target.rotation;

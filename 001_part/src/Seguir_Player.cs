@@ -14,7 +14,7 @@ public class Seguir_Player : MonoBehaviour
     {
         // The check guards against objects with no Rigidbody, and freezing rotation keeps physics
         // from spinning the object.
-        if ((bool)GetComponent<Rigidbody>())
+        if (GetComponent<Rigidbody>())
         {
             GetComponent<Rigidbody>().freezeRotation = true;
         }
