@@ -25,23 +25,20 @@ public class CHAR_01 : MonoBehaviour
 	public virtual void Update()
 	{
 		// Offline, the walk flag on the target's MOVER is held at 0 every frame.
-		bool flag = Network.peerType == NetworkPeerType.Disconnected;
-		if (flag)
+		if (Network.peerType == NetworkPeerType.Disconnected)
 		{
-			(target.gameObject.GetComponent(typeof(MOVER)) as MOVER).Animacao_A = 0;
+			target.gameObject.GetComponent<MOVER>().Animacao_A = 0;
 		}
-		bool flag2 = Network.isServer || Network.isClient;
-		if (flag2)
+		if (Network.isServer || Network.isClient)
 		{
-			bool flag3 = target != null;
-			if (flag3)
+			if (target != null)
 			{
 				// Each axis is damped on its own and keeps its own velocity between frames, so
 				// these fields must persist.
-				float num = Mathf.SmoothDamp(base.transform.position.x, target.position.x, ref this.xVelocity, this.smoothTime);
-				float num2 = Mathf.SmoothDamp(base.transform.position.y, target.position.y, ref this.yVelocity, this.smoothTime);
-				float num3 = Mathf.SmoothDamp(base.transform.position.z, target.position.z, ref this.zVelocity, this.smoothTime);
-				base.transform.position = new Vector3(num, num2, num3);
+				float newX = Mathf.SmoothDamp(base.transform.position.x, target.position.x, ref this.xVelocity, this.smoothTime);
+				float newY = Mathf.SmoothDamp(base.transform.position.y, target.position.y, ref this.yVelocity, this.smoothTime);
+				float newZ = Mathf.SmoothDamp(base.transform.position.z, target.position.z, ref this.zVelocity, this.smoothTime);
+				base.transform.position = new Vector3(newX, newY, newZ);
 				// The blend is deltaTime * 25: at 60 fps about 0.42 of the remaining turn per
 				// frame.
 				base.transform.rotation = Quaternion.Slerp(base.transform.rotation, target.transform.rotation, Time.deltaTime * 25f);
@@ -53,21 +50,18 @@ public class CHAR_01 : MonoBehaviour
 					// afterwards.
 					this.smoothTime = 0.1f;
 					float x = base.transform.position.x;
-					float x2 = target.position.x;
+					float targetX = target.position.x;
 					// Any x gap of 0.005 or more sets walking. Stopping needs x and z to round to
 					// the same integer, so 3.4 against 3.6 (3 against 4) still walks.
-					bool flag4 = Math.Round((double)x, 2) != Math.Round((double)x2, 2);
-					if (flag4)
+					if (Math.Round(x, 2) != Math.Round(targetX, 2))
 					{
-						(target.gameObject.GetComponent(typeof(MOVER)) as MOVER).Animacao_A = 1;
+						target.gameObject.GetComponent<MOVER>().Animacao_A = 1;
 					}
-					bool flag5 = Mathf.RoundToInt(base.transform.position.x) == Mathf.RoundToInt(target.position.x);
-					if (flag5)
+					if (Mathf.RoundToInt(base.transform.position.x) == Mathf.RoundToInt(target.position.x))
 					{
-						bool flag6 = Mathf.RoundToInt(base.transform.position.z) == Mathf.RoundToInt(target.position.z);
-						if (flag6)
+						if (Mathf.RoundToInt(base.transform.position.z) == Mathf.RoundToInt(target.position.z))
 						{
-							(target.gameObject.GetComponent(typeof(MOVER)) as MOVER).Animacao_A = 0;
+							target.gameObject.GetComponent<MOVER>().Animacao_A = 0;
 						}
 					}
 				}
