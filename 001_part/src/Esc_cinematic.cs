@@ -17,12 +17,12 @@ public class Esc_cinematic : MonoBehaviour
             UnityEngine.Object.Instantiate(fade, transform.position, transform.rotation);
             int i = 0;
             // This only finds active objects.
-            GameObject[] _gameobj_ = (GameObject[]) UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
-            for (int count = _gameobj_.Length; i < count; i++)
+            GameObject[] objetos = (GameObject[]) UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
+            for (int count = objetos.Length; i < count; i++)
             {
                 // DontRequireReceiver lets objects without abaixar_volume_agora ignore the message
                 // without an error.
-                _gameobj_[i].SendMessage("abaixar_volume_agora", SendMessageOptions.DontRequireReceiver);
+                objetos[i].SendMessage("abaixar_volume_agora", SendMessageOptions.DontRequireReceiver);
             }
 
             esc = false;
