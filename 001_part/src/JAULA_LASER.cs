@@ -38,9 +38,9 @@ public class JAULA_LASER : MonoBehaviour
         // When animating is off, this skips the animation and sets the y position directly.
         if(!pode_animar_laser)
         {
-            Vector3 ccc = transform.position;
-            ccc.y = -329.9f;
-            transform.position = ccc;
+            Vector3 posicao = transform.position;
+            posicao.y = -329.9f;
+            transform.position = posicao;
         }
     }
 }
