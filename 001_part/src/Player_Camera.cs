@@ -34,8 +34,8 @@ public bool icone_armas = false;
 public void Update () {
 	
 	// Looked up every frame. The camera is reparented to whichever Player(Clone) Find returns.
-	GameObject nametag = GameObject.Find("Player(Clone)");
-	if (nametag) transform.parent = nametag.transform;
+	GameObject jogador = GameObject.Find("Player(Clone)");
+	if (jogador) transform.parent = jogador.transform;
 
 	// The Input Manager must define buttons named "1" to "4", or GetButtonDown throws.
 	if(Input.GetButtonDown("1")){
