@@ -23,12 +23,12 @@ public class Prever_E_Seguir_escala : MonoBehaviour
         {
             // This eases the local scale toward the target's local scale, so it can grow and
             // shrink smoothly.
-            var xPos = transform.localScale.x;
-            var yPos = transform.localScale.y;
-            var zPos = transform.localScale.z;
-            var x = Mathf.SmoothDamp(xPos, target.localScale.x, ref xVelocity, smoothTime);
-            var y = Mathf.SmoothDamp(yPos, target.localScale.y, ref yVelocity, smoothTime);
-            var z = Mathf.SmoothDamp(zPos, target.localScale.z, ref zVelocity, smoothTime);
+            var xScale = transform.localScale.x;
+            var yScale = transform.localScale.y;
+            var zScale = transform.localScale.z;
+            var x = Mathf.SmoothDamp(xScale, target.localScale.x, ref xVelocity, smoothTime);
+            var y = Mathf.SmoothDamp(yScale, target.localScale.y, ref yVelocity, smoothTime);
+            var z = Mathf.SmoothDamp(zScale, target.localScale.z, ref zVelocity, smoothTime);
             transform.localScale = new Vector3(x, y, z);
         }
     }
