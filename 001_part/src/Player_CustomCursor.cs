@@ -17,10 +17,6 @@ public class Player_CustomCursor : MonoBehaviour
         cursorImageFalse = true;
     }
 
-    static Player_CustomCursor()
-    {
-    }
-
     public virtual void Start()
     {
     }
