@@ -22,7 +22,7 @@ public class JAULA_LASER : MonoBehaviour
     {
         if(!Network.isClient && !Network.isServer)
         {
-            ((Animation)GetComponent(typeof(Animation))).enabled = false;
+            GetComponent<Animation>().enabled = false;
         }
         // Copies the static flag into a serialized field so it can be seen in the Inspector.
         DBpode_animar_laser = pode_animar_laser;
@@ -30,18 +30,17 @@ public class JAULA_LASER : MonoBehaviour
 
     public virtual void WAVE_01()
     {
-        bool bbb = true;
-        if(pode_animar_laser == bbb)
+        if(pode_animar_laser)
         {
-            ((Animation)GetComponent(typeof(Animation))).Play("JAULA_DESCER");
+            GetComponent<Animation>().Play("JAULA_DESCER");
             Debug.Log("JAULA_DESCER");
         }
         // When animating is off, this skips the animation and sets the y position directly.
         if(!pode_animar_laser)
         {
-            Vector3 ccc = transform.position;
-            ccc.y = -329.9f;
-            transform.position = ccc;
+            Vector3 posicao = transform.position;
+            posicao.y = -329.9f;
+            transform.position = posicao;
         }
     }
 }

@@ -6,10 +6,6 @@ using UnityScript.Lang;
 [AddComponentMenu("Camera-Control/Smooth Look At")]
 public class Seguir_Player : MonoBehaviour
 {
-    public Seguir_Player()
-    {
-    }
-
     public virtual void LateUpdate()
     {
     }
@@ -18,7 +14,7 @@ public class Seguir_Player : MonoBehaviour
     {
         // The check guards against objects with no Rigidbody, and freezing rotation keeps physics
         // from spinning the object.
-        if ((bool)GetComponent<Rigidbody>())
+        if (GetComponent<Rigidbody>())
         {
             GetComponent<Rigidbody>().freezeRotation = true;
         }

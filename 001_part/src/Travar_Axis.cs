@@ -6,20 +6,14 @@ public class Travar_Axis : MonoBehaviour
 {
 	public float graus;
 
-	public Travar_Axis()
-	{
-	}
-
 	/// <summary>
 	/// Zeroes only the x component of the rotation quaternion each frame, without renormalising the
 	/// other three components.
 	/// </summary>
 	public virtual void Update()
 	{
-		int num = 0;
 		Quaternion rotation = this.transform.rotation;
-		float single = (float)num;
-		rotation.x = single;
+		rotation.x = 0;
 		this.transform.rotation = rotation;
 	}
 }
