@@ -23,9 +23,9 @@ public class nf : MonoBehaviour
 
           Debug.Log("MANDAR ATIVAR O ACHIEVEMENT");
 
-          var ZombiesArray = GameObject.FindObjectsOfType(typeof(GameObject)) as GameObject[];
-          foreach (var Zombies in ZombiesArray)
-          Zombies.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1", SendMessageOptions.DontRequireReceiver);
+          var objetos = GameObject.FindObjectsOfType(typeof(GameObject)) as GameObject[];
+          foreach (var objeto in objetos)
+          objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1", SendMessageOptions.DontRequireReceiver);
 
 
 
