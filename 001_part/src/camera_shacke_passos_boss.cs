@@ -7,10 +7,10 @@ public class camera_shacke_passos_boss : UnityEngine.MonoBehaviour{
 	/// silently.
 	/// </summary>
 	public  virtual   	void	envair_mensagem_camera_shacke_passos_boss (){
-		int a = 0;
-		UnityEngine.GameObject[] primarris = (UnityEngine.GameObject[])GameObject.FindObjectsOfType(typeof(GameObject));
-		for (a = 0; a<primarris.Length; a++){
-		primarris[a].SendMessage("ativar_camera_shake_01",UnityEngine.SendMessageOptions.DontRequireReceiver); 
+		int i = 0;
+		UnityEngine.GameObject[] objetos = (UnityEngine.GameObject[])GameObject.FindObjectsOfType(typeof(GameObject));
+		for (i = 0; i<objetos.Length; i++){
+		objetos[i].SendMessage("ativar_camera_shake_01",UnityEngine.SendMessageOptions.DontRequireReceiver); 
 		 }
 
 	}
