@@ -15,10 +15,10 @@ public class ativar_mira_apos : MonoBehaviour
 	public IEnumerator Start(){
 		yield return new WaitForSeconds(segs);
 		var i = 0;
-		var os = (GameObject[])FindObjectsOfType(typeof(GameObject));
-		for(; i<os.Length;i++){
+		var objetos = (GameObject[])FindObjectsOfType(typeof(GameObject));
+		for(; i<objetos.Length;i++){
 			// DontRequireReceiver stops errors from the many objects without that method.
-			os[i].SendMessage("desativar_nao_mostrar_mira",SendMessageOptions.DontRequireReceiver);
+			objetos[i].SendMessage("desativar_nao_mostrar_mira",SendMessageOptions.DontRequireReceiver);
 		}
 	}
 }
