@@ -14,12 +14,12 @@ public class limitar_velocidade_rigidbody : MonoBehaviour
         // If there is no velocity (the player is not moving), return.
         if(velocity == Vector3.zero) return;
         // Take the overall speed.
-        float yVelocity = velocity.magnitude;
+        float speed = velocity.magnitude;
         // If it's greater than the max speed.
-        if(yVelocity > maxVelocity) 
+        if(speed > maxVelocity) 
         {
             // Scale the velocity down.
-            velocity *= maxVelocity/yVelocity;
+            velocity *= maxVelocity/speed;
             // Update the rigidbody's velocity.
             GetComponent<Rigidbody>().velocity = velocity;
         }
