@@ -22,9 +22,9 @@ public class ir_para_posisao : MonoBehaviour
         var newPosFinalY = newPosY;
 		
 		//Vector3
-		var PxP = transform.localPosition;
-		PxP.y = newPosFinalY;
+		var posicao = transform.localPosition;
+		posicao.y = newPosFinalY;
 		
-		transform.localPosition = PxP;
+		transform.localPosition = posicao;
 	}
 }
