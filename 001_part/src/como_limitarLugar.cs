@@ -13,15 +13,15 @@ public class como_limitarLugar : UnityEngine.MonoBehaviour{
 	    target = GameObject.Find("Disco");
 	    // Clamping to 0..0 always gives 0. Zeroing the quaternion's x and z keeps turning about
 	    // the vertical axis only.
-	    var fff = Mathf.Clamp(transform.rotation.x, 0, 0); var qqq = transform.rotation; qqq.x=fff; transform.rotation=qqq; var www = Mathf.Clamp(transform.rotation.z, 0, 0); var wwwedfg = transform.rotation; wwwedfg.z=www; transform.rotation=wwwedfg;
+	    var x_travado = Mathf.Clamp(transform.rotation.x, 0, 0); var rotacao_x = transform.rotation; rotacao_x.x=x_travado; transform.rotation=rotacao_x; var z_travado = Mathf.Clamp(transform.rotation.z, 0, 0); var rotacao_z = transform.rotation; rotacao_z.z=z_travado; transform.rotation=rotacao_z;
 	    if (ponto00==aaa){
 	    transform.LookAt(target.transform.position, transform.up);
 	    transform.position += speed * Time.deltaTime * transform.forward; 
-	    var ddd = Mathf.Clamp(transform.rotation.x, 0, 0); var edr = transform.rotation; edr.x=ddd; transform.rotation=edr; var fr = Mathf.Clamp(transform.rotation.z, 0, 0); var dff = transform.rotation; dff.z=fr; transform.rotation=dff;
+	    var novo_x = Mathf.Clamp(transform.rotation.x, 0, 0); var nova_rotacao_x = transform.rotation; nova_rotacao_x.x=novo_x; transform.rotation=nova_rotacao_x; var novo_z = Mathf.Clamp(transform.rotation.z, 0, 0); var nova_rotacao_z = transform.rotation; nova_rotacao_z.z=novo_z; transform.rotation=nova_rotacao_z;
 	    }if (ponto01==aaa){
 	    transform.LookAt(target.transform.position, transform.up);
 	    transform.position += speed * Time.deltaTime * transform.forward; 
-	    var ggg = Mathf.Clamp(transform.rotation.x, 0, 0); var grt = transform.rotation; grt.x=ggg; transform.rotation=grt; var hh = Mathf.Clamp(transform.rotation.z, 0, 0); var ddd = transform.rotation; ddd.z=hh; transform.rotation=ddd;
+	    var novo_x = Mathf.Clamp(transform.rotation.x, 0, 0); var nova_rotacao_x = transform.rotation; nova_rotacao_x.x=novo_x; transform.rotation=nova_rotacao_x; var novo_z = Mathf.Clamp(transform.rotation.z, 0, 0); var nova_rotacao_z = transform.rotation; nova_rotacao_z.z=novo_z; transform.rotation=nova_rotacao_z;
 	    }
 	    
 	}
