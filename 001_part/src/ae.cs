@@ -16,16 +16,15 @@ public class ae : MonoBehaviour {
     }
 
     public virtual void Update() {
-        bool verdadeiro = true;
         // Each frame re-checks this; the pode_baxar flag makes the fade animation start only once
         // after play begins.
-        if (criar_conectar.estou_jogando == verdadeiro && pode_baxar == verdadeiro && Cenario_01.musica_on_off == verdadeiro) {
+        if (criar_conectar.estou_jogando && pode_baxar && Cenario_01.musica_on_off) {
             musica_tema.GetComponent<Animation>().Play("abaixar_volume_default musica menu");
             pode_baxar = false;
         }
 
         // While music is switched off, the theme object is deactivated on every frame of play.
-        if (criar_conectar.estou_jogando == verdadeiro && !Cenario_01.musica_on_off) {
+        if (criar_conectar.estou_jogando && !Cenario_01.musica_on_off) {
             musica_tema.active = false;
         }
     }
