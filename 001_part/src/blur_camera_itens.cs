@@ -19,10 +19,8 @@ public class blur_camera_itens : MonoBehaviour
 		GetComponent<Camera>().fieldOfView = 60;
 	}
 	public void Update(){
-		var a = true;
 		// Any server or client session clears the flag every frame.
-		if(Network.isServer||Network.isClient){if(pode_shafts_ingame == a)pode_shafts_ingame = false;}
-		if(!Network.isServer&&!Network.isClient){if(pode_shafts_ingame == a){ }}
+		if(Network.isServer||Network.isClient){if(pode_shafts_ingame)pode_shafts_ingame = false;}
 	}
 	
 	public void animar_noise_menu_inicial(){
