@@ -22,10 +22,9 @@ public class carregar_level_tempo : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        var foo = true;
 
         GUI.skin = skin_01;
-        if (loading == foo)
+        if (loading)
         {
             // A 200×50 label, centred horizontally and placed 200 pixels below the vertical
             // middle.
