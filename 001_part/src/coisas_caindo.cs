@@ -24,10 +24,9 @@ public GameObject efeito_de_agua;
 	}
 
 	public virtual	IEnumerator	OnTriggerEnter (Collider trigger){
-	var estou_pronto = true;
 	// Clearing pode_cair_agua means repeated water triggers spawn only one splash before the
 	// 2-second destroy.
-	if (trigger.tag == "SoloAgua" && pode_cair_agua == estou_pronto){
+	if (trigger.tag == "SoloAgua" && pode_cair_agua){
 		Instantiate(som_de_agua,transform.position,Quaternion.identity);
 		Debug.Log("OBJETO_CAIU_AGUA");
 		UltimoAudio = Time.time;
