@@ -24,8 +24,7 @@ public class ct : MonoBehaviour
     /// </summary>
     public virtual IEnumerator desativar_em()
     {
-        bool _bool = true;
-        if (pode == _bool)
+        if (pode)
         {
             // pode is cleared only after the wait, so a second call during the wait starts another
             // timer.
