@@ -30,11 +30,10 @@ public class legenda_esolher_lugar : MonoBehaviour
 	public void OnGUI ()
     {
     {
-    bool ok2  = true;
     GUI.skin = customSkin;
     // Anchored near the bottom edge: on a 1080-high screen with zero offsets the box spans y 993
     // to 1093, so its lower part falls off screen unless lugar_y is negative.
-    if (legenda_ativa == ok2 ) GUI.Box(new Rect(Screen.width / 2 - 300 + lugar_x  , Screen.height  - 87 + lugar_y ,   600 , 100), "" +texto_legenda);
+    if (legenda_ativa) GUI.Box(new Rect(Screen.width / 2 - 300 + lugar_x  , Screen.height  - 87 + lugar_y ,   600 , 100), "" +texto_legenda);
     }
     }
 
