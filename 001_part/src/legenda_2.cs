@@ -28,10 +28,9 @@ public class legenda_2 : MonoBehaviour
 	public void OnGUI ()
     {
     {
-    bool ok1  = true;
     GUI.skin = customSkin;
     // Centred 600x100 box: on a 1920x1080 screen it spans x 660 to 1260, y 490 to 590.
-    if (legenda_ativa == ok1 ) GUI.Box(new Rect(Screen.width / 2 - 300 , Screen.height / 2 - 50 ,  600 , 100), "" +texto_legenda);
+    if (legenda_ativa) GUI.Box(new Rect(Screen.width / 2 - 300 , Screen.height / 2 - 50 ,  600 , 100), "" +texto_legenda);
     }
     }
 
