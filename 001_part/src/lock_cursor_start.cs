@@ -8,8 +8,7 @@ public class lock_cursor_start : MonoBehaviour
 	public void Start ()
 	{
 	
-	bool trava  = true;
-	Screen.lockCursor = trava;
+	Screen.lockCursor = true;
 	
 	}
 }
