@@ -29,9 +29,8 @@ public class maozinha : MonoBehaviour
 	public void OnGUI ()
     {
     {
-    bool ok3  = true;
     // The hand is hidden while Cenario_01.menu is set.
-    if (mao == ok3 && !Cenario_01.menu)
+    if (mao && !Cenario_01.menu)
     {
     GUI.DrawTexture (new Rect (Screen.width / 2 - mao_tex.width / 2, Screen.height / 2 - mao_tex.height / 2, mao_tex.width, mao_tex.height), mao_tex);
 	}
