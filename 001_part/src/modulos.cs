@@ -27,8 +27,7 @@ public class modulos : MonoBehaviour
 	public void WAVE_01 ()
 	{
 	{
-	bool ok4  = true;
-	if (pode_animar_wave_1 == ok4)
+	if (pode_animar_wave_1)
 	{
 	((Animation) GetComponent(typeof(Animation))).Play("WAVE_1_ANIM");
 	Debug.Log("WAVE 1 RPC");
@@ -36,9 +35,8 @@ public class modulos : MonoBehaviour
 	// When waves are blocked, the platform is snapped to world height 0 instead of animating.
 	if (!pode_animar_wave_1)
 	{
-	int plat_1_height = 0;
   Vector3 localpos = this.transform.position;
-  localpos.y = plat_1_height;
+  localpos.y = 0;
   this.transform.position = localpos;
   Debug.Log("NAO PODE MOVER PLATAFORMA");
   }
