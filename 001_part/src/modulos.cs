@@ -35,9 +35,9 @@ public class modulos : MonoBehaviour
 	// When waves are blocked, the platform is snapped to world height 0 instead of animating.
 	if (!pode_animar_wave_1)
 	{
-  Vector3 localpos = this.transform.position;
-  localpos.y = 0;
-  this.transform.position = localpos;
+  Vector3 posicao = this.transform.position;
+  posicao.y = 0;
+  this.transform.position = posicao;
   Debug.Log("NAO PODE MOVER PLATAFORMA");
   }
   	
