@@ -13,19 +13,18 @@ public class nav_mesh_agent : MonoBehaviour
 
     public virtual void Update()
     {
-        var foo = true;
 
         // Only the server steers the agent; clients must get its position through the network.
         if (Network.isServer)
         {
-            if (SEGUIR == foo && OBJETO_SEGUIDO != null)
+            if (SEGUIR && OBJETO_SEGUIDO != null)
             {
                 SEGUIDOR.SetDestination(OBJETO_SEGUIDO.position);
             }
 
             // When the followed object is gone, the path is cleared so the agent stops instead of
             // walking to a stale point.
-            if (SEGUIR == foo && OBJETO_SEGUIDO == null)
+            if (SEGUIR && OBJETO_SEGUIDO == null)
             {
                 SEGUIDOR.ResetPath();
             }
