@@ -22,16 +22,15 @@ public class raycast_parente : MonoBehaviour
 
     public virtual void Update()
     {
-        var foo = true;
 
-        if (mudar_de_parente == foo)
+        if (mudar_de_parente)
         {
             // GameObject.Find runs every frame, and throws if no object named "Player(Clone)"
             // exists.
             this.transform.parent = GameObject.Find("Player(Clone)").transform;
         }
 
-        if (!(bool)mudar_de_parente)
+        if (!mudar_de_parente)
         {
             // Detaching every frame also clears any parent that other code set while the flag is
             // false.
