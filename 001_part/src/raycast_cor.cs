@@ -25,16 +25,15 @@ public class raycast_cor : MonoBehaviour
 
     public virtual void Update()
     {
-        var foo = true;
 
         // Either branch runs every frame, so the colour keeps being reasserted while the flag
         // stays unchanged.
-        if (mudar_de_cor == foo)
+        if (mudar_de_cor)
         {
             GetComponent<Renderer>().material.color = cor_sublinhado;
         }
 
-        if (!(bool)mudar_de_cor)
+        if (!mudar_de_cor)
         {
             GetComponent<Renderer>().material.color = cor_inicial;
         }
