@@ -23,11 +23,10 @@ public class raycast_item : MonoBehaviour
 
     public virtual IEnumerator abrir()
     {
-        var foo = true;
 
         // Only the first call opens the drawer, but repeat calls during the 10-second wait still
         // crossfade again.
-        if (pode_abrir == foo)
+        if (pode_abrir)
         {
             GetComponent<Animation>().CrossFade(animacao, 1);
             // Waits 10 seconds, then disables the Animation so the held pose is frozen.
