@@ -25,12 +25,11 @@ public class trigger_oclusao_objeto : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (PODE_OCLUDIR != flag)
+		if (!PODE_OCLUDIR)
 		{
 			return;
 		}
-		if (estou_no_trigger == flag)
+		if (estou_no_trigger)
 		{
 			objetos_casa.SetActiveRecursively(true);
 		}
