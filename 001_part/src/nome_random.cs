@@ -9,8 +9,8 @@ public class nome_random : MonoBehaviour
     {
         // Random.Range with integers excludes the maximum, so every index is valid; an empty array
         // throws here.
-        string texto = (string)(nome[UnityEngine.Random.Range(0, nome.Length)]);
-        ((GUIText)this.gameObject.GetComponent(typeof(GUIText))).text = texto;
+        string texto = nome[UnityEngine.Random.Range(0, nome.Length)];
+        this.gameObject.GetComponent<GUIText>().text = texto;
     }
 
     public virtual void Update()
