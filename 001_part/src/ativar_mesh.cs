@@ -7,7 +7,7 @@ using UnityEngine;
 public class ativar_mesh : MonoBehaviour
 {
 	public void Start(){
-		((MeshRenderer)GetComponent(typeof(MeshRenderer))).enabled = true;
+		GetComponent<MeshRenderer>().enabled = true;
 	
 	}
 }

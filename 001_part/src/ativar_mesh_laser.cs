@@ -7,11 +7,11 @@ using UnityEngine;
 public class ativar_mesh_laser : MonoBehaviour
 {
 	public void Start(){
-		((MeshRenderer)GetComponent(typeof(MeshRenderer))).enabled = false;
+		GetComponent<MeshRenderer>().enabled = false;
 	}
     public void ativar_mesh_laser_limite(){
 
-		((MeshRenderer)GetComponent(typeof(MeshRenderer))).enabled = true;
+		GetComponent<MeshRenderer>().enabled = true;
 
 	}
 }

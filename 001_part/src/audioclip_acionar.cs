@@ -12,9 +12,9 @@ public class audioclip_acionar : MonoBehaviour
 	/// first, at 3 s, then again at 4 s.
 	/// </summary>
 	public IEnumerator Start(){
-		((AudioSource)GetComponent(typeof(AudioSource))).volume = 0 ;
+		GetComponent<AudioSource>().volume = 0 ;
 		yield return new WaitForSeconds(4);
-		((AudioSource)GetComponent(typeof(AudioSource))).volume = 1 ;
+		GetComponent<AudioSource>().volume = 1 ;
 	}
 	/// <summary>
 	/// Every re-enable mutes again for 3 seconds.
@@ -23,8 +23,8 @@ public class audioclip_acionar : MonoBehaviour
 		StartCoroutine(refresh_audio_rigids());
 	}
 	public IEnumerator refresh_audio_rigids(){
-		((AudioSource)GetComponent(typeof(AudioSource))).volume = 0 ;
+		GetComponent<AudioSource>().volume = 0 ;
 		yield return new WaitForSeconds(3);
-		((AudioSource)GetComponent(typeof(AudioSource))).volume = 1 ;
+		GetComponent<AudioSource>().volume = 1 ;
 	}
 }

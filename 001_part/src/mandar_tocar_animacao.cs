@@ -9,6 +9,6 @@ public class mandar_tocar_animacao : MonoBehaviour
 	/// </summary>
 	public void mandar_tocar_som_ataque_random ()
 	{
-	((monstro) mandar_esse_obj_tocar.GetComponent(typeof(monstro))).tocar_som_ataque_random();
+	mandar_esse_obj_tocar.GetComponent<monstro>().tocar_som_ataque_random();
 	}
 }

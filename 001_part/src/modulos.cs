@@ -16,7 +16,7 @@ public class modulos : MonoBehaviour
 			// WAVE_01 plays nothing offline.
 			if (!Network.isClient && !Network.isServer)
 			{
-        ((Animation) this.GetComponent(typeof(Animation))).enabled = false;
+        this.GetComponent<Animation>().enabled = false;
 			}	
 
 	
@@ -29,7 +29,7 @@ public class modulos : MonoBehaviour
 	{
 	if (pode_animar_wave_1)
 	{
-	((Animation) GetComponent(typeof(Animation))).Play("WAVE_1_ANIM");
+	GetComponent<Animation>().Play("WAVE_1_ANIM");
 	Debug.Log("WAVE 1 RPC");
 	}	
 	// When waves are blocked, the platform is snapped to world height 0 instead of animating.

@@ -7,7 +7,7 @@ public class random_pitch_at_start : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        ((AudioSource)this.GetComponent(typeof(AudioSource))).pitch = UnityEngine.Random.Range(1.9f, 2.2f);
+        this.GetComponent<AudioSource>().pitch = UnityEngine.Random.Range(1.9f, 2.2f);
     }
 
 }

@@ -16,7 +16,7 @@ public class random_pitch_at_start_CUSTOM : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        ((AudioSource)this.GetComponent(typeof(AudioSource))).pitch = UnityEngine.Random.Range(valor_1, valor_2);
+        this.GetComponent<AudioSource>().pitch = UnityEngine.Random.Range(valor_1, valor_2);
     }
 
 }

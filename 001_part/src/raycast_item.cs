@@ -31,7 +31,7 @@ public class raycast_item : MonoBehaviour
             GetComponent<Animation>().CrossFade(animacao, 1);
             // Waits 10 seconds, then disables the Animation so the held pose is frozen.
             yield return new WaitForSeconds(10);
-            ((Animation)(Animation)this.GetComponent(typeof(Animation))).enabled=false;
+            this.GetComponent<Animation>().enabled=false;
             // The flag is cleared only after the wait, not when opening begins.
             pode_abrir = false;
         }

@@ -6,7 +6,7 @@ public class remover_mesh : MonoBehaviour
     {
         // Removes only the renderer, so the object stays invisible but keeps its colliders and
         // scripts.
-        GameObject.Destroy(((MeshRenderer)this.gameObject.GetComponent(typeof(MeshRenderer))));
+        GameObject.Destroy(this.gameObject.GetComponent<MeshRenderer>());
     }
 
 }

@@ -42,7 +42,7 @@ public class tracks : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (((AudioSource)musicas[randNumber].GetComponent(typeof(AudioSource))).GetComponent<AudioSource>().isPlaying)
+		if (musicas[randNumber].GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
 		{
 			pode_tocar_nova_musica = false;
 			return;
