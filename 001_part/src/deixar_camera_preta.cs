@@ -7,9 +7,9 @@ public class deixar_camera_preta : UnityEngine.MonoBehaviour{
 	/// Plays camera to white, then switches to camera to black after 4 seconds.
 	/// </summary>
 	public	virtual	IEnumerator 	Start (){
-		(GetComponent(typeof(Animation)) as Animation).Play("camera to white");
+		GetComponent<Animation>().Play("camera to white");
 		yield return new WaitForSeconds(4);
-		(GetComponent(typeof(Animation)) as Animation).Play("camera to black");
+		GetComponent<Animation>().Play("camera to black");
 		
 	}
 	public	virtual	void 	Update (){
