@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class abaixar_volume : MonoBehaviour
 {
-	public abaixar_volume()
-	{
-	}
-
 	public virtual void abaixar_volume_agora()
 	{
 		// Plays the default clip of the Animation component.

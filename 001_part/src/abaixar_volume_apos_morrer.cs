@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class abaixar_volume_apos_morrer : MonoBehaviour
 {
-	public abaixar_volume_apos_morrer()
-	{
-	}
-
 	public virtual void diminuir_volume_cobra()
 	{
 		// Requires a clip named "abaixar_volume_musica_1" on this object's Animation.

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class abaixar_volume_maximo : MonoBehaviour
 {
-	public abaixar_volume_maximo()
-	{
-	}
-
 	public virtual void abaixar_volume_maximo_function()
 	{
 		// Plays the default clip of the Animation component.

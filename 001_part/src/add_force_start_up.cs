@@ -10,10 +10,6 @@ public class add_force_start_up : MonoBehaviour
 
 	public Rigidbody rb;
 
-	public add_force_start_up()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.rb = this.GetComponent<Rigidbody>();

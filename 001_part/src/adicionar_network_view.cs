@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class adicionar_network_view : MonoBehaviour
 {
-	public adicionar_network_view()
-	{
-	}
-
 	public virtual void Start()
 	{
 		bool isServer = Network.isServer;

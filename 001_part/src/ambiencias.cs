@@ -6,10 +6,6 @@ public class ambiencias : MonoBehaviour
 {
 	public GameObject ambiencia_vento_arvores_01;
 
-	public ambiencias()
-	{
-	}
-
 	public virtual void abaixar_volume_agora()
 	{
 		// Turns the ambience on in response to the same message name used to lower volume.

@@ -4,7 +4,4 @@ using UnityEngine;
 [Serializable]
 public class animacoes_network : MonoBehaviour
 {
-	public animacoes_network()
-	{
-	}
 }

@@ -8,10 +8,6 @@ public class SE_TIVER_LEVEL_LIBERADO : MonoBehaviour
     /// <summary>
     /// This component has no behaviour.
     /// </summary>
-    public SE_TIVER_LEVEL_LIBERADO()
-    {
-    }
-
     public virtual void Update()
     {
     }

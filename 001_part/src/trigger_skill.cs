@@ -11,10 +11,6 @@ public class trigger_skill : MonoBehaviour
 {
 	public GameObject monstro_para_atacar;
 
-	public trigger_skill()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}
