@@ -27,7 +27,6 @@ public class skip_esc : MonoBehaviour
 	}
 	
 	public virtual void  OnGUI (){
-		bool lightSideMvie = true;
 		
 		GUI.DrawTexture (new Rect (Screen.width/2 - movie.width/2, Screen.height/2 - movie.height/2,
                                        movie.width, movie.height), movie);
@@ -40,10 +39,6 @@ public class skip_esc : MonoBehaviour
 		GUI.Box (new Rect (Screen.width/2 - 150,Screen.height - Screen.height / 4,300,50),"- Press any key -");
 		
 		GUI.skin = skinLoading;
-		
-		if(apertou == lightSideMvie)
-		{
-		}
 		
 	}
 	
