@@ -15,15 +15,8 @@ public class musica_menu : MonoBehaviour
 
     public virtual void Update()
     {
-        var foo = true;
 
-        // Neither branch does anything yet, so the pode_mutar_musica flag currently has no effect.
-        if (criar_conectar.estou_jogando == foo)
-        {
-            if (Cenario_01.musica_on_off == foo)
-            {
-            }
-        }
+        // The pode_mutar_musica flag currently has no effect.
     }
 
 }
