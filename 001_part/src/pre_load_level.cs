@@ -35,13 +35,9 @@ public class pre_load_level : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        var foo = true;
 
         GUI.skin = skin;
-        // The loading branch is empty, so nothing is drawn even though a skin is set.
-        if (loading == foo)
-        {
-        }
+        // Nothing is drawn, even though a skin is set.
     }
 
 }
