@@ -7,11 +7,10 @@ public float segs = 2;
 public GameObject instanciar;
 public bool instanciar_algo = true;
 	public	virtual	IEnumerator	Start () {
-	var estou_pronto = true;
      	yield return new WaitForSeconds(segs);
      	// Only the owner broadcasts ADD_EXPLOSION to all peers and performs the destroy.
      	if(GetComponent<NetworkView>().isMine){
-     		if(instanciar_algo==estou_pronto)GetComponent<NetworkView>().RPC("ADD_EXPLOSION", RPCMode.All);
+     		if(instanciar_algo)GetComponent<NetworkView>().RPC("ADD_EXPLOSION", RPCMode.All);
      	// Clears this view's buffered RPCs before Network.Destroy removes the object on every
      	// peer.
      	Network.RemoveRPCs(gameObject.GetComponent<NetworkView>().viewID);
