@@ -22,7 +22,6 @@ public class carregar_level_tempo : MonoBehaviour
 
     public virtual void OnGUI()
     {
-
         GUI.skin = skin_01;
         if (loading)
         {

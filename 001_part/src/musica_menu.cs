@@ -15,7 +15,6 @@ public class musica_menu : MonoBehaviour
 
     public virtual void Update()
     {
-
         // The pode_mutar_musica flag currently has no effect.
     }
 

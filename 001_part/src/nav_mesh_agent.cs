@@ -13,7 +13,6 @@ public class nav_mesh_agent : MonoBehaviour
 
     public virtual void Update()
     {
-
         // Only the server steers the agent; clients must get its position through the network.
         if (Network.isServer)
         {

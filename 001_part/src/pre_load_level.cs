@@ -35,7 +35,6 @@ public class pre_load_level : MonoBehaviour
 
     public virtual void OnGUI()
     {
-
         GUI.skin = skin;
         // Nothing is drawn, even though a skin is set.
     }

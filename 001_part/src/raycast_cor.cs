@@ -25,7 +25,6 @@ public class raycast_cor : MonoBehaviour
 
     public virtual void Update()
     {
-
         // Either branch runs every frame, so the colour keeps being reasserted while the flag
         // stays unchanged.
         if (mudar_de_cor)

@@ -23,7 +23,6 @@ public class raycast_item : MonoBehaviour
 
     public virtual IEnumerator abrir()
     {
-
         // Only the first call opens the drawer, but repeat calls during the 10-second wait still
         // crossfade again.
         if (pode_abrir)

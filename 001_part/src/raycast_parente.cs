@@ -22,7 +22,6 @@ public class raycast_parente : MonoBehaviour
 
     public virtual void Update()
     {
-
         if (mudar_de_parente)
         {
             // GameObject.Find runs every frame, and throws if no object named "Player(Clone)"

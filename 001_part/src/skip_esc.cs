@@ -27,7 +27,6 @@ public class skip_esc : MonoBehaviour
 	}
 	
 	public virtual void  OnGUI (){
-		
 		GUI.DrawTexture (new Rect (Screen.width/2 - movie.width/2, Screen.height/2 - movie.height/2,
                                        movie.width, movie.height), movie);
 		movie.Play();
