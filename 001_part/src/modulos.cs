@@ -16,7 +16,7 @@ public class modulos : MonoBehaviour
 			// WAVE_01 plays nothing offline.
 			if (!Network.isClient && !Network.isServer)
 			{
-        ((Animation) this.GetComponent(typeof(Animation))).enabled = false;
+        this.GetComponent<Animation>().enabled = false;
 			}	
 
 	
@@ -27,19 +27,17 @@ public class modulos : MonoBehaviour
 	public void WAVE_01 ()
 	{
 	{
-	bool ok4  = true;
-	if (pode_animar_wave_1 == ok4)
+	if (pode_animar_wave_1)
 	{
-	((Animation) GetComponent(typeof(Animation))).Play("WAVE_1_ANIM");
+	GetComponent<Animation>().Play("WAVE_1_ANIM");
 	Debug.Log("WAVE 1 RPC");
 	}	
 	// When waves are blocked, the platform is snapped to world height 0 instead of animating.
 	if (!pode_animar_wave_1)
 	{
-	int plat_1_height = 0;
-  Vector3 localpos = this.transform.position;
-  localpos.y = plat_1_height;
-  this.transform.position = localpos;
+  Vector3 posicao = this.transform.position;
+  posicao.y = 0;
+  this.transform.position = posicao;
   Debug.Log("NAO PODE MOVER PLATAFORMA");
   }
   	
