@@ -85,275 +85,275 @@ public class OBJ_CUSTOMIZACAO_CHAR : MonoBehaviour {
 		if (badge_level_debug == 1 && zombies_killed_debug > 0) {
 			// SendMessage goes to every GameObject, and DontRequireReceiver lets objects with no
 			// matching method ignore it silently.
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
 			}
 			print("STEAM LEVEL 1");
 		}
 		// The level blocks are cumulative. Level n re-sends LEVEL_1 through LEVEL_n, so a level
 		// reached earlier is always sent again. A badge level outside 1..10 sends nothing.
 		if (badge_level_debug == 2) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
 			}
 			print("STEAM LEVEL 2");
 		}
 		if (badge_level_debug == 3) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
 			}
 			print("STEAM LEVEL 3");
 		}
 		if (badge_level_debug == 4) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
 			}
 			print("STEAM LEVEL 4");
 		}
 		if (badge_level_debug == 5) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5",SendMessageOptions.DontRequireReceiver);
 			}
 			print("STEAM LEVEL 5");
 		}
 		if (badge_level_debug == 6) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_6",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_6",SendMessageOptions.DontRequireReceiver);
 			}
 			print("STEAM LEVEL 6");
 		}
 		if (badge_level_debug == 7) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_6",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_6",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_7",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_7",SendMessageOptions.DontRequireReceiver);
 			}
 			print("STEAM LEVEL 7");
 		}
 		if (badge_level_debug == 8) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_6",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_6",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_7",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_7",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_8",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_8",SendMessageOptions.DontRequireReceiver);
 			}
 			print("STEAM LEVEL 8");
 		}
 		if (badge_level_debug == 9) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_6",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_6",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_7",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_7",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_8",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_8",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_9",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_9",SendMessageOptions.DontRequireReceiver);
 			}
 			print("STEAM LEVEL 9");
 		}
 		if (badge_level_debug == 10) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_6",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_6",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_7",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_7",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_8",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_8",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_9",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_9",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_10",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_10",SendMessageOptions.DontRequireReceiver);
 			}
 			print("STEAM LEVEL 10");
 		}
 		//achievement kill
 		if (zombies_killed_debug >= 100 && zombies_killed_debug < 1000) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_KILL_100_INFECTED",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_KILL_100_INFECTED",SendMessageOptions.DontRequireReceiver);
 			}
 		}
 		if (zombies_killed_debug >= 1000 && zombies_killed_debug < 2500) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_KILL_100_INFECTED",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_KILL_100_INFECTED",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_KILL_1000_INFECTED",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_KILL_1000_INFECTED",SendMessageOptions.DontRequireReceiver);
 			}
 		}
 		if (zombies_killed_debug >= 2500) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_KILL_100_INFECTED",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_KILL_100_INFECTED",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_KILL_1000_INFECTED",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_KILL_1000_INFECTED",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_KILL_2500_INFECTED",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_KILL_2500_INFECTED",SendMessageOptions.DontRequireReceiver);
 			}
 		}
 		//achievement time survived
 		if (time_survived_debug >= 1000) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_SURVIVE_1000_SECONDS",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_SURVIVE_1000_SECONDS",SendMessageOptions.DontRequireReceiver);
 			}
 		}
 		if (time_survived_debug >= 2500) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_SURVIVE_1000_SECONDS",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_SURVIVE_1000_SECONDS",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_SURVIVE_2500_SECONDS",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_SURVIVE_2500_SECONDS",SendMessageOptions.DontRequireReceiver);
 			}
 		}
 		if (time_survived_debug >= 5000) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_SURVIVE_1000_SECONDS",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_SURVIVE_1000_SECONDS",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_SURVIVE_2500_SECONDS",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_SURVIVE_2500_SECONDS",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_SURVIVE_5000_SECONDS",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_SURVIVE_5000_SECONDS",SendMessageOptions.DontRequireReceiver);
 			}
 		}
 		//achievement TOURNAMENTS_WON
 		if (TOURNAMENTS_WON_total >= 1 && TOURNAMENTS_WON_total < 5) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_TOURNAMENTS_WON_1",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_TOURNAMENTS_WON_1",SendMessageOptions.DontRequireReceiver);
 			}
 		}
 		if (TOURNAMENTS_WON_total >= 5 && TOURNAMENTS_WON_total < 10) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_TOURNAMENTS_WON_1",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_TOURNAMENTS_WON_1",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_TOURNAMENTS_WON_5",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_TOURNAMENTS_WON_5",SendMessageOptions.DontRequireReceiver);
 			}
 		}
 		if (TOURNAMENTS_WON_total >= 10) {
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_TOURNAMENTS_WON_1",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_TOURNAMENTS_WON_1",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_TOURNAMENTS_WON_5",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_TOURNAMENTS_WON_5",SendMessageOptions.DontRequireReceiver);
 			}
-			foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-				cdscs.SendMessage("ATIVAR_ACHIEVEMENT_TOURNAMENTS_WON_10",SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+				objeto.SendMessage("ATIVAR_ACHIEVEMENT_TOURNAMENTS_WON_10",SendMessageOptions.DontRequireReceiver);
 			}
 		}
 	}
@@ -382,8 +382,8 @@ public class OBJ_CUSTOMIZACAO_CHAR : MonoBehaviour {
 				DECORATIVO_SNIPER_01_EXTRA.active = false;
 				DECORATIVO_FUMACA.active = false;
 				DECORATIVO_CAMERA.active = false;
-				foreach (GameObject cdscs in FindObjectsOfType(typeof(GameObject))) {
-					cdscs.SendMessage("animar_noise_menu_inicial",SendMessageOptions.DontRequireReceiver);
+				foreach (GameObject objeto in FindObjectsOfType(typeof(GameObject))) {
+					objeto.SendMessage("animar_noise_menu_inicial",SendMessageOptions.DontRequireReceiver);
 				}
 			}
 			GUI.skin = skin_port;
