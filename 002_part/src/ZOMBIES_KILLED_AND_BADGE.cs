@@ -84,12 +84,12 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 				if(pode_efeito_level_1 == 0 )
 				{
 					
-					GameObject[] go1 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos = (GameObject[])FindObjectsOfType(typeof(GameObject));
 					
 					// DontRequireReceiver lets objects without a level_1_achieved method be
 					// skipped without an error.
-					for (int i = 0; i < go1.Length; i++)
-						go1[i].SendMessage("level_1_achieved", SendMessageOptions.DontRequireReceiver);
+					for (int i = 0; i < objetos.Length; i++)
+						objetos[i].SendMessage("level_1_achieved", SendMessageOptions.DontRequireReceiver);
 
 					pode_efeito_level_1 = 1;
 				// Saving here, not only on quit, keeps the once-only rule if the game stops
@@ -98,10 +98,10 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 					Debug.Log("MANDAR ATIVAR O ACHIEVEMENT");
 					// The scene is searched a second time, so objects created by the first
 					// broadcast also receive the achievement message.
-					GameObject[] go10 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos_de_novo = (GameObject[])FindObjectsOfType(typeof(GameObject));
 				
-					for (int i = 0; i < go10.Length; i++)
-						go10[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1", SendMessageOptions.DontRequireReceiver);
+					for (int i = 0; i < objetos_de_novo.Length; i++)
+						objetos_de_novo[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_1", SendMessageOptions.DontRequireReceiver);
 				}
 				
 			}
@@ -117,18 +117,18 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 				if(pode_efeito_level_2 == 0 )
 				{
 					
-					GameObject[] go2 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos = (GameObject[])FindObjectsOfType(typeof(GameObject));
 					
-					for (int i = 0; i < go2.Length; i++)
-						go2[i].SendMessage("level_2_achieved", SendMessageOptions.DontRequireReceiver);
+					for (int i = 0; i < objetos.Length; i++)
+						objetos[i].SendMessage("level_2_achieved", SendMessageOptions.DontRequireReceiver);
 
 					pode_efeito_level_2 = 1;
 				PlayerPrefs.SetInt("PREF_pode_efeito_level_2", pode_efeito_level_2); 
 					Debug.Log("MANDAR ATIVAR O ACHIEVEMENT");
-					GameObject[] go20 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos_de_novo = (GameObject[])FindObjectsOfType(typeof(GameObject));
 				
-					for (int i = 0; i < go20.Length; i++)
-						go20[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2", SendMessageOptions.DontRequireReceiver);
+					for (int i = 0; i < objetos_de_novo.Length; i++)
+						objetos_de_novo[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_2", SendMessageOptions.DontRequireReceiver);
 				}
 				
 			}
@@ -143,18 +143,18 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 				if(pode_efeito_level_3 == 0 )
 				{
 					
-					GameObject[] go3 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos = (GameObject[])FindObjectsOfType(typeof(GameObject));
 					
-					for (int i = 0; i < go3.Length; i++)
-						go3[i].SendMessage("level_3_achieved", SendMessageOptions.DontRequireReceiver);
+					for (int i = 0; i < objetos.Length; i++)
+						objetos[i].SendMessage("level_3_achieved", SendMessageOptions.DontRequireReceiver);
 
 					pode_efeito_level_3 = 1;
 				PlayerPrefs.SetInt("PREF_pode_efeito_level_3", pode_efeito_level_3); 
 					Debug.Log("MANDAR ATIVAR O ACHIEVEMENT");
-					GameObject[] go30 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos_de_novo = (GameObject[])FindObjectsOfType(typeof(GameObject));
 				
-				for (int i = 0; i < go30.Length; i++)
-					go30[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3", SendMessageOptions.DontRequireReceiver);
+				for (int i = 0; i < objetos_de_novo.Length; i++)
+					objetos_de_novo[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_3", SendMessageOptions.DontRequireReceiver);
 				}
 				
 			}
@@ -170,18 +170,18 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 				if(pode_efeito_level_4 == 0 )
 				{
 					
-					GameObject[] go4 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos = (GameObject[])FindObjectsOfType(typeof(GameObject));
 					
-					for (int i = 0; i < go4.Length; i++)
-						go4[i].SendMessage("level_4_achieved", SendMessageOptions.DontRequireReceiver);
+					for (int i = 0; i < objetos.Length; i++)
+						objetos[i].SendMessage("level_4_achieved", SendMessageOptions.DontRequireReceiver);
 
 					pode_efeito_level_4 = 1;
 				PlayerPrefs.SetInt("PREF_pode_efeito_level_4", pode_efeito_level_4); 
 					Debug.Log("MANDAR ATIVAR O ACHIEVEMENT");
-					GameObject[] go40 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos_de_novo = (GameObject[])FindObjectsOfType(typeof(GameObject));
 				
-				for (int i = 0; i < go40.Length; i++)
-					go40[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4", SendMessageOptions.DontRequireReceiver);
+				for (int i = 0; i < objetos_de_novo.Length; i++)
+					objetos_de_novo[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_4", SendMessageOptions.DontRequireReceiver);
 				}
 				
 			}
@@ -196,18 +196,18 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 				if(pode_efeito_level_5 == 0 )
 				{
 					
-					GameObject[] go5 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos = (GameObject[])FindObjectsOfType(typeof(GameObject));
 					
-					for (int i = 0; i < go5.Length; i++)
-						go5[i].SendMessage("level_5_achieved", SendMessageOptions.DontRequireReceiver);
+					for (int i = 0; i < objetos.Length; i++)
+						objetos[i].SendMessage("level_5_achieved", SendMessageOptions.DontRequireReceiver);
 
 					pode_efeito_level_5 = 1;
 				PlayerPrefs.SetInt("PREF_pode_efeito_level_5", pode_efeito_level_5); 
 					Debug.Log("MANDAR ATIVAR O ACHIEVEMENT");
-					GameObject[] go50 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos_de_novo = (GameObject[])FindObjectsOfType(typeof(GameObject));
 				
-				for (int i = 0; i < go50.Length; i++)
-					go50[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5", SendMessageOptions.DontRequireReceiver);
+				for (int i = 0; i < objetos_de_novo.Length; i++)
+					objetos_de_novo[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_5", SendMessageOptions.DontRequireReceiver);
 				}
 				
 			}
@@ -223,18 +223,18 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 				if(pode_efeito_level_6 == 0 )
 				{
 					
-					GameObject[] go6 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos = (GameObject[])FindObjectsOfType(typeof(GameObject));
 					
-					for (int i = 0; i < go6.Length; i++)
-						go6[i].SendMessage("level_6_achieved", SendMessageOptions.DontRequireReceiver);
+					for (int i = 0; i < objetos.Length; i++)
+						objetos[i].SendMessage("level_6_achieved", SendMessageOptions.DontRequireReceiver);
 
 					pode_efeito_level_6 = 1;
 				PlayerPrefs.SetInt("PREF_pode_efeito_level_6", pode_efeito_level_6); 
 					Debug.Log("MANDAR ATIVAR O ACHIEVEMENT");
-					GameObject[] go60 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos_de_novo = (GameObject[])FindObjectsOfType(typeof(GameObject));
 				
-				for (int i = 0; i < go60.Length; i++)
-					go60[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_6", SendMessageOptions.DontRequireReceiver);
+				for (int i = 0; i < objetos_de_novo.Length; i++)
+					objetos_de_novo[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_6", SendMessageOptions.DontRequireReceiver);
 				}
 				
 			}
@@ -250,18 +250,18 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 				if(pode_efeito_level_7 == 0 )
 				{
 					
-					GameObject[] go7 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos = (GameObject[])FindObjectsOfType(typeof(GameObject));
 					
-					for (int i = 0; i < go7.Length; i++)
-						go7[i].SendMessage("level_7_achieved", SendMessageOptions.DontRequireReceiver);
+					for (int i = 0; i < objetos.Length; i++)
+						objetos[i].SendMessage("level_7_achieved", SendMessageOptions.DontRequireReceiver);
 
 					pode_efeito_level_7 = 1;
 				PlayerPrefs.SetInt("PREF_pode_efeito_level_7", pode_efeito_level_7); 
 					Debug.Log("MANDAR ATIVAR O ACHIEVEMENT");
-					GameObject[] go70 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos_de_novo = (GameObject[])FindObjectsOfType(typeof(GameObject));
 				
-				for (int i = 0; i < go70.Length; i++)
-					go70[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_7", SendMessageOptions.DontRequireReceiver);
+				for (int i = 0; i < objetos_de_novo.Length; i++)
+					objetos_de_novo[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_7", SendMessageOptions.DontRequireReceiver);
 				}
 				
 			}
@@ -277,18 +277,18 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 				if(pode_efeito_level_8 == 0 )
 				{
 					
-					GameObject[] go8 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos = (GameObject[])FindObjectsOfType(typeof(GameObject));
 					
-					for (int i = 0; i < go8.Length; i++)
-						go8[i].SendMessage("level_8_achieved", SendMessageOptions.DontRequireReceiver);
+					for (int i = 0; i < objetos.Length; i++)
+						objetos[i].SendMessage("level_8_achieved", SendMessageOptions.DontRequireReceiver);
 
 					pode_efeito_level_8 = 1;
 				PlayerPrefs.SetInt("PREF_pode_efeito_level_8", pode_efeito_level_8); 
 					Debug.Log("MANDAR ATIVAR O ACHIEVEMENT");
-					GameObject[] go80 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos_de_novo = (GameObject[])FindObjectsOfType(typeof(GameObject));
 				
-				for (int i = 0; i < go80.Length; i++)
-					go80[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_8", SendMessageOptions.DontRequireReceiver);
+				for (int i = 0; i < objetos_de_novo.Length; i++)
+					objetos_de_novo[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_8", SendMessageOptions.DontRequireReceiver);
 				}
 				
 			}
@@ -304,18 +304,18 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 				if(pode_efeito_level_9 == 0 )
 				{
 					
-					GameObject[] go9 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos = (GameObject[])FindObjectsOfType(typeof(GameObject));
 					
-					for (int i = 0; i < go9.Length; i++)
-						go9[i].SendMessage("level_9_achieved", SendMessageOptions.DontRequireReceiver);
+					for (int i = 0; i < objetos.Length; i++)
+						objetos[i].SendMessage("level_9_achieved", SendMessageOptions.DontRequireReceiver);
 
 					pode_efeito_level_9 = 1;
 				PlayerPrefs.SetInt("PREF_pode_efeito_level_9", pode_efeito_level_9); 
 					Debug.Log("MANDAR ATIVAR O ACHIEVEMENT");
-					GameObject[] go90 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos_de_novo = (GameObject[])FindObjectsOfType(typeof(GameObject));
 				
-				for (int i = 0; i < go90.Length; i++)
-					go90[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_9", SendMessageOptions.DontRequireReceiver);
+				for (int i = 0; i < objetos_de_novo.Length; i++)
+					objetos_de_novo[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_9", SendMessageOptions.DontRequireReceiver);
 				}
 				
 			}
@@ -331,18 +331,18 @@ public class ZOMBIES_KILLED_AND_BADGE : MonoBehaviour
 				if(pode_efeito_level_10 == 0 )
 				{
 					
-					GameObject[] go10 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos = (GameObject[])FindObjectsOfType(typeof(GameObject));
 					
-					for (int i = 0; i < go10.Length; i++)
-						go10[i].SendMessage("level_10_achieved", SendMessageOptions.DontRequireReceiver);
+					for (int i = 0; i < objetos.Length; i++)
+						objetos[i].SendMessage("level_10_achieved", SendMessageOptions.DontRequireReceiver);
 
 					pode_efeito_level_10 = 1;
 				PlayerPrefs.SetInt("PREF_pode_efeito_level_10", pode_efeito_level_10); 
 					Debug.Log("MANDAR ATIVAR O ACHIEVEMENT");
-					GameObject[] go100 = (GameObject[])FindObjectsOfType(typeof(GameObject));
+					GameObject[] objetos_de_novo = (GameObject[])FindObjectsOfType(typeof(GameObject));
 				
-				for (int i = 0; i < go100.Length; i++)
-					go100[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_10", SendMessageOptions.DontRequireReceiver);
+				for (int i = 0; i < objetos_de_novo.Length; i++)
+					objetos_de_novo[i].SendMessage("ATIVAR_ACHIEVEMENT_LEVEL_10", SendMessageOptions.DontRequireReceiver);
 				}
 				
 			}
