@@ -35,7 +35,6 @@ public class movimento_itens : MonoBehaviour
 
 	void Update()
 	{
-		bool debug_value = true;
 		
 		// Copies the statics into instance fields because the Inspector does not show static
 		// fields.
@@ -48,7 +47,7 @@ public class movimento_itens : MonoBehaviour
 		
 		//parado
 		
-		if(parado == debug_value && !atirando && !mirando)
+		if(parado && !atirando && !mirando)
 		{
 		GetComponent<Animation>()["item_parado"].speed = 1.0f;
 		GetComponent<Animation>().CrossFade ("item_parado", 0.2f);
@@ -56,7 +55,7 @@ public class movimento_itens : MonoBehaviour
 		
 		//andando
 		
-		if(andando == debug_value && !atirando && !mirando)
+		if(andando && !atirando && !mirando)
 		{
 		GetComponent<Animation>()["item_andando"].speed = 1.0f;
 		GetComponent<Animation>().CrossFade ("item_andando", 0.2f);
@@ -64,13 +63,13 @@ public class movimento_itens : MonoBehaviour
 		
 		// Running and crouching reuse the walk clip: 1.5 plays it half again as fast, 0.7 at 70
 		// percent.
-		if(andando_rapido == debug_value && !atirando)
+		if(andando_rapido && !atirando)
 		{
 		GetComponent<Animation>()["item_andando"].speed = 1.5f;
 		GetComponent<Animation>().CrossFade ("item_andando", 0.2f);
 		}
 
-		if(andando_agachado == debug_value && !atirando && !mirando)
+		if(andando_agachado && !atirando && !mirando)
 		{
 		GetComponent<Animation>()["item_andando"].speed = 0.7f;
 		GetComponent<Animation>().CrossFade ("item_andando", 0.2f);
@@ -78,7 +77,7 @@ public class movimento_itens : MonoBehaviour
 		
 		//atirando
 		
-		if(atirando == debug_value)
+		if(atirando)
 		{
 		// Fade time 0 cuts straight to shooting; later CrossFade calls in a frame win over earlier
 		// ones.
@@ -88,7 +87,7 @@ public class movimento_itens : MonoBehaviour
 		
 		//mirando
 		
-		if(mirando == debug_value)
+		if(mirando)
 		{
 		GetComponent<Animation>()["item_mirando"].speed = 1.0f;
 		GetComponent<Animation>().CrossFade ("item_mirando", 0.2f);
@@ -103,7 +102,7 @@ public class movimento_itens : MonoBehaviour
 		mirando = true; //ativa a mira
 		
 		// Sound plays once per press; the flag rearms only when aiming stops.
-		if(pode_dar_som_mirando == debug_value)
+		if(pode_dar_som_mirando)
 		{
 		GetComponent<AudioSource>().PlayOneShot(som_mirando);
 		pode_dar_som_mirando = false;
