@@ -315,12 +315,11 @@ public class Cenario_01 : MonoBehaviour {
 	
 	
 	public virtual void Update (){
-		var fullscre = true;
 		
 		
 		// Runs every frame. Any fullscreen mode wider than 1366 is forced back to 1366x768
 		// fullscreen.
-		if (Screen.currentResolution.width>1366 && Screen.fullScreen==fullscre){
+		if (Screen.currentResolution.width>1366 && Screen.fullScreen){
 			
 			Screen.SetResolution (1366, 768, true);
 		}
