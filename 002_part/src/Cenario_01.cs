@@ -421,13 +421,13 @@ public class Cenario_01 : MonoBehaviour {
 		// that exist on camera_objeto, otherwise the cast result is null and setting enabled
 		// throws.
 		if (criar_conectar.customize_char_var==true){
-			((SunShafts)camera_objeto.GetComponent(typeof(SunShafts))).enabled=true;
-			((SunShafts)camera_objeto.GetComponent(typeof(SunShafts))).radialBlurIterations=2;
-			((ColorCorrectionCurves)camera_objeto.GetComponent(typeof(ColorCorrectionCurves))).enabled=true;
-			((Crease)camera_objeto.GetComponent(typeof(Crease))).enabled=true;
-			((FastBloom)camera_objeto.GetComponent(typeof(FastBloom))).enabled=false;
-			((Vignetting)camera_objeto.GetComponent(typeof(Vignetting))).enabled=true;
-			((ScreenOverlay)camera_objeto.GetComponent(typeof(ScreenOverlay))).enabled=true;
+			camera_objeto.GetComponent<SunShafts>().enabled=true;
+			camera_objeto.GetComponent<SunShafts>().radialBlurIterations=2;
+			camera_objeto.GetComponent<ColorCorrectionCurves>().enabled=true;
+			camera_objeto.GetComponent<Crease>().enabled=true;
+			camera_objeto.GetComponent<FastBloom>().enabled=false;
+			camera_objeto.GetComponent<Vignetting>().enabled=true;
+			camera_objeto.GetComponent<ScreenOverlay>().enabled=true;
 			
 			
 			
@@ -438,14 +438,14 @@ public class Cenario_01 : MonoBehaviour {
 			
 		}
 		if (criar_conectar.customize_char_var==false){
-			((ColorCorrectionCurves)camera_objeto.GetComponent(typeof(ColorCorrectionCurves))).enabled=false;
-			((Vignetting)camera_objeto.GetComponent(typeof(Vignetting))).enabled=false;
+			camera_objeto.GetComponent<ColorCorrectionCurves>().enabled=false;
+			camera_objeto.GetComponent<Vignetting>().enabled=false;
 			
 			// Menu-only effects are applied only when offline and not playing, so a networked
 			// session keeps its effects.
 			if (Network.isServer==false && Network.isClient==false && criar_conectar.estou_jogando==false){
-				((SunShafts)camera_objeto.GetComponent(typeof(SunShafts))).enabled=false;
-				((ScreenOverlay)camera_objeto.GetComponent(typeof(ScreenOverlay))).enabled=false;
+				camera_objeto.GetComponent<SunShafts>().enabled=false;
+				camera_objeto.GetComponent<ScreenOverlay>().enabled=false;
 				
 				
 				((Behaviour)camera_objeto.GetComponent("NoiseEffect")).enabled=true;
@@ -468,8 +468,8 @@ public class Cenario_01 : MonoBehaviour {
 			}
 			
 			
-			((ColorCorrectionCurves)camera_objeto.GetComponent(typeof(ColorCorrectionCurves))).enabled=false;
-			((Crease)camera_objeto.GetComponent(typeof(Crease))).enabled=false;
+			camera_objeto.GetComponent<ColorCorrectionCurves>().enabled=false;
+			camera_objeto.GetComponent<Crease>().enabled=false;
 			
 			
 			
@@ -492,7 +492,7 @@ public class Cenario_01 : MonoBehaviour {
 			
 			
 			
-			((Animation)music_ambient.GetComponent(typeof(Animation))).Play();
+			music_ambient.GetComponent<Animation>().Play();
 			pode_diminuir_volume_musica_menu=false;
 			
 			
