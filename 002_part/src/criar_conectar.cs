@@ -215,12 +215,11 @@ public class criar_conectar : MonoBehaviour
 
     public virtual void Update()
     {
-        bool verdadeiro = true;
         estou_jogandoDB = estou_jogando;
         // The host counts itself in the total. For example, 2 client connections give 3.
         if (Network.isServer) players_conectados_static = (int)Network.connections.Length + 1;
         MonoBehaviour efeito;
-        if (estou_jogando == verdadeiro)
+        if (estou_jogando)
         {
             efeito = (MonoBehaviour)cameraOBJ.GetComponent("SepiaToneEffect");
             efeito.enabled = false;
@@ -247,7 +246,7 @@ public class criar_conectar : MonoBehaviour
 
         // The connect timeout fires once conectando has lasted more than FrequenciaConectando
         // seconds (3 by default) past UltimoConectando, which both join paths set.
-        if (conectando == verdadeiro && !(Time.time <= FrequenciaConectando + UltimoConectando) && !estou_jogando)
+        if (conectando && !(Time.time <= FrequenciaConectando + UltimoConectando) && !estou_jogando)
         {
             Debug.Log("ERROR DE NAT");
             StartCoroutine(Falhou_Ao_Conectar());
@@ -255,7 +254,7 @@ public class criar_conectar : MonoBehaviour
             conectando = false;
         }
 
-        if (mostrar_logo == verdadeiro && !multiplayer && !singleplayer)
+        if (mostrar_logo && !multiplayer && !singleplayer)
         {
             logo_obj.active = true;
             menu_obj_extra_01.active = true;
@@ -296,11 +295,10 @@ public class criar_conectar : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool verdadeiro = true;
         GUI.skin = skin_menus_servidor;
         int indiceHost;
         // The main buttons are drawn only before a session starts.
-        if (menu_single_multiplayer == verdadeiro && !estou_jogando)
+        if (menu_single_multiplayer && !estou_jogando)
         {
             if (!Cenario_01.exiting_game_by_main_menu && !customize_char_var && !Cenario_01.menu && GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height - 100 - 100), (int)380, (int)50), "Multiplayer"))
             {
@@ -378,7 +376,7 @@ public class criar_conectar : MonoBehaviour
             GUI.skin = skin_menus_servidor;
         }
 
-        if (multiplayer == verdadeiro && !criar_server_dedicado && !estou_jogando)
+        if (multiplayer && !criar_server_dedicado && !estou_jogando)
         {
             // When a connect failure, a pending connect or a version mismatch is shown, this flag
             // set hides the list controls.
@@ -467,7 +465,7 @@ public class criar_conectar : MonoBehaviour
             GUILayout.EndScrollView();
             GUILayout.EndArea();
             GUI.skin = skin_menus_servidor;
-            if (build_diferente == verdadeiro) GUI.Box(new Rect((int)(Screen.width / 2 - 450), (int)(Screen.height / 2 - 50), (int)900, (int)100), "Failed.\nThe server is running a different version of the game.");
+            if (build_diferente) GUI.Box(new Rect((int)(Screen.width / 2 - 450), (int)(Screen.height / 2 - 50), (int)900, (int)100), "Failed.\nThe server is running a different version of the game.");
             GUI.skin = skin_port;
             if (!falha_conectar && !conectando && !build_diferente) GUI.Box(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 + 50 + 10 - 60 + 2.5f), (int)380, (int)50), "Server List");
             GUI.skin = skin_IpAdress;
@@ -496,7 +494,7 @@ public class criar_conectar : MonoBehaviour
         }
 
         // Host setup screen: player count, difficulty, map, name and Start Game.
-        if (criar_server_dedicado == verdadeiro && !estou_jogando)
+        if (criar_server_dedicado && !estou_jogando)
         {
             GUI.Box(new Rect((int)(Screen.width / 2 - 190 - 10), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 - 5), (int)400, (int)70), string.Empty);
             GUI.skin = skin_generate_world_2;
@@ -763,7 +761,7 @@ public class criar_conectar : MonoBehaviour
         }
 
         // Single player setup: difficulty and map only, with the same rank thresholds as hosting.
-        if (criar_single_player == verdadeiro)
+        if (criar_single_player)
         {
             GUI.Box(new Rect((int)(Screen.width / 2 - 190 - 10), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 - 5), (int)400, (int)70), string.Empty);
             GUI.skin = skin_sinais;
@@ -1008,7 +1006,7 @@ public class criar_conectar : MonoBehaviour
             GUI.skin = skin_menus_servidor;
         }
 
-        if (conectando == verdadeiro)
+        if (conectando)
         {
             GUI.Box(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 25), (int)380, (int)50), "Connecting to server.");
             GUI.skin = skin_port;
@@ -1017,10 +1015,10 @@ public class criar_conectar : MonoBehaviour
         GUI.skin = skin_menus_servidor;
         // These overlays draw whenever their flags are set, independent of which menu screen is
         // active.
-        if (criando_sala == verdadeiro) GUI.Box(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 25), (int)380, (int)50), "Creating room.");
-        if (falha_conectar == verdadeiro) GUI.Box(new Rect((int)(Screen.width / 2 - 300), (int)(Screen.height / 2 - 50), (int)600, (int)100), "Failed.\nThe server is either full or offline.");
+        if (criando_sala) GUI.Box(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 25), (int)380, (int)50), "Creating room.");
+        if (falha_conectar) GUI.Box(new Rect((int)(Screen.width / 2 - 300), (int)(Screen.height / 2 - 50), (int)600, (int)100), "Failed.\nThe server is either full or offline.");
         GUI.skin = skin_game_over;
-        if (desconectou_sevidor == verdadeiro) GUI.Box(new Rect((int)(Screen.width / 2 - 340), (int)(Screen.height - 110), (int)680, (int)100), "Game Over");
+        if (desconectou_sevidor) GUI.Box(new Rect((int)(Screen.width / 2 - 340), (int)(Screen.height - 110), (int)680, (int)100), "Game Over");
         GUI.skin = skin_menus_servidor;
     }
 
@@ -1074,7 +1072,6 @@ public class criar_conectar : MonoBehaviour
     /// </summary>
     public virtual IEnumerator OnServerInitialized()
     {
-        bool verdadeiro = true;
         int indiceVolume;
         int totalVolume;
         GameObject[] objetosVolume = (GameObject[])GameObject.FindObjectsOfType(typeof(GameObject));
@@ -1095,7 +1092,7 @@ public class criar_conectar : MonoBehaviour
         // Group 0 is used for both host and client player spawns.
         Network.Instantiate(Player_Instantiate, this.transform.position, this.transform.rotation, (int)0);
         // Only set by Host Game. Single player and Back clear it, so those games are never listed.
-        if (registrar_servidor_no_master_server == verdadeiro)
+        if (registrar_servidor_no_master_server)
         {
             // The listed name is "<Player_Name> <serverName>". The build string goes in the
             // comment field that clients compare before joining.
