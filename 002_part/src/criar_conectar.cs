@@ -217,7 +217,7 @@ public class criar_conectar : MonoBehaviour
     {
         estou_jogandoDB = estou_jogando;
         // The host counts itself in the total. For example, 2 client connections give 3.
-        if (Network.isServer) players_conectados_static = (int)Network.connections.Length + 1;
+        if (Network.isServer) players_conectados_static = Network.connections.Length + 1;
         MonoBehaviour efeito;
         if (estou_jogando)
         {
@@ -412,7 +412,7 @@ public class criar_conectar : MonoBehaviour
             if (!falha_conectar && !conectando && !build_diferente) ip_custom = GUI.TextField(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 - 60), (int)380, (int)50), ip_custom);
             // hostData is replaced only by a non-empty poll, so the last received list stays shown
             // between polls.
-            if (((int)UnityEngine.MasterServer.PollHostList().Length) != 0)
+            if (UnityEngine.MasterServer.PollHostList().Length != 0)
             {
                 Debug.Log("BUSCANDO LISTA DE SERVIDORES PARTE 2");
                 hostData = UnityEngine.MasterServer.PollHostList();
@@ -423,8 +423,8 @@ public class criar_conectar : MonoBehaviour
             scrollPosition = GUILayout.BeginScrollView(scrollPosition, false, false);
             // With no hosts, "Finding servers..." shows for FrequenciaNoServers seconds (25 by
             // default) after Multiplayer is pressed. After that, "No servers found." shows.
-            if (((int)hostData.Length) == 0 && !(Time.time > FrequenciaNoServers + UltimoNoServers)) GUILayout.Box("Finding servers...", GUILayout.Height((int)50), GUILayout.Width((int)350));
-            if (((int)hostData.Length) == 0 && !(Time.time <= FrequenciaNoServers + UltimoNoServers)) GUILayout.Box("No servers found.", GUILayout.Height((int)50), GUILayout.Width((int)350));
+            if (hostData.Length == 0 && !(Time.time > FrequenciaNoServers + UltimoNoServers)) GUILayout.Box("Finding servers...", GUILayout.Height(50), GUILayout.Width(350));
+            if (hostData.Length == 0 && !(Time.time <= FrequenciaNoServers + UltimoNoServers)) GUILayout.Box("No servers found.", GUILayout.Height(50), GUILayout.Width(350));
             if (hostData != null)
             {
                 for (indiceHost = 0; indiceHost < hostData.Length; indiceHost++)
@@ -433,7 +433,7 @@ public class criar_conectar : MonoBehaviour
                     GUI.skin = skin_lista_servidores2;
                     // Label format is "name ( connected/limit )", for example "Bob Server Name (
                     // 1/3 )".
-                    if (!falha_conectar && !conectando && !build_diferente && GUILayout.Button(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(hostData[indiceHost].gameName, " ( "), hostData[indiceHost].connectedPlayers), "/"), hostData[indiceHost].playerLimit), " )"), GUILayout.Height((int)50), GUILayout.Width((int)350)))
+                    if (!falha_conectar && !conectando && !build_diferente && GUILayout.Button(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(hostData[indiceHost].gameName, " ( "), hostData[indiceHost].connectedPlayers), "/"), hostData[indiceHost].playerLimit), " )"), GUILayout.Height(50), GUILayout.Width(350)))
                     {
                         // A host's comment carries its build string (see RegisterHost). Only hosts
                         // with an exactly equal string are joined.
@@ -567,7 +567,7 @@ public class criar_conectar : MonoBehaviour
                     // The host takes one slot, so max connections is the player count minus one.
                     // For example, 3 players allow 2 connections. NAT punchthrough is requested
                     // when the machine has no public address.
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 2 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -581,7 +581,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 3 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 1500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -595,7 +595,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 4 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 2500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -609,7 +609,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 5 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 4000) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -623,7 +623,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 6 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 5500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -637,7 +637,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 7 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 8000) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -651,7 +651,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 8 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 10000) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -665,7 +665,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
             }
 
@@ -814,7 +814,7 @@ public class criar_conectar : MonoBehaviour
                     // Single player still runs as a network server, with 0 extra connections and
                     // no NAT argument. This lets the same OnServerInitialized path spawn the
                     // player.
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 2 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -828,7 +828,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 3 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 1500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -842,7 +842,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 4 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 2500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -856,7 +856,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 5 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 4000) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -870,7 +870,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 6 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 5500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -884,7 +884,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 7 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 8000) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -898,7 +898,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 8 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 10000) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -912,7 +912,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
             }
 
@@ -1029,7 +1029,7 @@ public class criar_conectar : MonoBehaviour
     public virtual IEnumerator build_diferente_function()
     {
         build_diferente = true;
-        yield return new WaitForSeconds((int)5);
+        yield return new WaitForSeconds(5);
         build_diferente = false;
     }
 
@@ -1043,7 +1043,7 @@ public class criar_conectar : MonoBehaviour
         {
             conectando = false;
             falha_conectar = true;
-            yield return new WaitForSeconds((int)5);
+            yield return new WaitForSeconds(5);
             falha_conectar = false;
             multiplayer = true;
             menu_single_multiplayer = false;
@@ -1059,7 +1059,7 @@ public class criar_conectar : MonoBehaviour
         {
             conectando = false;
             falha_conectar = true;
-            yield return new WaitForSeconds((int)5);
+            yield return new WaitForSeconds(5);
             falha_conectar = false;
             multiplayer = true;
             menu_single_multiplayer = false;
@@ -1090,7 +1090,7 @@ public class criar_conectar : MonoBehaviour
         desativar_efeitos_cenario.active = false;
         Instantiate(fade_azul, this.transform.position, this.transform.rotation);
         // Group 0 is used for both host and client player spawns.
-        Network.Instantiate(Player_Instantiate, this.transform.position, this.transform.rotation, (int)0);
+        Network.Instantiate(Player_Instantiate, this.transform.position, this.transform.rotation, 0);
         // Only set by Host Game. Single player and Back clear it, so those games are never listed.
         if (registrar_servidor_no_master_server)
         {
@@ -1102,7 +1102,7 @@ public class criar_conectar : MonoBehaviour
 
         // The difficulty message is sent 2 seconds after the player is spawned. Only objects
         // existing at that moment receive it.
-        yield return new WaitForSeconds((int)2);
+        yield return new WaitForSeconds(2);
         if (DIFFICULTY == 1)
         {
             int indice1;
@@ -1168,7 +1168,7 @@ public class criar_conectar : MonoBehaviour
         desconectou_sevidor = false;
         desativar_efeitos_cenario.active = false;
         Instantiate(fade_azul, this.transform.position, this.transform.rotation);
-        Network.Instantiate(Player_Instantiate, this.transform.position, this.transform.rotation, (int)0);
+        Network.Instantiate(Player_Instantiate, this.transform.position, this.transform.rotation, 0);
     }
 
     /// <summary>
@@ -1254,8 +1254,8 @@ public class criar_conectar : MonoBehaviour
                     objeto.SendMessage("MENSAGEM_FECHAR_MENUS", SendMessageOptions.DontRequireReceiver);
                 }
 
-                yield return new WaitForSeconds((int)5);
-                Application.LoadLevel((int)1);
+                yield return new WaitForSeconds(5);
+                Application.LoadLevel(1);
             }
             else desconectou_sevidor = true;
             Debug.Log("Desconectado do servidor sucessivamente.");
@@ -1268,8 +1268,8 @@ public class criar_conectar : MonoBehaviour
                 objetoCliente.SendMessage("MENSAGEM_FECHAR_MENUS", SendMessageOptions.DontRequireReceiver);
             }
 
-            yield return new WaitForSeconds((int)5);
-            Application.LoadLevel((int)1);
+            yield return new WaitForSeconds(5);
+            Application.LoadLevel(1);
         }
     }
 
