@@ -300,7 +300,7 @@ public class criar_conectar : MonoBehaviour
         // The main buttons are drawn only before a session starts.
         if (menu_single_multiplayer && !estou_jogando)
         {
-            if (!Cenario_01.exiting_game_by_main_menu && !customize_char_var && !Cenario_01.menu && GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height - 100 - 100), (int)380, (int)50), "Multiplayer"))
+            if (!Cenario_01.exiting_game_by_main_menu && !customize_char_var && !Cenario_01.menu && GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height - 100 - 100, 380, 50), "Multiplayer"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 mostrar_logo = false;
@@ -329,7 +329,7 @@ public class criar_conectar : MonoBehaviour
                 Debug.Log("BUSCANDO LISTA DE SERVIDORES PARTE 1");
             }
 
-            if (!Cenario_01.exiting_game_by_main_menu && !customize_char_var && !Cenario_01.menu && GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height - 100 - 100 - 50 - 10), (int)380, (int)50), "Single Player"))
+            if (!Cenario_01.exiting_game_by_main_menu && !customize_char_var && !Cenario_01.menu && GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height - 100 - 100 - 50 - 10, 380, 50), "Single Player"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 registrar_servidor_no_master_server = false;
@@ -349,7 +349,7 @@ public class criar_conectar : MonoBehaviour
             }
 
             GUI.skin = skin_you;
-            if (!Cenario_01.exiting_game_by_main_menu && !customize_char_var && !singleplayer && !multiplayer && GUI.Button(new Rect((int)50, (int)(Screen.height - 100), (int)95, (int)50), "YOU"))
+            if (!Cenario_01.exiting_game_by_main_menu && !customize_char_var && !singleplayer && !multiplayer && GUI.Button(new Rect(50, Screen.height - 100, 95, 50), "YOU"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 customize_char_var = true;
@@ -382,12 +382,12 @@ public class criar_conectar : MonoBehaviour
             // set hides the list controls.
             if (!falha_conectar && !conectando && !build_diferente)
             {
-                GUI.Box(new Rect((int)(Screen.width / 2 - 200), (int)(Screen.height / 2 - 305 - 55 - 5), (int)400, (int)610), string.Empty);
-                GUI.Box(new Rect((int)(Screen.width / 2 - 190 - 10), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 + 5), (int)400, (int)70), string.Empty);
+                GUI.Box(new Rect(Screen.width / 2 - 200, Screen.height / 2 - 305 - 55 - 5, 400, 610), string.Empty);
+                GUI.Box(new Rect(Screen.width / 2 - 190 - 10, Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 + 5, 400, 70), string.Empty);
                 GUI.skin = skin_menus_servidor;
             }
 
-            if (!falha_conectar && !conectando && !build_diferente && GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10), (int)380, (int)50), "Host Game"))
+            if (!falha_conectar && !conectando && !build_diferente && GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10, 380, 50), "Host Game"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 registrar_servidor_no_master_server = true;
@@ -395,7 +395,7 @@ public class criar_conectar : MonoBehaviour
             }
 
             GUI.skin = skin_menus_servidor2;
-            if (!falha_conectar && !conectando && !build_diferente && GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 - 60), (int)380, (int)50), "Join Server"))
+            if (!falha_conectar && !conectando && !build_diferente && GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 - 60, 380, 50), "Join Server"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 // The typed address is saved before connecting, so it is restored at the next
@@ -409,7 +409,7 @@ public class criar_conectar : MonoBehaviour
             }
 
             GUI.skin = skin_IpAdress;
-            if (!falha_conectar && !conectando && !build_diferente) ip_custom = GUI.TextField(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 - 60), (int)380, (int)50), ip_custom);
+            if (!falha_conectar && !conectando && !build_diferente) ip_custom = GUI.TextField(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 - 60, 380, 50), ip_custom);
             // hostData is replaced only by a non-empty poll, so the last received list stays shown
             // between polls.
             if (UnityEngine.MasterServer.PollHostList().Length != 0)
@@ -419,7 +419,7 @@ public class criar_conectar : MonoBehaviour
             }
 
             GUI.skin = skin_lista_servidores;
-            GUILayout.BeginArea(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 + 50 + 10 + 50 + 10 - 60), (int)380, (int)350));
+            GUILayout.BeginArea(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 + 50 + 10 + 50 + 10 - 60, 380, 350));
             scrollPosition = GUILayout.BeginScrollView(scrollPosition, false, false);
             // With no hosts, "Finding servers..." shows for FrequenciaNoServers seconds (25 by
             // default) after Multiplayer is pressed. After that, "No servers found." shows.
@@ -465,14 +465,14 @@ public class criar_conectar : MonoBehaviour
             GUILayout.EndScrollView();
             GUILayout.EndArea();
             GUI.skin = skin_menus_servidor;
-            if (build_diferente) GUI.Box(new Rect((int)(Screen.width / 2 - 450), (int)(Screen.height / 2 - 50), (int)900, (int)100), "Failed.\nThe server is running a different version of the game.");
+            if (build_diferente) GUI.Box(new Rect(Screen.width / 2 - 450, Screen.height / 2 - 50, 900, 100), "Failed.\nThe server is running a different version of the game.");
             GUI.skin = skin_port;
-            if (!falha_conectar && !conectando && !build_diferente) GUI.Box(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 + 50 + 10 - 60 + 2.5f), (int)380, (int)50), "Server List");
+            if (!falha_conectar && !conectando && !build_diferente) GUI.Box(new Rect(Screen.width / 2 - 190, (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 + 50 + 10 - 60 + 2.5f), 380, 50), "Server List");
             GUI.skin = skin_IpAdress;
             GUI.skin = skin_menus_servidor;
             // Saves name and address, removes the menu blur, and returns to the single/multiplayer
             // choice.
-            if (!falha_conectar && !conectando && !build_diferente && GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 5), (int)380, (int)50), "Back"))
+            if (!falha_conectar && !conectando && !build_diferente && GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 5, 380, 50), "Back"))
             {
                 PlayerPrefs.SetString("ip_customizado_salvo", ip_custom);
                 PlayerPrefs.SetString("nome_player_salvo", Player_Name);
@@ -496,33 +496,33 @@ public class criar_conectar : MonoBehaviour
         // Host setup screen: player count, difficulty, map, name and Start Game.
         if (criar_server_dedicado && !estou_jogando)
         {
-            GUI.Box(new Rect((int)(Screen.width / 2 - 190 - 10), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 - 5), (int)400, (int)70), string.Empty);
+            GUI.Box(new Rect(Screen.width / 2 - 190 - 10, Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 - 5, 400, 70), string.Empty);
             GUI.skin = skin_generate_world_2;
-            GUI.Button(new Rect((int)(Screen.width / 2 - 75 - 4 + 7 - 250 + 75 + 50), (int)(Screen.height / 2 - 75 - 130), (int)150, (int)150), RuntimeServices.op_Addition("Players\n*", host_numero_players));
+            GUI.Button(new Rect(Screen.width / 2 - 75 - 4 + 7 - 250 + 75 + 50, Screen.height / 2 - 75 - 130, 150, 150), RuntimeServices.op_Addition("Players\n*", host_numero_players));
             GUI.skin = skin_sinais;
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 75 - 35 + 7 - 250 + 75 + 50), (int)(Screen.height / 2 - 75 + 55 - 130), (int)30, (int)30), "<"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 75 - 35 + 7 - 250 + 75 + 50, Screen.height / 2 - 75 + 55 - 130, 30, 30), "<"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 // It can go below 2 here. Update clamps it back to 2..3 on the next frame.
                 host_numero_players--;
             }
 
-            if (GUI.Button(new Rect((int)(Screen.width / 2 + 68 + 7 - 250 + 75 + 50), (int)(Screen.height / 2 - 75 + 55 - 130), (int)30, (int)30), ">"))
+            if (GUI.Button(new Rect(Screen.width / 2 + 68 + 7 - 250 + 75 + 50, Screen.height / 2 - 75 + 55 - 130, 30, 30), ">"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 host_numero_players++;
             }
 
             GUI.skin = skin_generate_world_2;
-            GUI.Button(new Rect((int)(Screen.width / 2 - 75 - 4 + 7 + 75 + 50), (int)(Screen.height / 2 - 75 - 130), (int)150, (int)150), RuntimeServices.op_Addition("Difficulty\n", DIFFICULTY_TEXT));
+            GUI.Button(new Rect(Screen.width / 2 - 75 - 4 + 7 + 75 + 50, Screen.height / 2 - 75 - 130, 150, 150), RuntimeServices.op_Addition("Difficulty\n", DIFFICULTY_TEXT));
             GUI.skin = skin_sinais;
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 75 - 35 + 7 + 75 + 50), (int)(Screen.height / 2 - 75 + 55 - 130), (int)30, (int)30), "<"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 75 - 35 + 7 + 75 + 50, Screen.height / 2 - 75 + 55 - 130, 30, 30), "<"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 DIFFICULTY--;
             }
 
-            if (GUI.Button(new Rect((int)(Screen.width / 2 + 68 + 7 + 75 + 50), (int)(Screen.height / 2 - 75 + 55 - 130), (int)30, (int)30), ">"))
+            if (GUI.Button(new Rect(Screen.width / 2 + 68 + 7 + 75 + 50, Screen.height / 2 - 75 + 55 - 130, 30, 30), ">"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 DIFFICULTY++;
@@ -530,25 +530,25 @@ public class criar_conectar : MonoBehaviour
 
             GUI.skin = skin_menus_servidor_2;
             GUI.skin = skin_menus_servidor_2;
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 25 - 100 - 3), (int)(Screen.height / 2 - 75 + 180 - 4 - 130), (int)50, (int)50), "<"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 25 - 100 - 3, Screen.height / 2 - 75 + 180 - 4 - 130, 50, 50), "<"))
             {
                 map_atual--;
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
             }
 
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 25 + 100 - 3), (int)(Screen.height / 2 - 75 + 180 - 4 - 130), (int)50, (int)50), ">"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 25 + 100 - 3, Screen.height / 2 - 75 + 180 - 4 - 130, 50, 50), ">"))
             {
                 map_atual++;
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
             }
 
             GUI.skin = skin_nome_mapa_atual;
-            GUI.Button(new Rect((int)(Screen.width / 2 - 60 - 3), (int)(Screen.height / 2 - 75 + 180 - 130), (int)120, (int)50), RuntimeServices.op_Addition(string.Empty, map_atual_name));
+            GUI.Button(new Rect(Screen.width / 2 - 60 - 3, Screen.height / 2 - 75 + 180 - 130, 120, 50), RuntimeServices.op_Addition(string.Empty, map_atual_name));
             GUI.skin = skin_menus_servidor_3;
             // Start Game ignores presses within FrequenciaClique seconds (0.5 by default) of the
             // last one. UltimoClique is static, so the same delay is shared with the single player
             // screen.
-            if (!(Time.time <= FrequenciaClique + UltimoClique) && GUI.Button(new Rect((int)(Screen.width / 2 - 150 - 3), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 + 70 - 80 + 30), (int)300, (int)50), "Start Game"))
+            if (!(Time.time <= FrequenciaClique + UltimoClique) && GUI.Button(new Rect(Screen.width / 2 - 150 - 3, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 + 70 - 80 + 30, 300, 50), "Start Game"))
             {
                 UltimoClique = Time.time;
                 // Each map needs rank points: 1 needs none, then 500, 1500, 2500, 4000, 5500, 8000
@@ -675,71 +675,71 @@ public class criar_conectar : MonoBehaviour
             if (map_atual == 1)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "No Rank points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "No Rank points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "NARROW PLATFORMS");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "NARROW PLATFORMS");
             }
 
             if (map_atual == 2)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "500 Rank points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "500 Rank points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "FOREST ENVIRONMENT");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "FOREST ENVIRONMENT");
             }
 
             if (map_atual == 3)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "1500 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "1500 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "LASER TRAPS");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "LASER TRAPS");
             }
 
             if (map_atual == 4)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "2500 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "2500 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "GROUND HOLES");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "GROUND HOLES");
             }
 
             if (map_atual == 5)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "4000 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "4000 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "LITTLE SPACE TO RUN");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "LITTLE SPACE TO RUN");
             }
 
             if (map_atual == 6)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "5500 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "5500 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "SNOWY ENVIRONMENT");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "SNOWY ENVIRONMENT");
             }
 
             if (map_atual == 7)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "8000 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "8000 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "LASER FENCES");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "LASER FENCES");
             }
 
             if (map_atual == 8)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "10000 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "10000 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "NOT FUNNY");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "NOT FUNNY");
             }
 
             GUI.skin = skin_port;
             // The name field accepts at most 11 characters.
-            Player_Name = GUI.TextField(new Rect((int)(Screen.width / 2 - 190 + 5), (int)(Screen.height / 2 - 305 + 300 - 60 - 40 + 60 + 10 - 60 - 90 - 130), (int)380, (int)60), Player_Name, 11);
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 100), (int)(Screen.height / 2 - 305 + 300 - 60 - 40 + 60 + 10 - 60 - 90 + 75 - 130), (int)200, (int)60), "TROUBLE HOSTING?\n(Open Port : 25104)"))
+            Player_Name = GUI.TextField(new Rect(Screen.width / 2 - 190 + 5, Screen.height / 2 - 305 + 300 - 60 - 40 + 60 + 10 - 60 - 90 - 130, 380, 60), Player_Name, 11);
+            if (GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 305 + 300 - 60 - 40 + 60 + 10 - 60 - 90 + 75 - 130, 200, 60), "TROUBLE HOSTING?\n(Open Port : 25104)"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 Application.OpenURL("https://www.google.com/?gfe_rd=cr&ei=LBkjVJSbAeei8wf3sIDgBQ&gws_rd=cr#q=port+forward");
@@ -749,7 +749,7 @@ public class criar_conectar : MonoBehaviour
             GUI.skin = skin_menus_servidor;
             // Leaves host setup but stays in the multiplayer screen, since multiplayer is still
             // true.
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 5), (int)380, (int)50), "Back"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 5, 380, 50), "Back"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 PlayerPrefs.SetString("nome_player_salvo", Player_Name);
@@ -763,40 +763,40 @@ public class criar_conectar : MonoBehaviour
         // Single player setup: difficulty and map only, with the same rank thresholds as hosting.
         if (criar_single_player)
         {
-            GUI.Box(new Rect((int)(Screen.width / 2 - 190 - 10), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 - 5), (int)400, (int)70), string.Empty);
+            GUI.Box(new Rect(Screen.width / 2 - 190 - 10, Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 - 5, 400, 70), string.Empty);
             GUI.skin = skin_sinais;
             GUI.skin = skin_generate_world_2;
-            GUI.Button(new Rect((int)(Screen.width / 2 - 75 - 4 + 7 - 3), (int)(Screen.height / 2 - 75 - 200), (int)150, (int)150), RuntimeServices.op_Addition("Difficulty\n", DIFFICULTY_TEXT));
+            GUI.Button(new Rect(Screen.width / 2 - 75 - 4 + 7 - 3, Screen.height / 2 - 75 - 200, 150, 150), RuntimeServices.op_Addition("Difficulty\n", DIFFICULTY_TEXT));
             GUI.skin = skin_sinais;
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 75 - 35 + 7 - 3), (int)(Screen.height / 2 - 75 + 55 - 200), (int)30, (int)30), "<"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 75 - 35 + 7 - 3, Screen.height / 2 - 75 + 55 - 200, 30, 30), "<"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 DIFFICULTY--;
             }
 
-            if (GUI.Button(new Rect((int)(Screen.width / 2 + 68 + 7 - 3), (int)(Screen.height / 2 - 75 + 55 - 200), (int)30, (int)30), ">"))
+            if (GUI.Button(new Rect(Screen.width / 2 + 68 + 7 - 3, Screen.height / 2 - 75 + 55 - 200, 30, 30), ">"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 DIFFICULTY++;
             }
 
             GUI.skin = skin_menus_servidor_2;
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 25 - 100 - 3), (int)(Screen.height / 2 - 75 + 180 - 4 - 150), (int)50, (int)50), "<"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 25 - 100 - 3, Screen.height / 2 - 75 + 180 - 4 - 150, 50, 50), "<"))
             {
                 map_atual--;
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
             }
 
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 25 + 100 - 3), (int)(Screen.height / 2 - 75 + 180 - 4 - 150), (int)50, (int)50), ">"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 25 + 100 - 3, Screen.height / 2 - 75 + 180 - 4 - 150, 50, 50), ">"))
             {
                 map_atual++;
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
             }
 
             GUI.skin = skin_nome_mapa_atual;
-            GUI.Button(new Rect((int)(Screen.width / 2 - 60 - 3), (int)(Screen.height / 2 - 75 + 180 - 150), (int)120, (int)50), RuntimeServices.op_Addition(string.Empty, map_atual_name));
+            GUI.Button(new Rect(Screen.width / 2 - 60 - 3, Screen.height / 2 - 75 + 180 - 150, 120, 50), RuntimeServices.op_Addition(string.Empty, map_atual_name));
             GUI.skin = skin_menus_servidor_3;
-            if (!(Time.time <= FrequenciaClique + UltimoClique) && GUI.Button(new Rect((int)(Screen.width / 2 - 150 - 3), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 + 70 - 100 + 30), (int)300, (int)50), "Start Game"))
+            if (!(Time.time <= FrequenciaClique + UltimoClique) && GUI.Button(new Rect(Screen.width / 2 - 150 - 3, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 + 70 - 100 + 30, 300, 50), "Start Game"))
             {
                 UltimoClique = Time.time;
                 if (map_atual == 1)
@@ -920,70 +920,70 @@ public class criar_conectar : MonoBehaviour
             if (map_atual == 1)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "No Rank points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "No Rank points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "NARROW PLATFORMS");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "NARROW PLATFORMS");
             }
 
             if (map_atual == 2)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "500 Rank points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "500 Rank points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "FOREST ENVIRONMENT");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "FOREST ENVIRONMENT");
             }
 
             if (map_atual == 3)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "1500 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "1500 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "LASER TRAPS");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "LASER TRAPS");
             }
 
             if (map_atual == 4)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "2500 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "2500 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "GROUND HOLES");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "GROUND HOLES");
             }
 
             if (map_atual == 5)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "4000 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "4000 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "LITTLE SPACE TO RUN");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "LITTLE SPACE TO RUN");
             }
 
             if (map_atual == 6)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "5500 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "5500 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "SNOWY ENVIRONMENT");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "SNOWY ENVIRONMENT");
             }
 
             if (map_atual == 7)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "8000 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "8000 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "LASER FENCES");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "LASER FENCES");
             }
 
             if (map_atual == 8)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "10000 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "10000 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "NOT FUNNY");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "NOT FUNNY");
             }
 
             GUI.skin = skin_menus_servidor;
             // Unlike the multiplayer Back, this does not save the typed address.
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 5), (int)380, (int)50), "Back"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 5, 380, 50), "Back"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 PlayerPrefs.SetString("nome_player_salvo", Player_Name);
@@ -1008,17 +1008,17 @@ public class criar_conectar : MonoBehaviour
 
         if (conectando)
         {
-            GUI.Box(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 25), (int)380, (int)50), "Connecting to server.");
+            GUI.Box(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 25, 380, 50), "Connecting to server.");
             GUI.skin = skin_port;
         }
 
         GUI.skin = skin_menus_servidor;
         // These overlays draw whenever their flags are set, independent of which menu screen is
         // active.
-        if (criando_sala) GUI.Box(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 25), (int)380, (int)50), "Creating room.");
-        if (falha_conectar) GUI.Box(new Rect((int)(Screen.width / 2 - 300), (int)(Screen.height / 2 - 50), (int)600, (int)100), "Failed.\nThe server is either full or offline.");
+        if (criando_sala) GUI.Box(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 25, 380, 50), "Creating room.");
+        if (falha_conectar) GUI.Box(new Rect(Screen.width / 2 - 300, Screen.height / 2 - 50, 600, 100), "Failed.\nThe server is either full or offline.");
         GUI.skin = skin_game_over;
-        if (desconectou_sevidor) GUI.Box(new Rect((int)(Screen.width / 2 - 340), (int)(Screen.height - 110), (int)680, (int)100), "Game Over");
+        if (desconectou_sevidor) GUI.Box(new Rect(Screen.width / 2 - 340, Screen.height - 110, 680, 100), "Game Over");
         GUI.skin = skin_menus_servidor;
     }
 
