@@ -215,12 +215,11 @@ public class criar_conectar : MonoBehaviour
 
     public virtual void Update()
     {
-        bool verdadeiro = true;
         estou_jogandoDB = estou_jogando;
         // The host counts itself in the total. For example, 2 client connections give 3.
-        if (Network.isServer) players_conectados_static = (int)Network.connections.Length + 1;
+        if (Network.isServer) players_conectados_static = Network.connections.Length + 1;
         MonoBehaviour efeito;
-        if (estou_jogando == verdadeiro)
+        if (estou_jogando)
         {
             efeito = (MonoBehaviour)cameraOBJ.GetComponent("SepiaToneEffect");
             efeito.enabled = false;
@@ -247,7 +246,7 @@ public class criar_conectar : MonoBehaviour
 
         // The connect timeout fires once conectando has lasted more than FrequenciaConectando
         // seconds (3 by default) past UltimoConectando, which both join paths set.
-        if (conectando == verdadeiro && !(Time.time <= FrequenciaConectando + UltimoConectando) && !estou_jogando)
+        if (conectando && !(Time.time <= FrequenciaConectando + UltimoConectando) && !estou_jogando)
         {
             Debug.Log("ERROR DE NAT");
             StartCoroutine(Falhou_Ao_Conectar());
@@ -255,7 +254,7 @@ public class criar_conectar : MonoBehaviour
             conectando = false;
         }
 
-        if (mostrar_logo == verdadeiro && !multiplayer && !singleplayer)
+        if (mostrar_logo && !multiplayer && !singleplayer)
         {
             logo_obj.active = true;
             menu_obj_extra_01.active = true;
@@ -296,13 +295,12 @@ public class criar_conectar : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool verdadeiro = true;
         GUI.skin = skin_menus_servidor;
         int indiceHost;
         // The main buttons are drawn only before a session starts.
-        if (menu_single_multiplayer == verdadeiro && !estou_jogando)
+        if (menu_single_multiplayer && !estou_jogando)
         {
-            if (!Cenario_01.exiting_game_by_main_menu && !customize_char_var && !Cenario_01.menu && GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height - 100 - 100), (int)380, (int)50), "Multiplayer"))
+            if (!Cenario_01.exiting_game_by_main_menu && !customize_char_var && !Cenario_01.menu && GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height - 100 - 100, 380, 50), "Multiplayer"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 mostrar_logo = false;
@@ -331,7 +329,7 @@ public class criar_conectar : MonoBehaviour
                 Debug.Log("BUSCANDO LISTA DE SERVIDORES PARTE 1");
             }
 
-            if (!Cenario_01.exiting_game_by_main_menu && !customize_char_var && !Cenario_01.menu && GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height - 100 - 100 - 50 - 10), (int)380, (int)50), "Single Player"))
+            if (!Cenario_01.exiting_game_by_main_menu && !customize_char_var && !Cenario_01.menu && GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height - 100 - 100 - 50 - 10, 380, 50), "Single Player"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 registrar_servidor_no_master_server = false;
@@ -351,7 +349,7 @@ public class criar_conectar : MonoBehaviour
             }
 
             GUI.skin = skin_you;
-            if (!Cenario_01.exiting_game_by_main_menu && !customize_char_var && !singleplayer && !multiplayer && GUI.Button(new Rect((int)50, (int)(Screen.height - 100), (int)95, (int)50), "YOU"))
+            if (!Cenario_01.exiting_game_by_main_menu && !customize_char_var && !singleplayer && !multiplayer && GUI.Button(new Rect(50, Screen.height - 100, 95, 50), "YOU"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 customize_char_var = true;
@@ -378,18 +376,18 @@ public class criar_conectar : MonoBehaviour
             GUI.skin = skin_menus_servidor;
         }
 
-        if (multiplayer == verdadeiro && !criar_server_dedicado && !estou_jogando)
+        if (multiplayer && !criar_server_dedicado && !estou_jogando)
         {
             // When a connect failure, a pending connect or a version mismatch is shown, this flag
             // set hides the list controls.
             if (!falha_conectar && !conectando && !build_diferente)
             {
-                GUI.Box(new Rect((int)(Screen.width / 2 - 200), (int)(Screen.height / 2 - 305 - 55 - 5), (int)400, (int)610), string.Empty);
-                GUI.Box(new Rect((int)(Screen.width / 2 - 190 - 10), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 + 5), (int)400, (int)70), string.Empty);
+                GUI.Box(new Rect(Screen.width / 2 - 200, Screen.height / 2 - 305 - 55 - 5, 400, 610), string.Empty);
+                GUI.Box(new Rect(Screen.width / 2 - 190 - 10, Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 + 5, 400, 70), string.Empty);
                 GUI.skin = skin_menus_servidor;
             }
 
-            if (!falha_conectar && !conectando && !build_diferente && GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10), (int)380, (int)50), "Host Game"))
+            if (!falha_conectar && !conectando && !build_diferente && GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10 + 50 + 10, 380, 50), "Host Game"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 registrar_servidor_no_master_server = true;
@@ -397,7 +395,7 @@ public class criar_conectar : MonoBehaviour
             }
 
             GUI.skin = skin_menus_servidor2;
-            if (!falha_conectar && !conectando && !build_diferente && GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 - 60), (int)380, (int)50), "Join Server"))
+            if (!falha_conectar && !conectando && !build_diferente && GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 - 60, 380, 50), "Join Server"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 // The typed address is saved before connecting, so it is restored at the next
@@ -411,22 +409,22 @@ public class criar_conectar : MonoBehaviour
             }
 
             GUI.skin = skin_IpAdress;
-            if (!falha_conectar && !conectando && !build_diferente) ip_custom = GUI.TextField(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 - 60), (int)380, (int)50), ip_custom);
+            if (!falha_conectar && !conectando && !build_diferente) ip_custom = GUI.TextField(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 - 60, 380, 50), ip_custom);
             // hostData is replaced only by a non-empty poll, so the last received list stays shown
             // between polls.
-            if (((int)UnityEngine.MasterServer.PollHostList().Length) != 0)
+            if (UnityEngine.MasterServer.PollHostList().Length != 0)
             {
                 Debug.Log("BUSCANDO LISTA DE SERVIDORES PARTE 2");
                 hostData = UnityEngine.MasterServer.PollHostList();
             }
 
             GUI.skin = skin_lista_servidores;
-            GUILayout.BeginArea(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 + 50 + 10 + 50 + 10 - 60), (int)380, (int)350));
+            GUILayout.BeginArea(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 + 50 + 10 + 50 + 10 - 60, 380, 350));
             scrollPosition = GUILayout.BeginScrollView(scrollPosition, false, false);
             // With no hosts, "Finding servers..." shows for FrequenciaNoServers seconds (25 by
             // default) after Multiplayer is pressed. After that, "No servers found." shows.
-            if (((int)hostData.Length) == 0 && !(Time.time > FrequenciaNoServers + UltimoNoServers)) GUILayout.Box("Finding servers...", GUILayout.Height((int)50), GUILayout.Width((int)350));
-            if (((int)hostData.Length) == 0 && !(Time.time <= FrequenciaNoServers + UltimoNoServers)) GUILayout.Box("No servers found.", GUILayout.Height((int)50), GUILayout.Width((int)350));
+            if (hostData.Length == 0 && !(Time.time > FrequenciaNoServers + UltimoNoServers)) GUILayout.Box("Finding servers...", GUILayout.Height(50), GUILayout.Width(350));
+            if (hostData.Length == 0 && !(Time.time <= FrequenciaNoServers + UltimoNoServers)) GUILayout.Box("No servers found.", GUILayout.Height(50), GUILayout.Width(350));
             if (hostData != null)
             {
                 for (indiceHost = 0; indiceHost < hostData.Length; indiceHost++)
@@ -435,7 +433,7 @@ public class criar_conectar : MonoBehaviour
                     GUI.skin = skin_lista_servidores2;
                     // Label format is "name ( connected/limit )", for example "Bob Server Name (
                     // 1/3 )".
-                    if (!falha_conectar && !conectando && !build_diferente && GUILayout.Button(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(hostData[indiceHost].gameName, " ( "), hostData[indiceHost].connectedPlayers), "/"), hostData[indiceHost].playerLimit), " )"), GUILayout.Height((int)50), GUILayout.Width((int)350)))
+                    if (!falha_conectar && !conectando && !build_diferente && GUILayout.Button(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(hostData[indiceHost].gameName, " ( "), hostData[indiceHost].connectedPlayers), "/"), hostData[indiceHost].playerLimit), " )"), GUILayout.Height(50), GUILayout.Width(350)))
                     {
                         // A host's comment carries its build string (see RegisterHost). Only hosts
                         // with an exactly equal string are joined.
@@ -467,14 +465,14 @@ public class criar_conectar : MonoBehaviour
             GUILayout.EndScrollView();
             GUILayout.EndArea();
             GUI.skin = skin_menus_servidor;
-            if (build_diferente == verdadeiro) GUI.Box(new Rect((int)(Screen.width / 2 - 450), (int)(Screen.height / 2 - 50), (int)900, (int)100), "Failed.\nThe server is running a different version of the game.");
+            if (build_diferente) GUI.Box(new Rect(Screen.width / 2 - 450, Screen.height / 2 - 50, 900, 100), "Failed.\nThe server is running a different version of the game.");
             GUI.skin = skin_port;
-            if (!falha_conectar && !conectando && !build_diferente) GUI.Box(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 + 50 + 10 - 60 + 2.5f), (int)380, (int)50), "Server List");
+            if (!falha_conectar && !conectando && !build_diferente) GUI.Box(new Rect(Screen.width / 2 - 190, (int)(Screen.height / 2 - 305 + 10 + 60 - 60 + 5 - 60 - 5 + 60 + 60 - 10 + 10 + 50 + 10 - 60 + 2.5f), 380, 50), "Server List");
             GUI.skin = skin_IpAdress;
             GUI.skin = skin_menus_servidor;
             // Saves name and address, removes the menu blur, and returns to the single/multiplayer
             // choice.
-            if (!falha_conectar && !conectando && !build_diferente && GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 5), (int)380, (int)50), "Back"))
+            if (!falha_conectar && !conectando && !build_diferente && GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 5, 380, 50), "Back"))
             {
                 PlayerPrefs.SetString("ip_customizado_salvo", ip_custom);
                 PlayerPrefs.SetString("nome_player_salvo", Player_Name);
@@ -496,35 +494,35 @@ public class criar_conectar : MonoBehaviour
         }
 
         // Host setup screen: player count, difficulty, map, name and Start Game.
-        if (criar_server_dedicado == verdadeiro && !estou_jogando)
+        if (criar_server_dedicado && !estou_jogando)
         {
-            GUI.Box(new Rect((int)(Screen.width / 2 - 190 - 10), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 - 5), (int)400, (int)70), string.Empty);
+            GUI.Box(new Rect(Screen.width / 2 - 190 - 10, Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 - 5, 400, 70), string.Empty);
             GUI.skin = skin_generate_world_2;
-            GUI.Button(new Rect((int)(Screen.width / 2 - 75 - 4 + 7 - 250 + 75 + 50), (int)(Screen.height / 2 - 75 - 130), (int)150, (int)150), RuntimeServices.op_Addition("Players\n*", host_numero_players));
+            GUI.Button(new Rect(Screen.width / 2 - 75 - 4 + 7 - 250 + 75 + 50, Screen.height / 2 - 75 - 130, 150, 150), RuntimeServices.op_Addition("Players\n*", host_numero_players));
             GUI.skin = skin_sinais;
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 75 - 35 + 7 - 250 + 75 + 50), (int)(Screen.height / 2 - 75 + 55 - 130), (int)30, (int)30), "<"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 75 - 35 + 7 - 250 + 75 + 50, Screen.height / 2 - 75 + 55 - 130, 30, 30), "<"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 // It can go below 2 here. Update clamps it back to 2..3 on the next frame.
                 host_numero_players--;
             }
 
-            if (GUI.Button(new Rect((int)(Screen.width / 2 + 68 + 7 - 250 + 75 + 50), (int)(Screen.height / 2 - 75 + 55 - 130), (int)30, (int)30), ">"))
+            if (GUI.Button(new Rect(Screen.width / 2 + 68 + 7 - 250 + 75 + 50, Screen.height / 2 - 75 + 55 - 130, 30, 30), ">"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 host_numero_players++;
             }
 
             GUI.skin = skin_generate_world_2;
-            GUI.Button(new Rect((int)(Screen.width / 2 - 75 - 4 + 7 + 75 + 50), (int)(Screen.height / 2 - 75 - 130), (int)150, (int)150), RuntimeServices.op_Addition("Difficulty\n", DIFFICULTY_TEXT));
+            GUI.Button(new Rect(Screen.width / 2 - 75 - 4 + 7 + 75 + 50, Screen.height / 2 - 75 - 130, 150, 150), RuntimeServices.op_Addition("Difficulty\n", DIFFICULTY_TEXT));
             GUI.skin = skin_sinais;
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 75 - 35 + 7 + 75 + 50), (int)(Screen.height / 2 - 75 + 55 - 130), (int)30, (int)30), "<"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 75 - 35 + 7 + 75 + 50, Screen.height / 2 - 75 + 55 - 130, 30, 30), "<"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 DIFFICULTY--;
             }
 
-            if (GUI.Button(new Rect((int)(Screen.width / 2 + 68 + 7 + 75 + 50), (int)(Screen.height / 2 - 75 + 55 - 130), (int)30, (int)30), ">"))
+            if (GUI.Button(new Rect(Screen.width / 2 + 68 + 7 + 75 + 50, Screen.height / 2 - 75 + 55 - 130, 30, 30), ">"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 DIFFICULTY++;
@@ -532,25 +530,25 @@ public class criar_conectar : MonoBehaviour
 
             GUI.skin = skin_menus_servidor_2;
             GUI.skin = skin_menus_servidor_2;
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 25 - 100 - 3), (int)(Screen.height / 2 - 75 + 180 - 4 - 130), (int)50, (int)50), "<"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 25 - 100 - 3, Screen.height / 2 - 75 + 180 - 4 - 130, 50, 50), "<"))
             {
                 map_atual--;
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
             }
 
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 25 + 100 - 3), (int)(Screen.height / 2 - 75 + 180 - 4 - 130), (int)50, (int)50), ">"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 25 + 100 - 3, Screen.height / 2 - 75 + 180 - 4 - 130, 50, 50), ">"))
             {
                 map_atual++;
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
             }
 
             GUI.skin = skin_nome_mapa_atual;
-            GUI.Button(new Rect((int)(Screen.width / 2 - 60 - 3), (int)(Screen.height / 2 - 75 + 180 - 130), (int)120, (int)50), RuntimeServices.op_Addition(string.Empty, map_atual_name));
+            GUI.Button(new Rect(Screen.width / 2 - 60 - 3, Screen.height / 2 - 75 + 180 - 130, 120, 50), RuntimeServices.op_Addition(string.Empty, map_atual_name));
             GUI.skin = skin_menus_servidor_3;
             // Start Game ignores presses within FrequenciaClique seconds (0.5 by default) of the
             // last one. UltimoClique is static, so the same delay is shared with the single player
             // screen.
-            if (!(Time.time <= FrequenciaClique + UltimoClique) && GUI.Button(new Rect((int)(Screen.width / 2 - 150 - 3), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 + 70 - 80 + 30), (int)300, (int)50), "Start Game"))
+            if (!(Time.time <= FrequenciaClique + UltimoClique) && GUI.Button(new Rect(Screen.width / 2 - 150 - 3, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 + 70 - 80 + 30, 300, 50), "Start Game"))
             {
                 UltimoClique = Time.time;
                 // Each map needs rank points: 1 needs none, then 500, 1500, 2500, 4000, 5500, 8000
@@ -569,7 +567,7 @@ public class criar_conectar : MonoBehaviour
                     // The host takes one slot, so max connections is the player count minus one.
                     // For example, 3 players allow 2 connections. NAT punchthrough is requested
                     // when the machine has no public address.
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 2 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -583,7 +581,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 3 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 1500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -597,7 +595,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 4 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 2500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -611,7 +609,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 5 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 4000) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -625,7 +623,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 6 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 5500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -639,7 +637,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 7 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 8000) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -653,7 +651,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
 
                 if (map_atual == 8 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 10000) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -667,7 +665,7 @@ public class criar_conectar : MonoBehaviour
                     mostrar_logo = false;
                     criar_server_dedicado = false;
                     MULTIPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)host_numero_players - 1, (int)25104, !Network.HavePublicAddress());
+                    Network.InitializeServer(host_numero_players - 1, 25104, !Network.HavePublicAddress());
                 }
             }
 
@@ -677,71 +675,71 @@ public class criar_conectar : MonoBehaviour
             if (map_atual == 1)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "No Rank points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "No Rank points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "NARROW PLATFORMS");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "NARROW PLATFORMS");
             }
 
             if (map_atual == 2)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "500 Rank points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "500 Rank points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "FOREST ENVIRONMENT");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "FOREST ENVIRONMENT");
             }
 
             if (map_atual == 3)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "1500 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "1500 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "LASER TRAPS");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "LASER TRAPS");
             }
 
             if (map_atual == 4)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "2500 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "2500 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "GROUND HOLES");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "GROUND HOLES");
             }
 
             if (map_atual == 5)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "4000 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "4000 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "LITTLE SPACE TO RUN");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "LITTLE SPACE TO RUN");
             }
 
             if (map_atual == 6)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "5500 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "5500 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "SNOWY ENVIRONMENT");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "SNOWY ENVIRONMENT");
             }
 
             if (map_atual == 7)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "8000 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "8000 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "LASER FENCES");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "LASER FENCES");
             }
 
             if (map_atual == 8)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "10000 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "10000 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "NOT FUNNY");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "NOT FUNNY");
             }
 
             GUI.skin = skin_port;
             // The name field accepts at most 11 characters.
-            Player_Name = GUI.TextField(new Rect((int)(Screen.width / 2 - 190 + 5), (int)(Screen.height / 2 - 305 + 300 - 60 - 40 + 60 + 10 - 60 - 90 - 130), (int)380, (int)60), Player_Name, 11);
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 100), (int)(Screen.height / 2 - 305 + 300 - 60 - 40 + 60 + 10 - 60 - 90 + 75 - 130), (int)200, (int)60), "TROUBLE HOSTING?\n(Open Port : 25104)"))
+            Player_Name = GUI.TextField(new Rect(Screen.width / 2 - 190 + 5, Screen.height / 2 - 305 + 300 - 60 - 40 + 60 + 10 - 60 - 90 - 130, 380, 60), Player_Name, 11);
+            if (GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 305 + 300 - 60 - 40 + 60 + 10 - 60 - 90 + 75 - 130, 200, 60), "TROUBLE HOSTING?\n(Open Port : 25104)"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 Application.OpenURL("https://www.google.com/?gfe_rd=cr&ei=LBkjVJSbAeei8wf3sIDgBQ&gws_rd=cr#q=port+forward");
@@ -751,7 +749,7 @@ public class criar_conectar : MonoBehaviour
             GUI.skin = skin_menus_servidor;
             // Leaves host setup but stays in the multiplayer screen, since multiplayer is still
             // true.
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 5), (int)380, (int)50), "Back"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 5, 380, 50), "Back"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 PlayerPrefs.SetString("nome_player_salvo", Player_Name);
@@ -763,42 +761,42 @@ public class criar_conectar : MonoBehaviour
         }
 
         // Single player setup: difficulty and map only, with the same rank thresholds as hosting.
-        if (criar_single_player == verdadeiro)
+        if (criar_single_player)
         {
-            GUI.Box(new Rect((int)(Screen.width / 2 - 190 - 10), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 - 5), (int)400, (int)70), string.Empty);
+            GUI.Box(new Rect(Screen.width / 2 - 190 - 10, Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 10 - 5, 400, 70), string.Empty);
             GUI.skin = skin_sinais;
             GUI.skin = skin_generate_world_2;
-            GUI.Button(new Rect((int)(Screen.width / 2 - 75 - 4 + 7 - 3), (int)(Screen.height / 2 - 75 - 200), (int)150, (int)150), RuntimeServices.op_Addition("Difficulty\n", DIFFICULTY_TEXT));
+            GUI.Button(new Rect(Screen.width / 2 - 75 - 4 + 7 - 3, Screen.height / 2 - 75 - 200, 150, 150), RuntimeServices.op_Addition("Difficulty\n", DIFFICULTY_TEXT));
             GUI.skin = skin_sinais;
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 75 - 35 + 7 - 3), (int)(Screen.height / 2 - 75 + 55 - 200), (int)30, (int)30), "<"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 75 - 35 + 7 - 3, Screen.height / 2 - 75 + 55 - 200, 30, 30), "<"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 DIFFICULTY--;
             }
 
-            if (GUI.Button(new Rect((int)(Screen.width / 2 + 68 + 7 - 3), (int)(Screen.height / 2 - 75 + 55 - 200), (int)30, (int)30), ">"))
+            if (GUI.Button(new Rect(Screen.width / 2 + 68 + 7 - 3, Screen.height / 2 - 75 + 55 - 200, 30, 30), ">"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 DIFFICULTY++;
             }
 
             GUI.skin = skin_menus_servidor_2;
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 25 - 100 - 3), (int)(Screen.height / 2 - 75 + 180 - 4 - 150), (int)50, (int)50), "<"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 25 - 100 - 3, Screen.height / 2 - 75 + 180 - 4 - 150, 50, 50), "<"))
             {
                 map_atual--;
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
             }
 
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 25 + 100 - 3), (int)(Screen.height / 2 - 75 + 180 - 4 - 150), (int)50, (int)50), ">"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 25 + 100 - 3, Screen.height / 2 - 75 + 180 - 4 - 150, 50, 50), ">"))
             {
                 map_atual++;
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
             }
 
             GUI.skin = skin_nome_mapa_atual;
-            GUI.Button(new Rect((int)(Screen.width / 2 - 60 - 3), (int)(Screen.height / 2 - 75 + 180 - 150), (int)120, (int)50), RuntimeServices.op_Addition(string.Empty, map_atual_name));
+            GUI.Button(new Rect(Screen.width / 2 - 60 - 3, Screen.height / 2 - 75 + 180 - 150, 120, 50), RuntimeServices.op_Addition(string.Empty, map_atual_name));
             GUI.skin = skin_menus_servidor_3;
-            if (!(Time.time <= FrequenciaClique + UltimoClique) && GUI.Button(new Rect((int)(Screen.width / 2 - 150 - 3), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 + 70 - 100 + 30), (int)300, (int)50), "Start Game"))
+            if (!(Time.time <= FrequenciaClique + UltimoClique) && GUI.Button(new Rect(Screen.width / 2 - 150 - 3, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 + 70 - 100 + 30, 300, 50), "Start Game"))
             {
                 UltimoClique = Time.time;
                 if (map_atual == 1)
@@ -816,7 +814,7 @@ public class criar_conectar : MonoBehaviour
                     // Single player still runs as a network server, with 0 extra connections and
                     // no NAT argument. This lets the same OnServerInitialized path spawn the
                     // player.
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 2 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -830,7 +828,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 3 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 1500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -844,7 +842,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 4 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 2500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -858,7 +856,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 5 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 4000) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -872,7 +870,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 6 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 5500) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -886,7 +884,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 7 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 8000) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -900,7 +898,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
 
                 if (map_atual == 8 && OBJ_CUSTOMIZACAO_CHAR.rank_points_total < 10000) GetComponent<AudioSource>().PlayOneShot(som_botao_error);
@@ -914,7 +912,7 @@ public class criar_conectar : MonoBehaviour
                     criar_single_player = false;
                     registrar_servidor_no_master_server = false;
                     SINGLEPLAYER_PARTIDA = true;
-                    Network.InitializeServer((int)0, (int)25104);
+                    Network.InitializeServer(0, 25104);
                 }
             }
 
@@ -922,70 +920,70 @@ public class criar_conectar : MonoBehaviour
             if (map_atual == 1)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "No Rank points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "No Rank points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "NARROW PLATFORMS");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "NARROW PLATFORMS");
             }
 
             if (map_atual == 2)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "500 Rank points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "500 Rank points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "FOREST ENVIRONMENT");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "FOREST ENVIRONMENT");
             }
 
             if (map_atual == 3)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "1500 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "1500 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "LASER TRAPS");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "LASER TRAPS");
             }
 
             if (map_atual == 4)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "2500 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "2500 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "GROUND HOLES");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "GROUND HOLES");
             }
 
             if (map_atual == 5)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "4000 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "4000 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "LITTLE SPACE TO RUN");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "LITTLE SPACE TO RUN");
             }
 
             if (map_atual == 6)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "5500 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "5500 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "SNOWY ENVIRONMENT");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "SNOWY ENVIRONMENT");
             }
 
             if (map_atual == 7)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "8000 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "8000 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "LASER FENCES");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "LASER FENCES");
             }
 
             if (map_atual == 8)
             {
                 GUI.skin = skin_menus_servidor_4_sombra;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150), (int)250, (int)50), "10000 points required");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150, 250, 50), "10000 points required");
                 GUI.skin = skin_menus_servidor_4;
-                GUI.Box(new Rect((int)(Screen.width / 2 - 100 - 3 - 25), (int)(Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50), (int)250, (int)50), "NOT FUNNY");
+                GUI.Box(new Rect(Screen.width / 2 - 100 - 3 - 25, Screen.height / 2 - 75 + 180 + 60 + 25 - 30 - 150 + 50, 250, 50), "NOT FUNNY");
             }
 
             GUI.skin = skin_menus_servidor;
             // Unlike the multiplayer Back, this does not save the typed address.
-            if (GUI.Button(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 5), (int)380, (int)50), "Back"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 305 + 10 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 + 60 - 60 + 5 + 60 + 60 - 5, 380, 50), "Back"))
             {
                 GetComponent<AudioSource>().PlayOneShot(som_botao_1);
                 PlayerPrefs.SetString("nome_player_salvo", Player_Name);
@@ -1008,19 +1006,19 @@ public class criar_conectar : MonoBehaviour
             GUI.skin = skin_menus_servidor;
         }
 
-        if (conectando == verdadeiro)
+        if (conectando)
         {
-            GUI.Box(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 25), (int)380, (int)50), "Connecting to server.");
+            GUI.Box(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 25, 380, 50), "Connecting to server.");
             GUI.skin = skin_port;
         }
 
         GUI.skin = skin_menus_servidor;
         // These overlays draw whenever their flags are set, independent of which menu screen is
         // active.
-        if (criando_sala == verdadeiro) GUI.Box(new Rect((int)(Screen.width / 2 - 190), (int)(Screen.height / 2 - 25), (int)380, (int)50), "Creating room.");
-        if (falha_conectar == verdadeiro) GUI.Box(new Rect((int)(Screen.width / 2 - 300), (int)(Screen.height / 2 - 50), (int)600, (int)100), "Failed.\nThe server is either full or offline.");
+        if (criando_sala) GUI.Box(new Rect(Screen.width / 2 - 190, Screen.height / 2 - 25, 380, 50), "Creating room.");
+        if (falha_conectar) GUI.Box(new Rect(Screen.width / 2 - 300, Screen.height / 2 - 50, 600, 100), "Failed.\nThe server is either full or offline.");
         GUI.skin = skin_game_over;
-        if (desconectou_sevidor == verdadeiro) GUI.Box(new Rect((int)(Screen.width / 2 - 340), (int)(Screen.height - 110), (int)680, (int)100), "Game Over");
+        if (desconectou_sevidor) GUI.Box(new Rect(Screen.width / 2 - 340, Screen.height - 110, 680, 100), "Game Over");
         GUI.skin = skin_menus_servidor;
     }
 
@@ -1031,7 +1029,7 @@ public class criar_conectar : MonoBehaviour
     public virtual IEnumerator build_diferente_function()
     {
         build_diferente = true;
-        yield return new WaitForSeconds((int)5);
+        yield return new WaitForSeconds(5);
         build_diferente = false;
     }
 
@@ -1045,7 +1043,7 @@ public class criar_conectar : MonoBehaviour
         {
             conectando = false;
             falha_conectar = true;
-            yield return new WaitForSeconds((int)5);
+            yield return new WaitForSeconds(5);
             falha_conectar = false;
             multiplayer = true;
             menu_single_multiplayer = false;
@@ -1061,7 +1059,7 @@ public class criar_conectar : MonoBehaviour
         {
             conectando = false;
             falha_conectar = true;
-            yield return new WaitForSeconds((int)5);
+            yield return new WaitForSeconds(5);
             falha_conectar = false;
             multiplayer = true;
             menu_single_multiplayer = false;
@@ -1074,7 +1072,6 @@ public class criar_conectar : MonoBehaviour
     /// </summary>
     public virtual IEnumerator OnServerInitialized()
     {
-        bool verdadeiro = true;
         int indiceVolume;
         int totalVolume;
         GameObject[] objetosVolume = (GameObject[])GameObject.FindObjectsOfType(typeof(GameObject));
@@ -1093,9 +1090,9 @@ public class criar_conectar : MonoBehaviour
         desativar_efeitos_cenario.active = false;
         Instantiate(fade_azul, this.transform.position, this.transform.rotation);
         // Group 0 is used for both host and client player spawns.
-        Network.Instantiate(Player_Instantiate, this.transform.position, this.transform.rotation, (int)0);
+        Network.Instantiate(Player_Instantiate, this.transform.position, this.transform.rotation, 0);
         // Only set by Host Game. Single player and Back clear it, so those games are never listed.
-        if (registrar_servidor_no_master_server == verdadeiro)
+        if (registrar_servidor_no_master_server)
         {
             // The listed name is "<Player_Name> <serverName>". The build string goes in the
             // comment field that clients compare before joining.
@@ -1105,7 +1102,7 @@ public class criar_conectar : MonoBehaviour
 
         // The difficulty message is sent 2 seconds after the player is spawned. Only objects
         // existing at that moment receive it.
-        yield return new WaitForSeconds((int)2);
+        yield return new WaitForSeconds(2);
         if (DIFFICULTY == 1)
         {
             int indice1;
@@ -1171,7 +1168,7 @@ public class criar_conectar : MonoBehaviour
         desconectou_sevidor = false;
         desativar_efeitos_cenario.active = false;
         Instantiate(fade_azul, this.transform.position, this.transform.rotation);
-        Network.Instantiate(Player_Instantiate, this.transform.position, this.transform.rotation, (int)0);
+        Network.Instantiate(Player_Instantiate, this.transform.position, this.transform.rotation, 0);
     }
 
     /// <summary>
@@ -1257,8 +1254,8 @@ public class criar_conectar : MonoBehaviour
                     objeto.SendMessage("MENSAGEM_FECHAR_MENUS", SendMessageOptions.DontRequireReceiver);
                 }
 
-                yield return new WaitForSeconds((int)5);
-                Application.LoadLevel((int)1);
+                yield return new WaitForSeconds(5);
+                Application.LoadLevel(1);
             }
             else desconectou_sevidor = true;
             Debug.Log("Desconectado do servidor sucessivamente.");
@@ -1271,8 +1268,8 @@ public class criar_conectar : MonoBehaviour
                 objetoCliente.SendMessage("MENSAGEM_FECHAR_MENUS", SendMessageOptions.DontRequireReceiver);
             }
 
-            yield return new WaitForSeconds((int)5);
-            Application.LoadLevel((int)1);
+            yield return new WaitForSeconds(5);
+            Application.LoadLevel(1);
         }
     }
 
