@@ -15,7 +15,6 @@ namespace Boo.Lang.Runtime
 	{
 		public static string op_Addition(string lhs, string rhs) { return lhs + rhs; }
 		public static string op_Addition(string lhs, object rhs) { return lhs + rhs; }
-		public static string op_Addition(object lhs, string rhs) { return lhs + rhs; }
 
 		public static object Coerce(object value, Type toType)
 		{
@@ -38,7 +37,5 @@ namespace UnityScript.Lang
 	public static class UnityBuiltins
 	{
 		public static int parseInt(int value) { return value; }
-		public static int parseInt(float value) { return (int)Math.Floor(value); }
-		public static int parseInt(string value) { return int.Parse(value); }
 	}
 }
