@@ -41,8 +41,6 @@ namespace UnityEngine
 			RenderSettings.ambientLight = new Color(0.2f, 0.2f, 0.2f); AudioListener.volume = 1f; Cursor.visible = true;
 		}
 
-		public static void Seed(int seed) { Random.Seed(seed); }
-
 		// Level i (and its name) is built by this code when LoadLevel asks for it.
 		public static void RegisterLevel(int index, string name, Action build) { levels[index] = (name, build); }
 
@@ -314,13 +312,10 @@ namespace UnityEngine
 		}
 	}
 
-	public enum EventType { KeyDown, Repaint }
-
 	public class Event
 	{
 		static Event current_;
 		public KeyCode keyCode;
-		public EventType type = EventType.Repaint;
 		public static Event current
 		{
 			get
@@ -328,7 +323,6 @@ namespace UnityEngine
 				if (current_ == null)
 				{
 					current_ = new Event { keyCode = Input.PressedKey() };
-					if (current_.keyCode != KeyCode.None) current_.type = EventType.KeyDown;
 				}
 				return current_;
 			}
@@ -341,7 +335,6 @@ namespace UnityEngine
 		internal string level;
 		public bool allowSceneActivation = true;
 		public bool isDone { get { return Application.loadedLevelName == level && Engine.pendingLevel == null; } }
-		public float progress { get { return isDone ? 1f : 0.9f; } }
 	}
 
 	public static class Application
@@ -350,7 +343,6 @@ namespace UnityEngine
 		public static string loadedLevelName { get; internal set; }
 
 		public static void LoadLevel(int index) { Debug.Log("LoadLevel " + index); Engine.pendingLevel = index.ToString(); }
-		public static void LoadLevel(string name) { Debug.Log("LoadLevel " + name); Engine.pendingLevel = name; }
 
 		// The level activates at the end of a frame once allowSceneActivation is true.
 		public static AsyncOperation LoadLevelAsync(string name)
@@ -362,7 +354,6 @@ namespace UnityEngine
 		}
 
 		public static float GetStreamProgressForLevel(string name) { return 1f; }
-		public static float GetStreamProgressForLevel(int index) { return 1f; }
 		public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
 		public static void Quit() { Debug.Log("Quit"); Engine.QuitRequested = true; }
 	}
@@ -378,13 +369,11 @@ namespace UnityEngine
 		public static float GetFloat(string key) { return Get(key, 0f); }
 		public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
 		public static string GetString(string key) { return Get(key, ""); }
-		public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
 		public static void SetInt(string key, int value) { store[key] = value; }
 		public static void SetFloat(string key, float value) { store[key] = value; }
 		public static void SetString(string key, string value) { store[key] = value; }
 		public static bool HasKey(string key) { return store.ContainsKey(key); }
 		public static void DeleteAll() { store.Clear(); }
-		public static void Save() { }
 	}
 
 	public struct Resolution
@@ -423,10 +412,8 @@ namespace UnityEngine
 	{
 		static System.Random random = new System.Random(0);
 		internal static void Seed(int seed) { random = new System.Random(seed); }
-		public static int seed { set { Seed(value); } }
 		public static float value { get { return (float)random.NextDouble(); } }
 		public static int Range(int min, int max) { return max <= min ? min : random.Next(min, max); }
 		public static float Range(float min, float max) { return min + (max - min) * value; }
-		public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
 	}
 }
