@@ -51,10 +51,8 @@ namespace UnityEngine
 		public static void Box(Rect position, string text) { Record("Box", position, text); }
 		public static void Box(Rect position, Texture image) { Record("Box", position, Name(image)); }
 		public static void Label(Rect position, string text) { Record("Label", position, text); }
-		public static void Label(Rect position, Texture image) { Record("Label", position, Name(image)); }
 		public static void DrawTexture(Rect position, Texture image) { Record("Texture", position, Name(image)); }
 		public static bool Button(Rect position, string text) { return Clicked("Button", position, text); }
-		public static bool Button(Rect position, Texture image) { return Clicked("Button", position, Name(image)); }
 		public static bool Toggle(Rect position, bool value, string text) { return Clicked("Toggle", position, text) ? !value : value; }
 
 		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
