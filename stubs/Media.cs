@@ -38,7 +38,6 @@ namespace UnityEngine
 		}
 
 		public void Play() { playingUntil = float.NegativeInfinity; Start(clip); }
-		public void Stop() { playingUntil = float.NegativeInfinity; }
 		public void PlayOneShot(AudioClip c) { Start(c); }
 		public void PlayOneShot(AudioClip c, float volumeScale) { Start(c); }
 		public static void PlayClipAtPoint(AudioClip c, Vector3 position) { Debug.Log("play " + (c ? c.name : "(no clip)") + " at " + position); }
@@ -192,7 +191,6 @@ namespace UnityEngine
 			return true;
 		}
 
-		public void Stop() { foreach (AnimationState s in states) s.playing = false; }
 		public void Stop(string name) { this[name].playing = false; }
 	}
 
@@ -210,7 +208,6 @@ namespace UnityEngine
 	{
 		public bool loop, isPlaying;
 		public void Play() { isPlaying = true; Debug.Log("play movie " + name); }
-		public void Stop() { isPlaying = false; }
 	}
 
 	public class Material : Object
@@ -254,7 +251,7 @@ namespace UnityEngine
 
 	public class Light : Behaviour
 	{
-		public float range = 10f, intensity = 1f;
+		public float range = 10f;
 		public Color color = Color.white;
 	}
 
@@ -266,7 +263,6 @@ namespace UnityEngine
 	public class GUITexture : Behaviour
 	{
 		public Rect pixelInset;
-		public Texture texture;
 	}
 
 	public class TextMesh : Component
