@@ -82,8 +82,6 @@ namespace UnityEngine
 			if (mode == RPCMode.All || mode == RPCMode.AllBuffered || mode == RPCMode.Server && Network.isServer) Call(name, args ?? new object[0]);
 		}
 
-		public void RPC(string name, NetworkPlayer target, params object[] args) { if (target == Network.player) Call(name, args ?? new object[0]); }
-
 		// Runs the [RPC] method of that name on every script of this object, as the message from this peer arrives.
 		void Call(string name, object[] args)
 		{
@@ -206,7 +204,6 @@ namespace UnityEngine
 		}
 
 		public static void Destroy(GameObject go) { Object.Destroy(go); }
-		public static void Destroy(NetworkViewID viewID) { foreach (NetworkView v in Views().Where(v => v.viewID.id == viewID.id)) Object.Destroy(v.gameObject); }
 
 		// No RPC is buffered for later peers here, so there is nothing to remove.
 		public static void RemoveRPCs(NetworkViewID viewID) { }
@@ -230,8 +227,6 @@ namespace UnityEngine
 
 	public static class MasterServer
 	{
-		public static string ipAddress = "127.0.0.1";
-		public static int port = 23466;
 		static HostData registered;
 		static HostData[] polled = new HostData[0];
 
