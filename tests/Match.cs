@@ -32,7 +32,6 @@ public static class MatchArena
 	public static string Ready(int round) { return round == 10 ? "ready\nfor\nlast\nround" : "ready\nfor\nround\n*" + round; }
 	public static GameObject Clone(string name) { return GameObject.Find(name + "(Clone)"); }
 	public static int Credits() { return Object.FindObjectsOfType<MOVER>().Single().choices; }
-	public static T Find<T>() where T : Object { return (T)Object.FindObjectOfType(typeof(T)); }
 }
 
 public class J8_Match
@@ -159,7 +158,7 @@ public class J8_Match_Rules
 		Engine.Run(0.5f);
 		Start.Click("Start Game");
 		Engine.Run(3.5f);
-		DADOS_SERVIDOR d = MatchArena.Find<DADOS_SERVIDOR>();
+		DADOS_SERVIDOR d = Arena.Find<DADOS_SERVIDOR>();
 		Engine.Press("q");
 		Engine.Frame();
 		Assert.False(d.MINIMAP.activeSelf);
@@ -199,12 +198,12 @@ public class J8_Match_Rules
 		Start.Click("SAVE");
 		Start.Click("Multiplayer");
 		Start.Click("Join Server");
-		var host = (GameObject)Object.Instantiate(MatchArena.Find<criar_conectar>().MELEE_01.GetComponent<PLAYER_PRESET>().objeto);
+		var host = (GameObject)Object.Instantiate(Arena.Find<criar_conectar>().MELEE_01.GetComponent<PLAYER_PRESET>().objeto);
 		NetworkView view = host.GetComponent<NetworkView>();
 		view.RPC("build_atual_RPC", RPCMode.All, hostBuild);
 		foreach (string call in new[] { "game_started", "WAVE_1_RPC", "ANIMACAO_PLATAFORMA_COMPLETA" }) view.RPC(call, RPCMode.All);
 		Engine.Frame();
-		Assert.Equal(0f, MatchArena.Find<modulos>().transform.position.y);
+		Assert.Equal(0f, Arena.Find<modulos>().transform.position.y);
 		Assert.True(Start.Logged("NAO PODE MOVER PLATAFORMA") && !Start.Logged("WAVE 1 RPC"));
 		Engine.Run(6);
 		Assert.Equal(hostBuild != "1.0", Start.Logged("Disconnect"));
@@ -219,7 +218,7 @@ public class J9_Arena
 	public void J9_the_chosen_map_is_shown_and_the_stage_follows_the_rounds()
 	{
 		MatchArena.Start(("RANK_POINTS_PREF", 1500));
-		var maps = MatchArena.Find<MAPAS_E_SPAWN>();
+		var maps = Arena.Find<MAPAS_E_SPAWN>();
 		GameObject[] all = { maps.map_1, maps.map_2, maps.map_3, maps.map_4, maps.map_5, maps.map_6, maps.map_7, maps.map_8 };
 		Assert.DoesNotContain(all, m => m.activeSelf);
 		Engine.Run(0.6f);
@@ -227,8 +226,8 @@ public class J9_Arena
 		Assert.Equal(3, DADOS_SERVIDOR.map);
 		Assert.Equal(new[] { maps.map_3 }, all.Where(m => m.activeSelf));
 
-		var mapa = MatchArena.Find<MAPA>();
-		var striper = MatchArena.Find<STRIPER>();
+		var mapa = Arena.Find<MAPA>();
+		var striper = Arena.Find<STRIPER>();
 		Animation dance = striper.striper.GetComponent<Animation>();
 		Assert.True(mapa.logo.activeSelf && mapa.store_glow.activeSelf);
 		Assert.True(Start.Logged("WAVE 1 RPC") && Start.Logged("JAULA_DESCER"));
@@ -348,7 +347,7 @@ public class J15_Chat
 		Engine.Frame();
 		Say("hello all");
 		Assert.Contains("Zed : hello all", Lines());
-		Assert.Equal("", MatchArena.Find<Chat>().EscreverMensagem);
+		Assert.Equal("", Arena.Find<Chat>().EscreverMensagem);
 		Start.NoErrors();
 	}
 

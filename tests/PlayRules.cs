@@ -79,7 +79,7 @@ public class PlayRules
 		Start.Click("SAVE");
 		Start.Click("Multiplayer");
 		Start.Click("Join Server");
-		var host = (GameObject)Object.Instantiate(MatchArena.Find<criar_conectar>().HANDGUN_01);
+		var host = (GameObject)Object.Instantiate(Arena.Find<criar_conectar>().HANDGUN_01);
 		Engine.Frame();
 		return host;
 	}
