@@ -29,15 +29,7 @@ public class Cenario2
 		BlackWhite_01.ativar_preto = false;
 	}
 
-	static int Tocou(string clip, string objeto) { return Engine.Log.Count(l => l == "play " + clip + " on " + objeto); }
 	static Ouvinte NovoOuvinte() { return new GameObject("ouvinte", typeof(Ouvinte)).GetComponent<Ouvinte>(); }
-
-	// Every object of the scene gets the message, as the game's senders do it.
-	static void ATodos(string mensagem)
-	{
-		foreach (GameObject objeto in Object.FindObjectsOfType(typeof(GameObject)))
-			objeto.SendMessage(mensagem, SendMessageOptions.DontRequireReceiver);
-	}
 
 	static GameObject Parede(string nome, Vector3 lugar, Vector3 tamanho, bool gatilho = false)
 	{
@@ -132,7 +124,7 @@ public class Cenario2
 		Assert.True(encostar.lanterna.activeSelf && encostar.reverb.activeSelf && encostar.musica_1.activeSelf);
 		Color fundo = camera.GetComponent<Camera>().backgroundColor, ambiente = RenderSettings.ambientLight;
 		Assert.True(fundo.r + fundo.g + fundo.b == 0f && ambiente.r + ambiente.g + ambiente.b == 0f);
-		Assert.Equal(1, Tocou("audio_ativar", "Player(Clone)"));
+		Assert.Equal(1, Cena1.Played("audio_ativar", "Player(Clone)"));
 		Start.NoErrors();
 	}
 
@@ -162,10 +154,10 @@ public class Cenario2
 			foreach (string dono in new[] { "Sustos", "Ambiencias" })
 			{
 				GameObject.Find(dono).SendMessage("tocar_ambiente_" + lugar);
-				Assert.Equal(1, Tocou("som_ambiente_" + lugar, dono));
+				Assert.Equal(1, Cena1.Played("som_ambiente_" + lugar, dono));
 			}
 		susto.SendMessage("tocar_ambiente_cidade_em_chamas");
-		Assert.Equal(1, Tocou("som_cidade_em_chamas", "Sustos"));
+		Assert.Equal(1, Cena1.Played("som_cidade_em_chamas", "Sustos"));
 		Start.NoErrors();
 	}
 
@@ -187,7 +179,7 @@ public class Cenario2
 		Animation cobra = Fade("musica_cobra", typeof(abaixar_volume_apos_morrer), "abaixar_volume_musica_1");
 		Engine.Frame();
 		Assert.False(vento.ambiencia_vento_arvores_01.activeSelf);
-		ATodos("abaixar_volume_agora");
+		Cena1.Broadcast("abaixar_volume_agora");
 		Assert.True(vento.ambiencia_vento_arvores_01.activeSelf);
 		Assert.True(musica.IsPlaying("abaixar_volume_musica"));
 		Assert.False(maximo.isPlaying || cobra.isPlaying);
@@ -313,11 +305,11 @@ public class Cenario2
 		Assert.DoesNotContain("OBJETO_CAIU_AGUA", Engine.Log);
 		Engine.Run(0.5f);
 		Assert.Contains("OBJETO_CAIU_AGUA", Engine.Log);
-		Assert.Equal(1, Tocou("splash_agua", "som_de_agua(Clone)"));
+		Assert.Equal(1, Cena1.Played("splash_agua", "som_de_agua(Clone)"));
 		Assert.True(caixa);
 		Engine.Run(2f);
 		Assert.False(caixa);
-		Assert.Equal(1, Tocou("splash_agua", "som_de_agua(Clone)"));
+		Assert.Equal(1, Cena1.Played("splash_agua", "som_de_agua(Clone)"));
 		Start.NoErrors();
 	}
 
@@ -337,10 +329,10 @@ public class Cenario2
 			foreach (float x in paredes) Parede("parede", new Vector3(x, 0, z), new Vector3(0.2f, 4, 4));
 		}
 		Engine.Run(1f);
-		Assert.Equal(1, Tocou("batida", "caixa_rapida"));
+		Assert.Equal(1, Cena1.Played("batida", "caixa_rapida"));
 		Engine.Run(1f);
-		Assert.Equal(2, Tocou("batida", "caixa_rapida"));
-		Assert.Equal(0, Tocou("batida", "caixa_lenta"));
+		Assert.Equal(2, Cena1.Played("batida", "caixa_rapida"));
+		Assert.Equal(0, Cena1.Played("batida", "caixa_lenta"));
 		Start.NoErrors();
 	}
 
@@ -357,7 +349,7 @@ public class Cenario2
 		tabua.transform.position = new Vector3(0, 2, 0);
 		Ouvinte susto = NovoOuvinte();
 		Engine.Frame();
-		ATodos("fase_01_caiu_agua");
+		Cena1.Broadcast("fase_01_caiu_agua");
 		Assert.Equal(1, susto.Vezes("dar_susto_vignete"));
 		Assert.Equal(2, ponte.gameObject.layer);
 		Assert.Equal(9, limites.layer);
@@ -393,15 +385,15 @@ public class Cenario2
 		mover.nome_animacao_once = "Mover_Planta_Encostar";
 		Engine.Run(1f);
 		Assert.True(tocada.GetComponent<Animation>().IsPlaying("Mover_Planta_01"));
-		Assert.Equal(1, Tocou("SomPlanta_01", "planta_tocada"));
+		Assert.Equal(1, Cena1.Played("SomPlanta_01", "planta_tocada"));
 		Assert.False(intacta.GetComponent<Animation>().isPlaying);
-		Assert.Equal(0, Tocou("SomPlanta_01", "planta_intacta"));
+		Assert.Equal(0, Cena1.Played("SomPlanta_01", "planta_intacta"));
 		Animation anim = mover.GetComponent<Animation>();
 		Assert.True(anim.IsPlaying("Mover_Planta_01"));
 		mover.SendMessage("animar_planta");
 		Engine.Frame();
 		Assert.True(anim.IsPlaying("Mover_Planta_Encostar") && !anim.IsPlaying("Mover_Planta_01"));
-		Assert.Equal(1, Tocou("folhas", "planta_mover"));
+		Assert.Equal(1, Cena1.Played("folhas", "planta_mover"));
 		Engine.Run(1.1f);
 		Assert.True(anim.IsPlaying("Mover_Planta_01"));
 		Start.NoErrors();
@@ -516,7 +508,7 @@ public class Cenario2
 		Assert.Equal(1500, Um<Escolher_Mapa>().pontos_que_tenho);
 		Assert.True(Engine.Shows("Day III") && !Engine.Shows("Day IV"));
 		Start.Click("Day III");
-		Assert.Equal(1, Tocou("som_teleport", "Escolher_Mapa"));
+		Assert.Equal(1, Cena1.Played("som_teleport", "Escolher_Mapa"));
 		Assert.True(GameObject.Find("fade_out_object_2(Clone)") && GameObject.Find("musica_menu").GetComponent<Animation>().isPlaying);
 		Engine.Run(1.1f);
 		Assert.Contains("LoadLevel 3", Engine.Log);
@@ -545,7 +537,7 @@ public class Cenario2
 		Engine.LoadLevelNow(2);
 		Engine.Run(0.5f);
 		Start.Click("Day IX");
-		Assert.Equal(0, Tocou("som_teleport", "Escolher_Mapa"));
+		Assert.Equal(0, Cena1.Played("som_teleport", "Escolher_Mapa"));
 		Engine.Run(1f);
 		Assert.True(Engine.Shows("Day IX") && Engine.Shows("Day I"));
 		Start.Click("Back");
@@ -553,7 +545,7 @@ public class Cenario2
 		Assert.False(Engine.Shows("Day I"));
 		Engine.Run(1f);
 		Assert.Equal(new[] { "LoadLevel 1" }, Engine.Log.Where(l => l.StartsWith("LoadLevel")));
-		Assert.Equal(1, Tocou("som_teleport", "Escolher_Mapa"));
+		Assert.Equal(1, Cena1.Played("som_teleport", "Escolher_Mapa"));
 		Start.NoErrors();
 	}
 
