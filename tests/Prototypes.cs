@@ -126,7 +126,7 @@ public class Prototypes
 			Engine.SetAxis(eixo, 1f);
 			Engine.Run(0.5f);
 			// Torque of the axis' strength for each frame's physics step after the first.
-			Cena.Perto(direcao * (forca * 29f / 60f), casco.angularVelocity, 0.01f);
+			Cena.Perto(direcao * (forca * 29 * Engine.Step), casco.angularVelocity, 0.01f);
 		}
 		Start.NoErrors();
 	}
