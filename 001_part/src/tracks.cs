@@ -42,7 +42,7 @@ public class tracks : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (musicas[randNumber].GetComponent<AudioSource>().GetComponent<AudioSource>().isPlaying)
+		if (musicas[randNumber].GetComponent<AudioSource>().isPlaying)
 		{
 			pode_tocar_nova_musica = false;
 			return;
