@@ -101,7 +101,7 @@ namespace UnityEngine
 						Engine.Call(mb, m, values);
 					}
 			}
-			if (!found) Debug.LogError("RPC call failed because the function '" + name + "' does not exist in any script attached to '" + name + "'");
+			if (!found) Debug.LogError("RPC call failed because the function '" + name + "' does not exist in any script attached to '" + gameObject.name + "'");
 		}
 	}
 
