@@ -41,12 +41,6 @@ static class OptionsHelp
 		Assert.True(criar_conectar.estou_jogando && Network.isServer);
 	}
 
-	// A message to every object, as the scene's other scripts send theirs.
-	public static void Broadcast(string message)
-	{
-		foreach (GameObject go in UnityEngine.Object.FindObjectsOfType(typeof(GameObject))) go.SendMessage(message, SendMessageOptions.DontRequireReceiver);
-	}
-
 	// Esc pressed and let go: the menu reads the button's release.
 	public static void Esc() { Engine.Press("esc"); Engine.Frame(); }
 
@@ -290,7 +284,7 @@ public class J6_Options
 		OptionsHelp.Play();
 		OptionsHelp.Esc();
 		Assert.False(Cenario_01.menu);
-		OptionsHelp.Broadcast("mensagem_pode_apertar_esc_in_game"); // DADOS_SERVIDOR's, on the controls screen's OK
+		Cena1.Broadcast("mensagem_pode_apertar_esc_in_game"); // DADOS_SERVIDOR's, on the controls screen's OK
 		OptionsHelp.Esc();
 		Assert.True(Cenario_01.menu && Engine.Shows("VOLUME") && Start.Logged("abrir menu"));
 		OptionsHelp.Esc(); // within FrequenciaAbrirMenu of the opening: the same press does not close it
@@ -381,7 +375,7 @@ public class J7_MenuMusic
 		Engine.Run(1f);
 		Start.Click("Start Game");
 		Assert.True(theme.IsPlaying(Fade));
-		OptionsHelp.Broadcast("FIELD_OF_VIEW_MENOR"); // DADOS_SERVIDOR's, as the match starts
+		Cena1.Broadcast("FIELD_OF_VIEW_MENOR"); // DADOS_SERVIDOR's, as the match starts
 		Assert.Equal(25f, cam.fieldOfView);
 		Start.NoErrors();
 	}
@@ -396,7 +390,7 @@ public class J7_MenuMusic
 		Assert.True(theme.IsPlaying(Fade));
 		Engine.Run(1.5f);
 		Assert.False(theme.IsPlaying(Fade));
-		OptionsHelp.Broadcast("mensagem_pode_apertar_esc_in_game");
+		Cena1.Broadcast("mensagem_pode_apertar_esc_in_game");
 		OptionsHelp.Esc();
 		Start.Click("OFF");
 		Assert.Equal(1, PlayerPrefs.GetInt("MUSICA_ON_PREFS"));
@@ -437,9 +431,9 @@ public class J7_MenuMusic
 		Start.Click("SAVE");
 		OptionsHelp.Play();
 		Assert.False(shafts.pode_shafts_ingame);
-		OptionsHelp.Broadcast("MUDAR_FIELD_OF_VIEW");
+		Cena1.Broadcast("MUDAR_FIELD_OF_VIEW");
 		Assert.True(anim.IsPlaying("FIELD_OF_VIEW_ANIM"));
-		OptionsHelp.Broadcast("FIELD_OF_VIEW_END_GAME");
+		Cena1.Broadcast("FIELD_OF_VIEW_END_GAME");
 		Engine.Run(3.9f);
 		Assert.False(anim.IsPlaying("FIELD_OF_VIEW_END_GAME_ANIM"));
 		Engine.Run(0.2f);

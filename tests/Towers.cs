@@ -161,8 +161,6 @@ public static class Td
 	// A key or button pressed and released, and the frame that reads the release.
 	public static void Key(string name) { Engine.Press(name); Engine.Frame(); }
 
-	public static int Count(string name) { return Object.FindObjectsOfType(typeof(GameObject)).Count(o => o.name == name); }
-
 }
 
 // The players' lives, as the game's interface listens for mensagem_menos_uma_vida.
@@ -211,7 +209,7 @@ public class Towers
 		Start.Click("delete this unit");
 		Assert.Equal(350f, Cenario_01.pixels_atuais);
 		Assert.False(slot.torre_ativa);
-		Assert.Equal(0, Td.Count("frost_torre_basica(Clone)"));
+		Assert.Equal(0, Cena1.Count("frost_torre_basica(Clone)"));
 		Td.Click();
 		Assert.True(Engine.Shows("Cristallum - 700 eg"));
 		Start.NoErrors();
@@ -237,7 +235,7 @@ public class Towers
 
 		DADOS_SERVIDOR.round = 1;
 		Engine.Run(14.9f);
-		Assert.Equal(0, Td.Count("enemy_01(Clone)"));
+		Assert.Equal(0, Cena1.Count("enemy_01(Clone)"));
 		Engine.Run(1.2f);
 		var wave = Object.FindObjectsOfType<enemy_script>();
 		Assert.Equal(3, wave.Length);
@@ -443,7 +441,7 @@ public class Towers
 		DADOS_SERVIDOR.VOCE_PERDEU = true;
 		DADOS_SERVIDOR.round = 1;
 		Engine.Run(16f);
-		Assert.Equal(0, Td.Count("enemy_01(Clone)"));
+		Assert.Equal(0, Cena1.Count("enemy_01(Clone)"));
 		DADOS_SERVIDOR.VOCE_PERDEU = false;
 		var counted = new Dictionary<string, int>();
 		for (int round = 1; round <= 25; round++)
@@ -456,10 +454,10 @@ public class Towers
 			else expected["enemy_0" + group] = 3 * step;
 			Engine.Run(14.9f);
 			var now = new Dictionary<string, int>();
-			foreach (string name in counted.Keys.Concat(expected.Keys).Distinct()) now[name] = Td.Count(name + "(Clone)");
+			foreach (string name in counted.Keys.Concat(expected.Keys).Distinct()) now[name] = Cena1.Count(name + "(Clone)");
 			Assert.All(now, c => Assert.Equal(counted.GetValueOrDefault(c.Key), c.Value));
 			Engine.Run(round == 25 ? 10f : 6f);
-			foreach (string name in now.Keys.ToList()) now[name] = Td.Count(name + "(Clone)") - counted.GetValueOrDefault(name);
+			foreach (string name in now.Keys.ToList()) now[name] = Cena1.Count(name + "(Clone)") - counted.GetValueOrDefault(name);
 			Assert.All(now, c => Assert.Equal(expected.GetValueOrDefault(c.Key), c.Value));
 			foreach (var c in now) counted[c.Key] = counted.GetValueOrDefault(c.Key) + c.Value;
 		}
